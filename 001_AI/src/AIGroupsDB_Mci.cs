@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlServerCe;
+using System.Reflection;
+using Domain.Contracts.Enums.Test_Enumerations;
+
+namespace AI
+{
+    class AIGroupsDB_Mci : AIGroupsDB
+    {
+        #region Constructors (1) 
+
+        /// <summary>
+        /// Groups must have an SD for all nine subtests, the same nine that SetMciZScores divides
+        /// by.
+        /// </summary>
+        public AIGroupsDB_Mci()
+        {
+            _sqlExcludeGroupsMissingSubtests = "GMP_Dev IS NOT NULL AND NIP_Dev IS NOT NULL AND VSMP_Dev IS NOT NULL AND VMP_Dev IS NOT NULL AND PIM_Dev IS NOT NULL AND MIW_Dev IS NOT NULL AND IRM_Dev IS NOT NULL AND ACB_Dev IS NOT NULL AND AAB_Dev IS NOT NULL";
+        }
+
+        #endregion Constructors 
+
+        #region Methods (2) 
+
+        // Public Methods (2) 
+        private static readonly log4net.ILog log =
+            log4net.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+
+        /// <summary>
+        /// Loads every scale with no score (value null). Returns an empty list on failure.
+        /// </summary>
+        public List<MciScale> GetMciScales()
+        {
+            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - ");
+
+            var conn = OpenConnection();
+            var mciScales = new List<MciScale>();
+
+            SqlCeCommand myCommand = new SqlCeCommand("SELECT DISTINCT * FROM Mci_Scales"
+                                                + "", conn);
+
+            try
+            {
+                SqlCeDataReader myDataReader = myCommand.ExecuteReader();
+                while (myDataReader.Read())
+                {
+
+                    var id = AISharedDB.ParseInt(myDataReader["Id"]);
+                    var acronym = myDataReader["Acronym"].ToString();
+                    var name = myDataReader["Name"].ToString();
+                    var description = myDataReader["Description"].ToString();
+                    // Only an exact "Y" makes a scale plausible. Any other value, NULL included,
+                    // makes it implausible.
+                    var isPlausible = ((myDataReader["IsPlausible"].ToString().Equals("Y")) ? 1 : 0);
+                    MciScale mciScale = null;
+                    if (isPlausible != 0)
+                    {
+                        mciScale = new MciPlausibleScale(id, acronym, name, description, null);
+                    }
+                    else
+                    {
+                        mciScale = new MciImplausibleScale(id, acronym, name, description, null);
+                    }
+
+
+                    mciScales.Add(mciScale);
+                }
+            }
+            catch (Exception ex)
+            {
+                log.Error("Error retrieving MciScales", ex);
+                ErrorMsg.ShowError(ex, "Error retrieving MciScales", "Error");
+            }
+            finally
+            {
+                conn.Close();
+            }
+            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - " + mciScales.Count.ToString());
+            return mciScales;
+        }
+
+        /// <summary>
+        /// Returns null when no row has this acronym or the query fails. If several rows match, the
+        /// last one read wins.
+        /// </summary>
+        public MciScale GetMciScale(string scaleAcronym, double? value)
+        {
+            log.Debug(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - ");
+            var conn = OpenConnection();
+            MciScale mciScale = null;
+
+            SqlCeCommand myCommand = new SqlCeCommand("SELECT DISTINCT * FROM Mci_Scales WHERE Acronym = @Acronym", conn);
+            SqlCeParameter param = new SqlCeParameter("@Acronym", scaleAcronym);
+            myCommand.Parameters.Add(param);
+
+            try
+            {
+                SqlCeDataReader myDataReader = myCommand.ExecuteReader();
+                while (myDataReader.Read())
+                {
+                    var id = AISharedDB.ParseInt(myDataReader["Id"]);
+                    var acronym = myDataReader["Acronym"].ToString();
+                    var name = myDataReader["Name"].ToString();
+                    var description = myDataReader["Description"].ToString();
+                    var isPlausible = ((myDataReader["IsPlausible"].ToString().Equals("Y")) ? 1 : 0);
+
+                    if (isPlausible != 0)
+                    {
+                        mciScale = new MciPlausibleScale(id, acronym, name, description, value);
+                    }
+                    else
+                    {
+                        mciScale = new MciImplausibleScale(id, acronym, name, description, value);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                log.Error("Error retrieving MciScales", ex);
+                ErrorMsg.ShowError(ex, "Error retrieving MciScales", "Error");
+            }
+            finally
+            {
+                conn.Close();
+            }
+            log.Debug(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - ");
+            return mciScale;
+        }
+
+        #endregion Methods 
+
+    }
+}

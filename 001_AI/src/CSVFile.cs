@@ -1,0 +1,462 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.Odbc;
+using Shared;
+using log4net;
+using System.Diagnostics;
+using System.Reflection;
+using System.IO;
+
+namespace AI
+{
+    /// <summary>
+    /// Holds the location of one CSV file and the column names it is expected to have, and loads
+    /// its rows through the text driver. FileDir is the folder and FileName is the bare file name,
+    /// because the driver treats the folder as the database and each file in it as a table.
+    /// </summary>
+    class CSVFile
+    {
+        private string _filePath,
+                       _fileDir,
+                       _fileName,
+                       _title;
+
+        private FileInfo _fileInfo;
+
+        private string[] _colNames;
+
+        static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+        
+        public string FilePath
+        {
+            get { return _filePath; }
+            set { _filePath = value; }
+        }
+
+        public string FileDir
+        {
+            get { return _fileDir; }
+            set { _fileDir = value; }
+        }
+
+        public string FileName
+        {
+            get { return _fileName; }
+            set { _fileName = value; }
+        }
+
+        public FileInfo FileInfo
+        {
+            get { return _fileInfo; }
+            set { _fileInfo = value; }
+        }
+
+        public string Title
+        {
+            get
+            {
+                return _title;
+            }
+            set
+            {
+                _title = value;
+            }
+        }
+
+        public string[] ColNames
+        {
+            get
+            {
+                return _colNames;
+            }
+            set
+            {
+                _colNames = value;
+            }
+        }
+
+        /// <summary>
+        /// The file matches only if the names are identical in both count and order. The comparison
+        /// is case-sensitive, so "LastName" against "lastname" fails. Two empty arrays match.
+        /// ColNames must be set before this is called.
+        /// </summary>
+        public bool IsCorrectCSVFile(string[] fileColNames)
+        {
+            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - " + String.Join(",", fileColNames));
+            // Ensure same number of columns
+            // Ensure each names goes by the right order and have the same name
+            if (_colNames.Length != fileColNames.Length)
+            {
+                log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - false");
+                return false;
+            }
+
+            for (int i = 0; i < _colNames.Length; i++)
+            {
+                if (!_colNames[i].Equals(fileColNames[i]))
+                {
+                    log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - false");
+                    return false;
+                } 
+            }
+            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - true");
+            return true;
+        }
+
+        /// <summary>
+        /// Loads the data from the CSV file based on the path to the CSV file and 
+        /// the CSV file's name.  An SQL statement is sent to OleDb using the text driver,
+        /// falling back to ODBC if that fails.
+        /// </summary>
+        /// <param name="numberOfRows">Number of rows from top to read.  Set to -1 to get all rows.</param>
+        /// <returns>Table of data</returns>
+        public DataSet LoadCSV(int numberOfRows, ref bool isValidCSV, ref bool isError, String dsName, String whichTest)
+        {
+            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - " + numberOfRows + ", " + isValidCSV.ToString() + ", " + isError.ToString() + ", " + dsName + ", " + whichTest);
+            
+            DataSet dataSet = new DataSet();
+
+            // The driver reads schema.ini from the folder when the connection opens, so it has to
+            // be written first. This replaces any schema.ini already in that folder, and it
+            // describes only this one file.
+            writeSchema(_fileDir, _fileName);
+
+            try
+            {
+                // Create conn-string
+                String csvConnString =
+                    "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=\"" +
+                    _fileDir + "\\\";Extended Properties=\"text;HDR=Yes;FMT=Delimited\"";
+
+                
+                String sql;
+
+                // Data Source is the folder, not the file. HDR=Yes makes the first line supply the
+                // column names.
+                OleDbConnection csvConn = new OleDbConnection(csvConnString.Trim());
+                log.Debug("OleDb connString: '" + csvConnString + "'");
+
+                csvConn.Open();
+
+                // -1 loads every row, and DISTINCT drops rows that repeat exactly. WMT and MSVT
+                // exports use the quoted, spaced headers "Last Name" and "First Name", while MCI
+                // exports use LastName and FirstName. Rows lacking either name are skipped. The
+                // WMT/MSVT test comes first, so a name like "MCI-MSVT" takes the spaced-header
+                // branch.
+                if (numberOfRows == -1) // Select all rows
+                {
+                    if (dsName.ToUpper().Contains("WMT") ||
+                        dsName.ToUpper().Contains("MSVT"))
+                    {
+                        sql = "select distinct * from [" + FileName.Trim() + "] Where \"Last Name\" Is Not Null And \"First Name\" Is Not Null";
+                    }
+                    else if (dsName.ToUpper().Contains("MCI"))
+                    {
+                        sql = "select distinct * from [" + FileName.Trim() + "] Where LastName Is Not Null And FirstName Is Not Null";
+                    }
+                    else
+                    {
+                        sql = "select distinct * from [" + FileName.Trim() + "]";
+                    }
+                }
+                else
+                {
+                    // A row-limited read is a preview only: no DISTINCT and no name filter. For
+                    // example, 5 gives the first five data rows as they appear in the file.
+                    sql = "select top " + numberOfRows.ToString() + " * from [" + FileName.Trim() + "]";
+                }
+
+                OleDbDataAdapter dataAdapter =
+                    new OleDbDataAdapter(sql, csvConn);
+
+                // A failed Fill is reported but does not stop the method. The header check below
+                // still runs, so isValidCSV describes the columns even when no rows were loaded.
+                try
+                {
+                    dataAdapter.Fill(dataSet, dsName);
+                }
+                catch (Exception err)
+                {
+                    log.Error("Error filling the dataset with data from the csv file (OLEDB connection):" + _fileName, err);
+                    ErrorMsg.ShowError("Error filling the dataset with data from the csv file (OLEDB connection):" + _fileName + "\n\n" + err.Message, "Error - LoadCSV");
+                }
+
+                // The header names come from a second reader's schema, not from the filled table.
+                // isValidCSV is only assigned when this point is reached.
+                List<String> colNames = new List<String>();
+                GetColumnNames(colNames, FilePath, csvConn);
+                isValidCSV = IsCorrectCSVFile(colNames.ToArray());
+                
+                csvConn.Close();
+            }
+            catch (Exception e)
+            {
+                // ODBC
+                log.Error("Error loading the data file (OLEDB connection).  Now going to attempt to read csv using ODBC instead of OLEDB.  Please ensure the file is not already open by another application and try again.", e);
+                // Any failure on the OLE DB path, including Open, leads to the ODBC retry. isError
+                // stays true even if the retry succeeds, so callers see true whenever the first
+                // provider failed.
+                isError = true;
+
+                try
+                {
+                    // Dbq is the folder here too, and the file is again addressed by name in FROM.
+                    String connString =
+                        "Driver={Microsoft Text Driver (*.txt; *.csv)};Dbq=" +
+                        FileDir.Trim() + ";Extensions=csv,txt;Persist Security Info=False";
+
+                    String sql;
+
+                    OdbcConnection conn = new OdbcConnection(connString.Trim());
+                    log.Debug("Odbc connString: '" + connString + "'");
+
+                    conn.Open();
+
+                    // These queries are the same as on the OLE DB path, so both providers return
+                    // the same rows for the same arguments.
+                    if (numberOfRows == -1) // Select all rows
+                    {
+                        if (dsName.ToUpper().Contains("WMT") ||
+                            dsName.ToUpper().Contains("MSVT"))
+                        {
+                            sql = "select distinct * from [" + FileName.Trim() + "] Where \"Last Name\" Is Not Null And \"First Name\" Is Not Null";
+                        }
+                        else if (dsName.ToUpper().Contains("MCI"))
+                        {
+                            sql = "select distinct * from [" + FileName.Trim() + "] Where LastName Is Not Null And FirstName Is Not Null";
+                        }
+                        else
+                        {
+                            sql = "select distinct * from [" + FileName.Trim() + "]";
+                        }
+                    }
+                    else
+                    {
+                        sql = "select top " + numberOfRows.ToString() + " * from [" + FileName.Trim() + "]";
+                    }
+
+                    OdbcDataAdapter dataAdapter =
+                        new OdbcDataAdapter(sql, conn);
+
+                    try
+                    {
+                        dataAdapter.Fill(dataSet, dsName);
+                    }
+                    catch (Exception err)
+                    {
+                        log.Error("Error filling the dataset with data from the csv file (ODBC connection):" + _fileName, err);
+                        ErrorMsg.ShowError("Error filling the dataset with data from the csv file (ODBC connection):" + _fileName + "\n\n" + err.Message, "Error - LoadCSV");
+                    }
+
+                    List<String> colNames = new List<String>();
+                    GetColumnNames(colNames, FilePath, conn);
+                    isValidCSV = IsCorrectCSVFile(colNames.ToArray()); 
+                    
+                    conn.Close();
+                }
+                catch (Exception err)
+                {
+                    log.Error("Error loading the data file (ODBC connection).  Please ensure the file is not already open by another application and try again.", err);
+                    ErrorMsg.ShowError("Error loading the data file (ODBC connection).  Please ensure the file is not already open by another application and try again.\n\n" + err.Message, "Error - LoadCSV");
+                    isError = true;
+                }
+            }
+
+            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - ");
+            return dataSet;
+        }
+
+        /// <summary>
+        /// Writes the driver settings for csvFileName. ColNameHeader=True takes names from the
+        /// first line. MaxScanRows=0 makes the driver scan every row when it infers column types,
+        /// instead of only the first few. If writing fails, the error is shown and loading goes on,
+        /// so the driver falls back to its own defaults.
+        /// </summary>
+        private void writeSchema(String folderPath, String csvFileName)
+        {
+            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - " + folderPath + ", " + csvFileName);
+            try
+            {
+                using (System.IO.FileStream fs = new System.IO.FileStream(folderPath + "\\schema.ini",
+                         System.IO.FileMode.Create, System.IO.FileAccess.Write))
+                {
+                    using (System.IO.StreamWriter sw = new System.IO.StreamWriter(fs))
+                    {
+                        sw.WriteLine("[" + csvFileName + "]");
+                        sw.WriteLine("ColNameHeader=True");
+                        sw.WriteLine("MaxScanRows=0");
+                        sw.WriteLine("Format=CSVDelimited");
+                        sw.WriteLine("CharacterSet=ANSI");
+                        sw.WriteLine("CurrencyThousandSymbol=,");
+                        sw.WriteLine("DecimalSymbol=.");
+                        sw.Close();
+                        sw.Dispose();
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                log.Error("Error creating schema.ini file in folder: " + folderPath + ", for csv file: " + csvFileName, e);
+                ErrorMsg.ShowError(e, "Error creating schema.ini file in folder: " + folderPath + ", for csv file: " + csvFileName, "Error creating schema.ini");
+            }
+            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - ");
+        }
+
+        //=============================================================
+        //  GetColumnNames.
+        //  Gets the names of the columns in the csv file.
+        //=============================================================
+        private void GetColumnNames(List<String> arr, string db_path, System.Data.Common.DbConnection conn)
+        {
+            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - " + db_path);
+            OleDbCommand olecmd = new OleDbCommand();
+            OdbcCommand odbccmd = new OdbcCommand();
+            DataTable cols;
+
+            if (conn is OleDbConnection)
+            {
+                olecmd.Connection = (OleDbConnection)conn;
+                olecmd.CommandText = "SELECT * FROM [" + FileName.Trim() + "]";
+
+                // The schema table has one row per column, in file order, and its "ColumnName"
+                // field holds the header text. That order is what IsCorrectCSVFile compares
+                // against.
+                OleDbDataReader odbRdr = olecmd.ExecuteReader(CommandBehavior.KeyInfo);
+                cols = odbRdr.GetSchemaTable();
+
+                int count = 0;
+                foreach (DataRow row in cols.Rows)
+                {
+                    foreach (DataColumn col in cols.Columns)
+                    {
+                        if (col.ColumnName.Equals("ColumnName"))
+                        {
+                            arr.Add(row[col].ToString());
+                        }
+                    }
+                    count++;
+                }
+
+                odbRdr.Close();
+            }
+            else
+            {
+                odbccmd.Connection = (OdbcConnection)conn;
+                odbccmd.CommandText = "SELECT * FROM [" + FileName.Trim() + "]";
+
+                OdbcDataReader odbRdr = odbccmd.ExecuteReader(CommandBehavior.KeyInfo);
+                cols = odbRdr.GetSchemaTable();
+
+                int count = 0;
+                foreach (DataRow row in cols.Rows)
+                {
+                    foreach (DataColumn col in cols.Columns)
+                    {
+                        if (col.ColumnName.Equals("ColumnName"))
+                        {
+                            arr.Add(row[col].ToString());
+                        }
+                    }
+                    count++;
+                }
+
+                odbRdr.Close();
+            }
+
+            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - ");
+        }
+
+        public static void CreateCSVFile(DataTable dt, string strFilePath)
+        {
+            // Overwrites strFilePath. Headers are written unquoted. Every value is wrapped in
+            // double quotes, and DBNull is written as an empty pair. For example, a row (Smith,
+            // null) becomes "Smith","". Everything written to the file is also echoed to the
+            // console.
+            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - " + dt.TableName + ", " + strFilePath);
+            #region Export Grid to CSV
+            // Create the CSV file to which grid data will be exported.
+            StreamWriter sw = new StreamWriter(strFilePath, false);
+            // First we will write the headers.
+            int iColCount = dt.Columns.Count;
+            for (int i = 0; i < iColCount; i++)
+            {
+                sw.Write(dt.Columns[i]);
+                Console.Write(dt.Columns[i]);
+                // The separator goes between fields only, so a line has one fewer comma than there
+                // are columns.
+                if (i < iColCount - 1)
+                {
+                    sw.Write(",");
+                    Console.Write(",");
+                }
+            }
+            sw.Write(sw.NewLine);
+            Console.Write(sw.NewLine);
+
+            // Now write all the rows.
+            foreach (DataRow dr in dt.Rows)
+            {
+                for (int i = 0; i < iColCount; i++)
+                {
+                    sw.Write("\"");
+                    Console.Write("\"");
+                    if (!Convert.IsDBNull(dr[i]))
+                    {
+                        sw.Write(dr[i].ToString());
+                        Console.Write(dr[i].ToString());
+                    }
+                    if (i < iColCount - 1)
+                    {
+                        sw.Write("\",");
+                        Console.Write("\",");
+                    }
+                    else
+                    {
+                        sw.Write("\"");
+                        Console.Write("\"");
+                    }
+                }
+                sw.Write(sw.NewLine);
+                Console.Write(sw.NewLine);
+            }
+            sw.Close();
+            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - ");
+            #endregion
+        }
+
+        /// <summary>
+        /// Opens a file dialog box for the user to select a csv file.
+        /// </summary>
+        /// <returns></returns>
+        public static string SelectCSVFile()
+        {
+            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - ");
+            System.Windows.Forms.SaveFileDialog sfdDecodeFile = new System.Windows.Forms.SaveFileDialog();
+            sfdDecodeFile.DefaultExt = "csv";
+            sfdDecodeFile.AddExtension = true;
+            sfdDecodeFile.RestoreDirectory = true;
+            sfdDecodeFile.Filter = "CSV Files (*.csv)|*.csv";
+            sfdDecodeFile.Title = "Save Patient Data";
+            sfdDecodeFile.FileName = "Harlow's AI Data";
+            System.Windows.Forms.DialogResult result = sfdDecodeFile.ShowDialog();
+
+            if (result == System.Windows.Forms.DialogResult.OK && sfdDecodeFile.FileName != "")
+            {
+                try
+                {
+                    log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - " + sfdDecodeFile.FileName);
+                    return sfdDecodeFile.FileName;
+                }
+                catch (Exception e)
+                {
+                    log.Error("Error saving patient data.", e);
+                    ErrorMsg.ShowError(e, "Error saving patient data.  Please ensure the .csv file is not open before saving to it.", "Error");
+                }
+            }
+            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - null");
+            return null;
+        }
+    }
+}

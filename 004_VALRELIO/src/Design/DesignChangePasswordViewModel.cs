@@ -1,0 +1,12 @@
+using VALRELIO.Contracts.ViewModel;
+
+namespace VALRELIO.Design
+{
+    public class DesignChangePasswordViewModel : PasswordViewModelBase
+    {
+        public DesignChangePasswordViewModel()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using GalaSoft.MvvmLight;
+using VALRELIO.Resources;
+using System.Data.Entity.Validation;
+using VALRELIO.Resources.Logging;
+
+namespace VALRELIO.ViewModel
+{
+    /// <summary>
+    /// Has no state or commands; exists only as a binding target for the admin information screen.
+    /// </summary>
+    public class AdminInfoViewModel : ViewModelBase
+    {
+        public AdminInfoViewModel()
+        {
+        }
+    }
+}

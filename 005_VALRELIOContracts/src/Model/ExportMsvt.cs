@@ -1,0 +1,124 @@
+using CsvHelper.Configuration;
+using VALRELIO.Contracts.Helpers;
+using System;
+using System.Globalization;
+
+
+namespace VALRELIO.Contracts.Model
+{
+    /// <summary>
+    /// Export row for one Msvt result. Dates are formatted with the current culture captured when
+    /// the row is built.
+    /// </summary>
+    public class ExportMsvt : ExportTest<MsvtResult>
+    {
+        public String DOBFormat
+        {
+            get
+            {
+                return "MMM dd, yyyy";
+            }
+        }
+
+        public String TestDate
+        {
+            get
+            {
+                // A test date with no time part, exactly midnight, is written with the date only.
+                if (Result.TestDate.TimeOfDay.TotalSeconds == 0)
+                    return Result.TestDate.ToString(NoTimeFormat);
+
+                return Result.TestDate.ToString(DateAndTimeFormat);
+            }
+        }
+
+        public String Diagnosis
+        {
+            get
+            {
+                // A missing diagnosis is exported as "?" rather than as an empty cell.
+                if (Result.Patient.Diagnosis != null)
+                {
+                    return Result.Patient.Diagnosis.Name;
+                }
+                return "?";
+            }
+        }
+
+        public String SubDiagnosis
+        {
+            get
+            {
+                // A missing subcategory is exported as "?" as well.
+                if (Result.Patient.SubDiagnosis != null)
+                {
+                    return Result.Patient.SubDiagnosis.Name;
+                }
+                return "?";
+            }
+        }
+
+        public String Specify
+        {
+            get
+            {
+                // Passed through as stored, so it can be null or empty, unlike the diagnosis
+                // fields.
+                return Result.Patient.Specify;
+            }
+        }
+
+        public ExportMsvt(MsvtResult result)
+        {
+            // The date formats read this culture, so it has to be set before any date property is
+            // read.
+            Culture = CultureInfo.CurrentCulture;
+
+            Result = result;
+
+        }
+
+        public override string ToString()
+        {
+            return Result.Patient.LastName + ", " + Result.Patient.FirstName;
+        }
+    }
+
+    /// <summary>
+    /// Column layout of the Msvt CSV; the header text given here is what the written file shows.
+    /// </summary>
+    public sealed class ExportMsvtMap : CsvClassMap<ExportMsvt>
+    {
+        public ExportMsvtMap()
+        {
+            Map(m => m.LastName).Name("Last Name");
+            Map(m => m.FirstName).Name("First Name");
+            Map(m => m.Gender).TypeConverter<GenderConverter>();
+            Map(m => m.DateOfBirth).Name("Date Of Birth");
+            Map(m => m.Education).TypeConverter<EducationConverter>();
+            Map(m => m.Diagnosis).TypeConverter<NullToQuestionMarkConverter>();
+            Map(m => m.SubDiagnosis).Name("Subcategory");
+            Map(m => m.Specify).Name("Specify Other");
+            Map(m => m.Result.TestDate).Name("Test Date/Time");
+            Map(m => m.Result.TestType).Name("Test Type");
+            // The five subtest columns come from MsvtSubtestsMap and sit between Test Type and
+            // Effort.
+            References<MsvtSubtestsMap>(m => m.Result.Subtests);
+            Map(m => m.Result.Effort).Name("Effort?");
+        }
+    }
+
+    public sealed class MsvtSubtestsMap : CsvClassMap<MsvtResult>
+    {
+        public MsvtSubtestsMap()
+        {
+            // Reads subtests by index 0 to 4, so every result needs at least five subtests in IR,
+            // DR, CNS, PA, FR order.
+            Map(m => m.Subtests[0]).Name("IR");
+            Map(m => m.Subtests[1]).Name("DR");
+            Map(m => m.Subtests[2]).Name("CNS");
+            Map(m => m.Subtests[3]).Name("PA");
+            Map(m => m.Subtests[4]).Name("FR");
+        }
+    }
+}

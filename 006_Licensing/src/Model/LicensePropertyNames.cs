@@ -1,0 +1,16 @@
+namespace Licensing.Model
+{
+	public enum LicensePropertyNames
+	{
+		WmtExpiry,
+		MciExpiry,
+		MsvtCredits,
+		NvCredits,
+		AiCredits,
+		EptCredits,
+		LptCredits,
+		RsptCredits,
+
+		NoSelection
+	}
+}

@@ -1,0 +1,38 @@
+using System.Windows;
+using System.Windows.Controls;
+
+using Microsoft.Practices.ServiceLocation;
+
+using WMT.Helpers;
+using WMT.ViewModel;
+
+using GalaSoft.MvvmLight.Messaging;
+using VALRELIO.Contracts.ViewModel;
+
+namespace WMT.View
+{
+    public partial class LDFRView : UserControl
+    {                
+        public LDFRView()
+        {
+            InitializeComponent();
+            
+            DataContext = new LDFRViewModel();
+            
+        }
+        
+        /// <summary>
+        /// Focus starts in the intrusion box so responses can be typed without clicking first.
+        /// </summary>
+        void UserControl_Loaded(object sender, RoutedEventArgs e)
+        {
+            IntrusionTextBox.Focus();
+        }
+
+        //User clicks once or twice, whether or not a correct or incorrect response was entered
+        private void Button_Click( object sender, RoutedEventArgs e )
+        {
+            IntrusionTextBox.Focus();
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.Messaging;
+using VALRELIO.Contracts.Model;
+using WMT.Helpers;
+
+namespace WMT.ViewModel
+{
+    public class AbortTestAdminViewModel : PasswordViewModel
+    {
+        private RelayCommand _cancelCommand;
+
+        public RelayCommand CancelCommand
+        {
+            get
+            {
+                return _cancelCommand ??
+                       (_cancelCommand =
+                        new RelayCommand(
+                            () =>
+                                {
+                                    WmtResultInstance.Instance.HoldAbortViewFocus = false;
+                                    Messenger.Default.Send(new CancelAbortMessage());
+                                })
+                           );
+            }
+        }
+
+        public AbortTestAdminViewModel()
+        {
+
+        }
+    }
+}

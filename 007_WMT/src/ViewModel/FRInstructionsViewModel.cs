@@ -1,0 +1,21 @@
+using VALRELIO.Contracts.Model;
+using VALRELIO.Contracts.Model.ScreenLogs;
+using VALRELIO.Contracts.Services;
+using Microsoft.Practices.ServiceLocation;
+
+namespace WMT.ViewModel
+{
+    public class FRInstructionsViewModel : InstructionsViewModel
+    {
+        public FRInstructionsViewModel()
+            : base(false)
+        {
+        }
+
+        protected override void ExecuteSetNextSubtestCommand()
+        {
+            WmtResult.NextSubtest = WmtSubtestNames.FacePlacementPreTrial;
+            WmtService.UpdateEntity(WmtResult);
+        }
+    }
+}

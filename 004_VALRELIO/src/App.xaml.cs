@@ -25,7 +25,7 @@ using GalaSoft.MvvmLight.Threading;
 using Licensing.Model;
 using Licensing.Services;
 using log4net;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using WPFCustomMessageBox;
 
 namespace VALRELIO

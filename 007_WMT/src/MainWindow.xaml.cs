@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 using WMT.View;
 using WMT.ViewModel;

@@ -5,7 +5,7 @@ using VALRELIO.Properties;
 
 using log4net;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 using System;
 using System.Collections.Generic;

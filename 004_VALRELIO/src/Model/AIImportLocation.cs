@@ -5,7 +5,7 @@ using VALRELIO.Properties;
 using VALRELIO.Contracts.Model;
 using System.IO;
 using VALRELIO.Contracts.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GalaSoft.MvvmLight.Ioc;
 using VALRELIO.Contracts.Factories;
 using VALRELIO.Contracts.Factories.ModelFactories;

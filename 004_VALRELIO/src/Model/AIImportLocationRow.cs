@@ -5,7 +5,7 @@ using VALRELIO.Contracts.Factories;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace VALRELIO.Model
 {

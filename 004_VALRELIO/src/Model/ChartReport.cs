@@ -5,7 +5,7 @@ using System.Windows.Documents;
 using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Services;
 using VALRELIO.View;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace VALRELIO.Model
 {

@@ -16,7 +16,7 @@ using VALRELIO.Properties;
 
 using log4net;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Microsoft.Win32;
 
 namespace VALRELIO.Model

@@ -3,7 +3,7 @@ namespace VALRELIO.Model {
     using VALRELIO.Contracts.Services;
     using VALRELIO.View;
     using log4net;
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
     using System;
     using System.Collections.Generic;
     using System.Linq;

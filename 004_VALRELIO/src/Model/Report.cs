@@ -17,7 +17,7 @@ using VALRELIO.Contracts.Resources;
 using VALRELIO.Contracts.Services;
 using VALRELIO.Properties;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using log4net.Core;
 using System.Security.Policy;
 using log4net;

@@ -2,7 +2,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using VALRELIO.Contracts.Services;
 using VALRELIO.Model.Tests;
 using VALRELIO.Contracts.Model;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace VALRELIO.Model 
 {

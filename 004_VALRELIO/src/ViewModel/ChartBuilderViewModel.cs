@@ -13,7 +13,7 @@ using VALRELIO.Contracts.Services;
 using VALRELIO.Helpers;
 using VALRELIO.View;
 using log4net;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Microsoft.Win32;
 using System.Reflection;
 using OxyPlot.Wpf;

@@ -13,7 +13,7 @@ using VALRELIO.Contracts.Services;
 using VALRELIO.Helpers;
 using VALRELIO.Model;
 using log4net;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace VALRELIO.ViewModel
 {

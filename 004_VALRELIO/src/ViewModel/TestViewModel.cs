@@ -10,7 +10,7 @@ using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Services;
 using VALRELIO.Helpers;
 using log4net;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace VALRELIO.ViewModel
 {

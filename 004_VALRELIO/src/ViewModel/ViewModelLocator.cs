@@ -7,7 +7,7 @@ using VALRELIO.Helpers;
 using VALRELIO.Model;
 using VALRELIO.Services;
 using log4net;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using VALRELIO.Contracts;
 
 namespace VALRELIO.ViewModel

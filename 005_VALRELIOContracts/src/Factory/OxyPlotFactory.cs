@@ -1,5 +1,5 @@
 using GalaSoft.MvvmLight;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Plot;
 using VALRELIO.Contracts.Services;

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Services;
 using log4net;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace VALRELIO.Contracts.Helpers
 {

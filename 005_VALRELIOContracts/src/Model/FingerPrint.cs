@@ -1,6 +1,6 @@
 using GalaSoft.MvvmLight;
 using log4net;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System;
 using System.Diagnostics;
 using System.Management;

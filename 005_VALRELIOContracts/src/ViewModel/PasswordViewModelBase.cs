@@ -3,7 +3,7 @@ using GalaSoft.MvvmLight.Messaging;
 using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Services;
 using log4net;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System;
 using System.Runtime.InteropServices;
 using System.Security;

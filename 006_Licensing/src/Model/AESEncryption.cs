@@ -2,7 +2,7 @@ using Licensing.Extensions;
 using Licensing.Helpers;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Model;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

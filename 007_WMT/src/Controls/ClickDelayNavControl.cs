@@ -7,7 +7,7 @@ using System.Windows.Threading;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;
 using log4net;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using WMT.Helpers;
 using VALRELIO.Contracts.ViewModel;
 using VALRELIO.Contracts;

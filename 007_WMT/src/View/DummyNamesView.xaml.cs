@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GalaSoft.MvvmLight.Messaging;
 
 using WMT.Controls;

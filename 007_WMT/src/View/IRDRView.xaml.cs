@@ -4,7 +4,7 @@ using System.Windows.Controls;
 
 using log4net;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 using VALRELIO.Contracts.ViewModel;
 using WMT.Helpers;

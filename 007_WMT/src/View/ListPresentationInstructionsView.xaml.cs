@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using WMT.Helpers;
 using WMT.ViewModel;
 

@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Interop;
 using VALRELIO.Contracts.Services;
 using log4net;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace WMT.View
 {

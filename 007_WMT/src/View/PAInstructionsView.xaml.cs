@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Interop;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace WMT.View
 {

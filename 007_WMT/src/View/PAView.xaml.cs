@@ -7,7 +7,7 @@ using System.Windows.Interop;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Resources;
 using log4net;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using WMT.ViewModel;
 
 namespace WMT.View

@@ -1,7 +1,7 @@
 using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Model.ScreenLogs;
 using VALRELIO.Contracts.Services;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace WMT.ViewModel
 {

@@ -11,7 +11,7 @@ using VALRELIO.Contracts.Model.ScreenLogs;
 using VALRELIO.Contracts.Resources;
 using VALRELIO.Contracts.Services;
 using log4net;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace WMT.ViewModel
 {

@@ -13,7 +13,7 @@ using VALRELIO.Contracts.Resources;
 using VALRELIO.Contracts.Services;
 using VALRELIO.Contracts.ViewModel;
 using log4net;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace VALRELIO.Contracts.Model.ScreenLogs
 {

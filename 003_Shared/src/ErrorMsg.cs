@@ -2,7 +2,7 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 
-namespace AI
+namespace Shared
    {
    public class ErrorMsg
    {
@@ -22,6 +22,10 @@ namespace AI
                          MessageBoxButtons.OK,
                          MessageBoxIcon.Error);
          log.Error("   Exception: " + ex.Message + "   " + msg + "   Title: " + title);
+      }
+      public static void ShowAndLog(string msg)
+      {
+         ShowError(msg, "Error");
       }
    }
    }

@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>
+    /// Closes the modal message boxes the code under test opens, and keeps their titles,
+    /// so that tests of error paths neither hang nor miss the message.
+    /// </summary>
+    public sealed class DialogCloser : IDisposable
+    {
+        private readonly Timer timer = new Timer { Interval = 50 };
+        public readonly List<string> Texts = new List<string>();
+
+        public DialogCloser()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+                    if (f.Modal)
+                    {
+                        Texts.Add(f.Text);
+                        f.Close();
+                    }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+
+    internal static class FormCollectionExtension
+    {
+        public static IEnumerable<Form> Cast(this FormCollection forms)
+        {
+            foreach (Form f in forms)
+                yield return f;
+        }
+    }
+}

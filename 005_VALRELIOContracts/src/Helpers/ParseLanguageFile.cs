@@ -13,7 +13,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Windows;
+using System.Windows.Forms;
 
 namespace VALRELIO.Contracts.Helpers
 {

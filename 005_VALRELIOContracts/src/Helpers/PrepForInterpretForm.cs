@@ -10,6 +10,7 @@ using System.Text;
 using System.Windows.Forms;
 using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Services;
+using VALRELIO.WinForms;
 using log4net;
 using CommonServiceLocator;
 

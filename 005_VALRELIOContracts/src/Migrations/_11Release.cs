@@ -5,7 +5,6 @@ namespace VALRELIO.Contracts.Migrations
     using System.Data.Entity.Migrations;
     using System.Data.Entity.Migrations.Infrastructure;
     
-    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
     public sealed partial class _11Release : DbMigration, IMigrationMetadata
     {
         public override void Up()

@@ -164,7 +164,7 @@ namespace VALRELIO.Contracts.Model
     /// in the file that is written, so these names have to match whatever reads the exported
     /// spreadsheet.
     /// </summary>
-    public sealed class ExportAIMap : CsvClassMap<ExportAI>
+    public sealed class ExportAIMap : ClassMap<ExportAI>
     {
         public const string Name = "name";
         public const string Wmt_IR = "wmtir";

@@ -87,7 +87,7 @@ namespace VALRELIO.Contracts.Model
     /// <summary>
     /// Column layout of the Msvt CSV; the header text given here is what the written file shows.
     /// </summary>
-    public sealed class ExportMsvtMap : CsvClassMap<ExportMsvt>
+    public sealed class ExportMsvtMap : ClassMap<ExportMsvt>
     {
         public ExportMsvtMap()
         {
@@ -103,22 +103,22 @@ namespace VALRELIO.Contracts.Model
             Map(m => m.Result.TestType).Name("Test Type");
             // The five subtest columns come from MsvtSubtestsMap and sit between Test Type and
             // Effort.
-            References<MsvtSubtestsMap>(m => m.Result.Subtests);
+            References<MsvtSubtestsMap>(m => m.Result);
             Map(m => m.Result.Effort).Name("Effort?");
         }
     }
 
-    public sealed class MsvtSubtestsMap : CsvClassMap<MsvtResult>
+    public sealed class MsvtSubtestsMap : ClassMap<MsvtResult>
     {
         public MsvtSubtestsMap()
         {
-            // Reads subtests by index 0 to 4, so every result needs at least five subtests in IR,
-            // DR, CNS, PA, FR order.
-            Map(m => m.Subtests[0]).Name("IR");
-            Map(m => m.Subtests[1]).Name("DR");
-            Map(m => m.Subtests[2]).Name("CNS");
-            Map(m => m.Subtests[3]).Name("PA");
-            Map(m => m.Subtests[4]).Name("FR");
+            // The result's IR to FR read its subtests 0 to 4, so every result needs at least five
+            // subtests in IR, DR, CNS, PA, FR order.
+            Map(m => m.IR).Name("IR");
+            Map(m => m.DR).Name("DR");
+            Map(m => m.CNS).Name("CNS");
+            Map(m => m.PA).Name("PA");
+            Map(m => m.FR).Name("FR");
         }
     }
 }

@@ -146,7 +146,7 @@ namespace VALRELIO.Contracts.Model
     /// ImportWmtMap, so an exported file can be read back. Columns without Name use the property
     /// name as their header, for example "IR" or "Gender".
     /// </summary>
-    public sealed class ExportWmtMap : CsvClassMap<ExportWmt>
+    public sealed class ExportWmtMap : ClassMap<ExportWmt>
     {
         #region Public Constructors
 

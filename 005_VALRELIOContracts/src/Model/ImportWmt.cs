@@ -73,7 +73,7 @@ namespace VALRELIO.Contracts.Model
     /// same headers, so files this program exports can be imported again. Changing one map without
     /// the other breaks the round trip.
     /// </summary>
-    public sealed class ImportWmtMap : CsvClassMap<ImportWmt>
+    public sealed class ImportWmtMap : ClassMap<ImportWmt>
     {
         #region Public Constructors
 

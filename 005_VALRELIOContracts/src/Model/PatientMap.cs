@@ -12,7 +12,7 @@ namespace VALRELIO.Contracts.Model
     /// Import map for patients. Each column is accepted under either spelling, such as "Last Name"
     /// or "LastName". No Index is set, so columns are matched by header rather than by position.
     /// </summary>
-    public sealed class PatientMap : CsvClassMap<Patient>
+    public sealed class PatientMap : ClassMap<Patient>
     {
         #region Public Constructors
 

@@ -59,6 +59,7 @@ namespace VALRELIO.Contracts.Model.RespLogs
                         {
                             writer.WriteRecord(this);
                         }
+                        writer.NextRecord();
                         sw.Flush();
                     }
                 }

@@ -51,6 +51,7 @@ namespace VALRELIO.Contracts.Model.RespLogs
                     using (CsvWriter writer = new CsvWriter(sw))
                     {
                         writer.WriteHeader<T>();
+                        writer.NextRecord();
                         sw.Flush();
                     }
                 }

@@ -213,8 +213,8 @@ namespace VALRELIO.Contracts.Helpers
             // only if at least one check failed.
             if (_missingSubtestsStringBuilder.Length > 0)
             {
-                ValrelioDialogService.ShowMessageBox(_missingSubtestsStringBuilder.ToString(),
-                    "Warning", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.None);
+                MessageBox.Show(_missingSubtestsStringBuilder.ToString(),
+                    "Warning", MessageBoxButtons.OK, MessageBoxIcon.None);
             }
         }
 

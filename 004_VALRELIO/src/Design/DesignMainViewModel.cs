@@ -191,14 +191,14 @@ namespace VALRELIO.Design
                                        LastName = "Last 1",
                                        Gender = Gender.Male,
                                        DateOfBirth = new DateOfBirth(Month.May, 1, 1980),
-                                       Education = Education.Associate
+                                       Education = Education.TwoYearsCollege
                                    };
             var patient2 = new Patient
                                {
                                    LastName = "Last 2",
                                    FirstName = "First 2",
                                    DateOfBirth = new DateOfBirth(Month.May, 1, 1980),
-                                   Education = Education.Unknown,
+                                   Education = Education.NotSelected,
                                    Gender = Gender.Female,
                                    Diagnosis = new Diagnosis(1, "Diag1", "1", false),
                                    SubDiagnosis = new SubDiagnosis(1, "SubDiag", "1", false),

@@ -46,7 +46,7 @@ namespace VALRELIO.Model
             _section.Blocks.Add(new BlockUIContainer(chartView));
 
             // More notes for Z-score chart.
-            if (ChartService.ChartType == ChartType.Zscore)
+            if (ChartService.ChartType == ChartType.ZScore)
             {
                 _paragraph = new Paragraph(new Run(ZSCORE_NOTE));
                 _paragraph.FontSize = _paragraphFontSize;

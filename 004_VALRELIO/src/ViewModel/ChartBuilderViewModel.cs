@@ -204,7 +204,7 @@ namespace VALRELIO.ViewModel
           // ClearChartMessage is sent before UpdateChartMessage, so listeners reset their state
           // before the chart is redrawn with no groups.
           _groupsService.ChartGroups.Clear();
-          _groupsService.ChartGroupsType = ChartGroupsType.NoneSelected;
+          _groupsService.ChartGroupsType = ChartGroupsType.NoSelectedGroups;
           Messenger.Default.Send(new ClearChartMessage());
           Messenger.Default.Send(new UpdateChartMessage());
         }));
@@ -230,7 +230,7 @@ namespace VALRELIO.ViewModel
           ClearSelectionsCommand.Execute(null);
 
         // get best fit groups
-        var bestFitGroups = _groupsService.GetBestFitByWeightedAverages(_selectedResult, AgeRanges.Combined);
+        var bestFitGroups = _groupsService.GetBestFitByWeightedAverages(_selectedResult, AgeRanges.Both);
 
         // set the best fit groups
         _groupsService.ChartGroups = bestFitGroups;

@@ -107,7 +107,7 @@ namespace VALRELIO.ViewModel
         private void UpdateDays()
         {
             // The day list stays empty until both year and month are chosen.
-            if (_selectedYear.HasValue && _selectedMonth != Month.Unknown)
+            if (_selectedYear.HasValue && _selectedMonth != Month.NotSelected)
             {
                 // DaysInMonth throws unless the month cast gives 1 to 12. For example, February in
                 // 2024 gives 29, so Days becomes 1 to 29.

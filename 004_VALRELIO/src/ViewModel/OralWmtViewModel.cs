@@ -119,7 +119,7 @@ namespace VALRELIO.ViewModel
         public WmtResult SaveResult()
         {
             // This relies on Validate having already rejected a null year, a null day and
-            // Month.none.
+            // Month.NotSelected.
             var result = new WmtResult(Patient) { TestDate = new DateTime(SelectedYear.Value, (int)SelectedMonth, SelectedDay.Value) };
 
             result.OralSubtestScores = Scores;
@@ -260,7 +260,7 @@ namespace VALRELIO.ViewModel
 
             // The date check runs whatever the scores are, so one call can report score and date
             // problems together.
-            if (SelectedYear == null || SelectedMonth == Month.none || SelectedDay == null)
+            if (SelectedYear == null || SelectedMonth == Month.NotSelected || SelectedDay == null)
             {
                 _errors.Add(InvalidDate);
             }

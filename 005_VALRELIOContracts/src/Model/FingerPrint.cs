@@ -85,6 +85,24 @@ namespace VALRELIO.Contracts.Model
                 return _userCodeEncKey;
             }
         }
+
+        private LicFileEncKey _baseAndBiosMachineCodeEncKey;
+
+        /// <summary>
+        /// The key from BaseAndBiosMachineCode, kept in several places like the salted one.
+        /// </summary>
+        public LicFileEncKey BaseAndBiosMachineCodeEncKey
+        {
+            get
+            {
+                if (_baseAndBiosMachineCodeEncKey == null)
+                {
+                    _baseAndBiosMachineCodeEncKey = new LicFileEncKey("BaseAndBiosMachineCode", BaseAndBiosMachineCode, EncKeyTypes.StaticMultipleLocations);
+                }
+
+                return _baseAndBiosMachineCodeEncKey;
+            }
+        }
         #endregion Encryption Keys
 
         #region Encryption Key Components

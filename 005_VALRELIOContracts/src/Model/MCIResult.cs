@@ -11,6 +11,9 @@ namespace VALRELIO.Contracts.Model
     public class MciResult : TestResult
     {
         public string TestVersion { get; set; }
+        public int? PQ1 { get; set; }
+        public int? PQ2 { get; set; }
+        public List<int?> Qs { get; set; }
         /// <summary>
         /// Each score property reads and writes a fixed slot of Subtests, so the list built in the
         /// constructor must keep this order.

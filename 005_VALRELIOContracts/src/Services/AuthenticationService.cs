@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.Reflection;
-using VALRELIO.Contracts.Data;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Model;
 using log4net;

@@ -1,4 +1,3 @@
-using VALRELIO.Contracts.Data;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Model;
 using log4net;

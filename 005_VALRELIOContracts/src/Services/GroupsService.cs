@@ -7,7 +7,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using VALRELIO.Contracts.Model;
-using VALRELIO.Contracts.Data;
 using VALRELIO.Contracts.Helpers;
 
 namespace VALRELIO.Contracts.Services

@@ -3,7 +3,6 @@ using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Model.ScreenLogs;
 using VALRELIO.Contracts.Properties;
 using VALRELIO.Contracts.Resources;
-using VALRELIO.Contracts.ViewModels;
 using log4net;
 using log4net.Repository.Hierarchy;
 using System;

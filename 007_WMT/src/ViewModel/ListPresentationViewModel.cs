@@ -66,7 +66,7 @@ namespace WMT.ViewModel
             set
             {
                 Set(() => SelectedQ, ref _selectedQ, value);
-                ScreenLog.WriteLog(Name, ScreenActions.SelectedQ, WmtResult, _selectedQ.QNum);
+                ScreenLog.WriteLog(Name, ScreenActions.Set, WmtResult, _selectedQ.QNum);
                 Log.Info("SelectedQ: " + _selectedQ);
             }
         }

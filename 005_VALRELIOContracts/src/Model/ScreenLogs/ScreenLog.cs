@@ -681,7 +681,7 @@ namespace VALRELIO.Contracts.Model.ScreenLogs
     }
 
 
-    public class ScreenLogMap : CsvClassMap<ScreenLog>
+    public class ScreenLogMap : ClassMap<ScreenLog>
     {
         public ScreenLogMap()
         {
@@ -701,15 +701,15 @@ namespace VALRELIO.Contracts.Model.ScreenLogs
     /// </summary>
     public class ScreenActionConverter : DefaultTypeConverter
     {
-        public override string ConvertToString(TypeConverterOptions options, object value)
+        public override string ConvertToString(object value, IWriterRow row, MemberMapData memberMapData)
         {
             ScreenActions action;
             Enum.TryParse(value.ToString(), out action);
 
-            return base.ConvertToString(options, value);
+            return base.ConvertToString(value, row, memberMapData);
         }
 
-        public override object ConvertFromString(TypeConverterOptions options, string text)
+        public override object ConvertFromString(string text, IReaderRow row, MemberMapData memberMapData)
         {
             ScreenActions retVal;
             if (Enum.TryParse(text, out retVal))
@@ -725,7 +725,7 @@ namespace VALRELIO.Contracts.Model.ScreenLogs
     {
         private static readonly ILog Log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
-        public override string ConvertToString(TypeConverterOptions options, object value)
+        public override string ConvertToString(object value, IWriterRow row, MemberMapData memberMapData)
         {
             DateTime logDateTime;
             try
@@ -743,7 +743,7 @@ namespace VALRELIO.Contracts.Model.ScreenLogs
             return logDateTime.ToString(TestLogHelper.DATE_FORMAT + " " + TestLogHelper.TIME_FORMAT, TestLogHelper.CULTURE_INFO);
         }
 
-        public override object ConvertFromString(TypeConverterOptions options, string text)
+        public override object ConvertFromString(string text, IReaderRow row, MemberMapData memberMapData)
         {
             ScreenActions retVal;
             if (Enum.TryParse(text, out retVal))

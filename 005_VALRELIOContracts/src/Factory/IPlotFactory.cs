@@ -1,0 +1,9 @@
+using VALRELIO.Contracts.Plot;
+
+namespace VALRELIO.Contracts.Factory
+{
+    public interface IPlotFactory
+    {
+        PlotModelEx ShowPlot(bool bShowEmptyPlotModel);
+    }
+}

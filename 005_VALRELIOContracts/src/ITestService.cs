@@ -1,0 +1,7 @@
+namespace VALRELIO.Contracts
+{
+    public interface ITestService
+    {
+        TestObject GetTestObject();
+    }
+}

@@ -1,0 +1,10 @@
+namespace VALRELIO.Contracts.Interfaces
+{
+    /// <summary>
+    /// A window a view model may close.
+    /// </summary>
+    public interface ICloseable
+    {
+        void Close();
+    }
+}

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.Reflection;
-using Domain.Contracts.Enums.Test_Enumerations;
 
 namespace AI
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.Reflection;
-using Domain.Contracts.Enums.Test_Enumerations;
 
 namespace AI
 {
@@ -126,6 +125,82 @@ namespace AI
             }
             log.Debug(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - ");
             return mciScale;
+        }
+
+        /// <summary>
+        /// Every MCI item (table Mci_Items), in question order. Returns an empty list on failure.
+        /// </summary>
+        public List<MciItem> GetMciItems()
+        {
+            return ReadMciItems("SELECT * FROM Mci_Items ORDER BY ItemNumber", null);
+        }
+
+        /// <summary>
+        /// Returns null when there is no such item.
+        /// </summary>
+        public MciItem GetMciItemByItemNumber(int itemNumber)
+        {
+            List<MciItem> items = ReadMciItems("SELECT * FROM Mci_Items WHERE ItemNumber = @Value", itemNumber);
+            return items.Count > 0 ? items[0] : null;
+        }
+
+        public List<MciItem> GetMciItemsByScale(MciItem.Scale scale)
+        {
+            return ReadMciItems("SELECT * FROM Mci_Items WHERE ScaleId = (SELECT Id FROM Mci_Scales WHERE Acronym = @Value) ORDER BY ItemNumber", scale.ToString());
+        }
+
+        /// <summary>
+        /// Returns null when no scale has this id.
+        /// </summary>
+        public string GetMciScaleNameByID(int scaleId)
+        {
+            var conn = OpenConnection();
+            string name = null;
+            SqlCeCommand myCommand = new SqlCeCommand("SELECT Name FROM Mci_Scales WHERE Id = @Id", conn);
+            myCommand.Parameters.Add(new SqlCeParameter("@Id", scaleId));
+            try
+            {
+                object value = myCommand.ExecuteScalar();
+                if (value != null && value != DBNull.Value)
+                    name = value.ToString();
+            }
+            catch (Exception ex)
+            {
+                log.Error("Error retrieving MciScale name", ex);
+                ErrorMsg.ShowError(ex, "Error retrieving MciScale name", "Error");
+            }
+            finally
+            {
+                conn.Close();
+            }
+            return name;
+        }
+
+        private List<MciItem> ReadMciItems(string sql, object value)
+        {
+            var conn = OpenConnection();
+            var mciItems = new List<MciItem>();
+            SqlCeCommand myCommand = new SqlCeCommand(sql, conn);
+            myCommand.Parameters.Add(new SqlCeParameter("@Value", value));
+            try
+            {
+                SqlCeDataReader myDataReader = myCommand.ExecuteReader();
+                while (myDataReader.Read())
+                {
+                    mciItems.Add(new MciItem((MciItem.ItemQNumber)AISharedDB.ParseInt(myDataReader["ItemNumber"]),
+                                             AISharedDB.ParseInt(myDataReader["ScaleId"]), myDataReader["ItemText"].ToString()));
+                }
+            }
+            catch (Exception ex)
+            {
+                log.Error("Error retrieving MciItems", ex);
+                ErrorMsg.ShowError(ex, "Error retrieving MciItems", "Error");
+            }
+            finally
+            {
+                conn.Close();
+            }
+            return mciItems;
         }
 
         #endregion Methods 

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
-using System.Data.Odbc;
+using CsvHelper;
 using Shared;
 using log4net;
 using System.Diagnostics;
@@ -107,8 +106,9 @@ namespace AI
 
         /// <summary>
         /// Loads the data from the CSV file based on the path to the CSV file and 
-        /// the CSV file's name.  An SQL statement is sent to OleDb using the text driver,
-        /// falling back to ODBC if that fails.
+        /// the CSV file's name, with the text driver's results: the first line gives the column
+        /// names, a '.' in a name reads as '#', an empty field is NULL, and the table is named
+        /// dsName.
         /// </summary>
         /// <param name="numberOfRows">Number of rows from top to read.  Set to -1 to get all rows.</param>
         /// <returns>Table of data</returns>
@@ -125,143 +125,70 @@ namespace AI
 
             try
             {
-                // Create conn-string
-                String csvConnString =
-                    "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=\"" +
-                    _fileDir + "\\\";Extended Properties=\"text;HDR=Yes;FMT=Delimited\"";
+                DataTable table = new DataTable(dsName);
+                List<String> colNames = new List<String>();
 
-                
-                String sql;
+                using (CsvParser parser = new CsvParser(new StreamReader(Path.Combine(_fileDir, _fileName.Trim()))))
+                {
+                    string[] record = parser.Read();
+                    for (int i = 0; record != null && i < record.Length; i++)
+                    {
+                        colNames.Add(record[i].Length == 0 ? "F" + (i + 1) : record[i].Replace('.', '#'));
+                        table.Columns.Add(colNames[i]);
+                    }
 
-                // Data Source is the folder, not the file. HDR=Yes makes the first line supply the
-                // column names.
-                OleDbConnection csvConn = new OleDbConnection(csvConnString.Trim());
-                log.Debug("OleDb connString: '" + csvConnString + "'");
-
-                csvConn.Open();
+                    // A row-limited read is a preview only: no DISTINCT and no name filter. For
+                    // example, 5 gives the first five data rows as they appear in the file.
+                    while ((record = parser.Read()) != null && (numberOfRows == -1 || table.Rows.Count < numberOfRows))
+                    {
+                        DataRow row = table.NewRow();
+                        for (int i = 0; i < Math.Min(record.Length, colNames.Count); i++)
+                        {
+                            row[i] = record[i].Length == 0 ? (object)DBNull.Value : record[i];
+                        }
+                        table.Rows.Add(row);
+                    }
+                }
 
                 // -1 loads every row, and DISTINCT drops rows that repeat exactly. WMT and MSVT
                 // exports use the quoted, spaced headers "Last Name" and "First Name", while MCI
                 // exports use LastName and FirstName. Rows lacking either name are skipped. The
                 // WMT/MSVT test comes first, so a name like "MCI-MSVT" takes the spaced-header
                 // branch.
-                if (numberOfRows == -1) // Select all rows
-                {
-                    if (dsName.ToUpper().Contains("WMT") ||
-                        dsName.ToUpper().Contains("MSVT"))
-                    {
-                        sql = "select distinct * from [" + FileName.Trim() + "] Where \"Last Name\" Is Not Null And \"First Name\" Is Not Null";
-                    }
-                    else if (dsName.ToUpper().Contains("MCI"))
-                    {
-                        sql = "select distinct * from [" + FileName.Trim() + "] Where LastName Is Not Null And FirstName Is Not Null";
-                    }
-                    else
-                    {
-                        sql = "select distinct * from [" + FileName.Trim() + "]";
-                    }
-                }
-                else
-                {
-                    // A row-limited read is a preview only: no DISTINCT and no name filter. For
-                    // example, 5 gives the first five data rows as they appear in the file.
-                    sql = "select top " + numberOfRows.ToString() + " * from [" + FileName.Trim() + "]";
-                }
-
-                OleDbDataAdapter dataAdapter =
-                    new OleDbDataAdapter(sql, csvConn);
-
-                // A failed Fill is reported but does not stop the method. The header check below
-                // still runs, so isValidCSV describes the columns even when no rows were loaded.
                 try
                 {
-                    dataAdapter.Fill(dataSet, dsName);
-                }
-                catch (Exception err)
-                {
-                    log.Error("Error filling the dataset with data from the csv file (OLEDB connection):" + _fileName, err);
-                    ErrorMsg.ShowError("Error filling the dataset with data from the csv file (OLEDB connection):" + _fileName + "\n\n" + err.Message, "Error - LoadCSV");
-                }
-
-                // The header names come from a second reader's schema, not from the filled table.
-                // isValidCSV is only assigned when this point is reached.
-                List<String> colNames = new List<String>();
-                GetColumnNames(colNames, FilePath, csvConn);
-                isValidCSV = IsCorrectCSVFile(colNames.ToArray());
-                
-                csvConn.Close();
-            }
-            catch (Exception e)
-            {
-                // ODBC
-                log.Error("Error loading the data file (OLEDB connection).  Now going to attempt to read csv using ODBC instead of OLEDB.  Please ensure the file is not already open by another application and try again.", e);
-                // Any failure on the OLE DB path, including Open, leads to the ODBC retry. isError
-                // stays true even if the retry succeeds, so callers see true whenever the first
-                // provider failed.
-                isError = true;
-
-                try
-                {
-                    // Dbq is the folder here too, and the file is again addressed by name in FROM.
-                    String connString =
-                        "Driver={Microsoft Text Driver (*.txt; *.csv)};Dbq=" +
-                        FileDir.Trim() + ";Extensions=csv,txt;Persist Security Info=False";
-
-                    String sql;
-
-                    OdbcConnection conn = new OdbcConnection(connString.Trim());
-                    log.Debug("Odbc connString: '" + connString + "'");
-
-                    conn.Open();
-
-                    // These queries are the same as on the OLE DB path, so both providers return
-                    // the same rows for the same arguments.
                     if (numberOfRows == -1) // Select all rows
                     {
+                        string filter = null;
                         if (dsName.ToUpper().Contains("WMT") ||
                             dsName.ToUpper().Contains("MSVT"))
                         {
-                            sql = "select distinct * from [" + FileName.Trim() + "] Where \"Last Name\" Is Not Null And \"First Name\" Is Not Null";
+                            filter = "[Last Name] Is Not Null And [First Name] Is Not Null";
                         }
                         else if (dsName.ToUpper().Contains("MCI"))
                         {
-                            sql = "select distinct * from [" + FileName.Trim() + "] Where LastName Is Not Null And FirstName Is Not Null";
+                            filter = "LastName Is Not Null And FirstName Is Not Null";
                         }
-                        else
-                        {
-                            sql = "select distinct * from [" + FileName.Trim() + "]";
-                        }
+                        table = new DataView(table, filter, null, DataViewRowState.CurrentRows).ToTable(dsName, true, colNames.ToArray());
                     }
-                    else
-                    {
-                        sql = "select top " + numberOfRows.ToString() + " * from [" + FileName.Trim() + "]";
-                    }
-
-                    OdbcDataAdapter dataAdapter =
-                        new OdbcDataAdapter(sql, conn);
-
-                    try
-                    {
-                        dataAdapter.Fill(dataSet, dsName);
-                    }
-                    catch (Exception err)
-                    {
-                        log.Error("Error filling the dataset with data from the csv file (ODBC connection):" + _fileName, err);
-                        ErrorMsg.ShowError("Error filling the dataset with data from the csv file (ODBC connection):" + _fileName + "\n\n" + err.Message, "Error - LoadCSV");
-                    }
-
-                    List<String> colNames = new List<String>();
-                    GetColumnNames(colNames, FilePath, conn);
-                    isValidCSV = IsCorrectCSVFile(colNames.ToArray()); 
-                    
-                    conn.Close();
+                    dataSet.Tables.Add(table);
                 }
                 catch (Exception err)
                 {
-                    log.Error("Error loading the data file (ODBC connection).  Please ensure the file is not already open by another application and try again.", err);
-                    ErrorMsg.ShowError("Error loading the data file (ODBC connection).  Please ensure the file is not already open by another application and try again.\n\n" + err.Message, "Error - LoadCSV");
-                    isError = true;
+                    // A failed Fill is reported but does not stop the method. The header check
+                    // below still runs, so isValidCSV describes the columns even when no rows
+                    // were loaded.
+                    log.Error("Error filling the dataset with data from the csv file:" + _fileName, err);
+                    ErrorMsg.ShowError("Error filling the dataset with data from the csv file:" + _fileName + "\n\n" + err.Message, "Error - LoadCSV");
                 }
+
+                isValidCSV = IsCorrectCSVFile(colNames.ToArray());
+            }
+            catch (Exception err)
+            {
+                log.Error("Error loading the data file.  Please ensure the file is not already open by another application and try again.", err);
+                ErrorMsg.ShowError("Error loading the data file.  Please ensure the file is not already open by another application and try again.\n\n" + err.Message, "Error - LoadCSV");
+                isError = true;
             }
 
             log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - ");
@@ -301,70 +228,6 @@ namespace AI
                 log.Error("Error creating schema.ini file in folder: " + folderPath + ", for csv file: " + csvFileName, e);
                 ErrorMsg.ShowError(e, "Error creating schema.ini file in folder: " + folderPath + ", for csv file: " + csvFileName, "Error creating schema.ini");
             }
-            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - ");
-        }
-
-        //=============================================================
-        //  GetColumnNames.
-        //  Gets the names of the columns in the csv file.
-        //=============================================================
-        private void GetColumnNames(List<String> arr, string db_path, System.Data.Common.DbConnection conn)
-        {
-            log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - " + db_path);
-            OleDbCommand olecmd = new OleDbCommand();
-            OdbcCommand odbccmd = new OdbcCommand();
-            DataTable cols;
-
-            if (conn is OleDbConnection)
-            {
-                olecmd.Connection = (OleDbConnection)conn;
-                olecmd.CommandText = "SELECT * FROM [" + FileName.Trim() + "]";
-
-                // The schema table has one row per column, in file order, and its "ColumnName"
-                // field holds the header text. That order is what IsCorrectCSVFile compares
-                // against.
-                OleDbDataReader odbRdr = olecmd.ExecuteReader(CommandBehavior.KeyInfo);
-                cols = odbRdr.GetSchemaTable();
-
-                int count = 0;
-                foreach (DataRow row in cols.Rows)
-                {
-                    foreach (DataColumn col in cols.Columns)
-                    {
-                        if (col.ColumnName.Equals("ColumnName"))
-                        {
-                            arr.Add(row[col].ToString());
-                        }
-                    }
-                    count++;
-                }
-
-                odbRdr.Close();
-            }
-            else
-            {
-                odbccmd.Connection = (OdbcConnection)conn;
-                odbccmd.CommandText = "SELECT * FROM [" + FileName.Trim() + "]";
-
-                OdbcDataReader odbRdr = odbccmd.ExecuteReader(CommandBehavior.KeyInfo);
-                cols = odbRdr.GetSchemaTable();
-
-                int count = 0;
-                foreach (DataRow row in cols.Rows)
-                {
-                    foreach (DataColumn col in cols.Columns)
-                    {
-                        if (col.ColumnName.Equals("ColumnName"))
-                        {
-                            arr.Add(row[col].ToString());
-                        }
-                    }
-                    count++;
-                }
-
-                odbRdr.Close();
-            }
-
             log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - ");
         }
 

@@ -1,5 +1,3 @@
-using Shared.PredictionModels.DataTransferObjects;
-
 namespace AI
 {
     public class MciItem

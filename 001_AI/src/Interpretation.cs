@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using AISharedDB;
 using log4net;
 
 namespace AI

@@ -10,7 +10,6 @@ using System.Reflection;
 using RichTextBoxPrintCtrl;
 using GradientForms;
 using ZedGraph;
-using Printing;
 using log4net;
 using Shared;
 

@@ -142,16 +142,21 @@ namespace System.Data.SqlServerCe
 
         private static readonly Regex Identity = new Regex(@"\bint\s+identity(\s*\(\s*\d+\s*,\s*\d+\s*\))?(\s+not\s+null)?(\s+primary\s+key)?", RegexOptions.IgnoreCase);
         private static readonly Regex PrimaryKeyConstraint = new Regex(@",\s*constraint\s+\w+\s+primary\s+key\s*\(\s*\w+\s*\)", RegexOptions.IgnoreCase);
+        private static readonly Regex TableDdl = new Regex(@"^\s*(create|alter)\s+table\b", RegexOptions.IgnoreCase);
+        private static readonly Regex TextType = new Regex(@"\bn?(var)?char\s*\(\s*\d+\s*\)", RegexOptions.IgnoreCase);
         private static readonly Regex InformationSchemaTables = new Regex(@"information_schema\.tables", RegexOptions.IgnoreCase);
         private static readonly Regex DoubleParenthesis = new Regex(@"exists\s*\(\s*\((.*)\)\s*\)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
         /// <summary>
         /// An IDENTITY column becomes SQLite's INTEGER PRIMARY KEY AUTOINCREMENT (its separate
-        /// primary key constraint goes), and information_schema.tables is read from sqlite_master.
+        /// primary key constraint goes), text columns compare without case as SQL CE's do, and
+        /// information_schema.tables is read from sqlite_master.
         /// </summary>
         internal static string ToSqlite(string sql)
         {
             if (sql == null) return null;
+            if (TableDdl.IsMatch(sql))
+                sql = TextType.Replace(sql, "$0 COLLATE NOCASE");
             if (Identity.IsMatch(sql))
                 sql = PrimaryKeyConstraint.Replace(Identity.Replace(sql, "INTEGER PRIMARY KEY AUTOINCREMENT"), "");
             if (InformationSchemaTables.IsMatch(sql))

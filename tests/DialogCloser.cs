@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
+// Application.OpenForms is shared by all threads: tests that open message boxes must not run side
+// by side, or one test's closer takes (and closes across threads) another test's box.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>

@@ -313,6 +313,12 @@ namespace VALRELIO.Contracts.Helpers
         {
             // Cleared before the checks, so the flag reflects only the results given to this form.
             HasAValidTestResult = false;
+
+            //call initial method so we don't have to click right away
+            // (before the grids are bound again below: Mono's grid makes no columns when a bound
+            // BindingSource gets its table later)
+            listBoxPatients_SelectedIndexChanged();
+
             //bind DGV to BindingSource of DataTable
             dgvPatientWMT.DataSource = null;
             // Setting DataSource to null first drops any earlier binding before the grid is bound
@@ -327,9 +333,6 @@ namespace VALRELIO.Contracts.Helpers
 
             dgvPatientMCI.DataSource = null;
             dgvPatientMCI.DataSource = bindSrc_MCI;
-
-            //call initial method so we don't have to click right away
-            listBoxPatients_SelectedIndexChanged();
 
             //DataRows assignment
             SetDgvRows();

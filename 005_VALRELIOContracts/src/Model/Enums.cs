@@ -1,3 +1,6 @@
+using System.ComponentModel.DataAnnotations;
+using VALRELIO.Contracts.Properties;
+
 namespace VALRELIO.Contracts.Model
 {
     /// <summary>
@@ -12,23 +15,37 @@ namespace VALRELIO.Contracts.Model
 
     public enum Gender
     {
+        [Display(Name = "NoSelection", ResourceType = typeof(EnumResources))]
         NotSelected = 0,
+        [Display(Name = "Male", ResourceType = typeof(EnumResources))]
         Male,
+        [Display(Name = "Female", ResourceType = typeof(EnumResources))]
         Female
     }
 
     public enum Education
     {
+        [Display(Name = "NoSelection", ResourceType = typeof(EnumResources))]
         NotSelected = 0,
+        [Display(Name = "SixOrLess", ResourceType = typeof(EnumResources))]
         SixOrLess,
+        [Display(Name = "SevenToEleven", ResourceType = typeof(EnumResources))]
         SevenToEleven,
+        [Display(Name = "HighSchool", ResourceType = typeof(EnumResources))]
         HighSchool,
+        [Display(Name = "OneYearCollege", ResourceType = typeof(EnumResources))]
         OneYearCollege,
+        [Display(Name = "TwoYearsCollege", ResourceType = typeof(EnumResources))]
         TwoYearsCollege,
+        [Display(Name = "ThreeYearsCollege", ResourceType = typeof(EnumResources))]
         ThreeYearsCollege,
+        [Display(Name = "CollegeDegree", ResourceType = typeof(EnumResources))]
         CollegeDegree,
+        [Display(Name = "MastersDegree", ResourceType = typeof(EnumResources))]
         MastersDegree,
+        [Display(Name = "PostMastersWork", ResourceType = typeof(EnumResources))]
         PostMastersWork,
+        [Display(Name = "Doctoral", ResourceType = typeof(EnumResources))]
         Doctoral
     }
 

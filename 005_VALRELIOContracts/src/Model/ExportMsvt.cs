@@ -91,20 +91,22 @@ namespace VALRELIO.Contracts.Model
     {
         public ExportMsvtMap()
         {
-            Map(m => m.LastName).Name("Last Name");
-            Map(m => m.FirstName).Name("First Name");
-            Map(m => m.Gender).TypeConverter<GenderConverter>();
-            Map(m => m.DateOfBirth).Name("Date Of Birth");
-            Map(m => m.Education).TypeConverter<EducationConverter>();
-            Map(m => m.Diagnosis).TypeConverter<NullToQuestionMarkConverter>();
-            Map(m => m.SubDiagnosis).Name("Subcategory");
-            Map(m => m.Specify).Name("Specify Other");
-            Map(m => m.Result.TestDate).Name("Test Date/Time");
-            Map(m => m.Result.TestType).Name("Test Type");
+            // The Result members go into one reference map (MsvtSubtestsMap, made first so that
+            // the nested maps below join it); the indexes keep the columns in this order.
+            References<MsvtSubtestsMap>(m => m.Result);
+            Map(m => m.LastName).Index(0).Name("Last Name");
+            Map(m => m.FirstName).Index(1).Name("First Name");
+            Map(m => m.Gender).Index(2).TypeConverter<GenderConverter>();
+            Map(m => m.DateOfBirth).Index(3).Name("Date Of Birth");
+            Map(m => m.Education).Index(4).TypeConverter<EducationConverter>();
+            Map(m => m.Diagnosis).Index(5).TypeConverter<NullToQuestionMarkConverter>();
+            Map(m => m.SubDiagnosis).Index(6).Name("Subcategory");
+            Map(m => m.Specify).Index(7).Name("Specify Other");
+            Map(m => m.Result.TestDate).Index(8).Name("Test Date/Time");
+            Map(m => m.Result.TestType).Index(9).Name("Test Type");
             // The five subtest columns come from MsvtSubtestsMap and sit between Test Type and
             // Effort.
-            References<MsvtSubtestsMap>(m => m.Result);
-            Map(m => m.Result.Effort).Name("Effort?");
+            Map(m => m.Result.Effort).Index(15).Name("Effort?");
         }
     }
 
@@ -114,11 +116,11 @@ namespace VALRELIO.Contracts.Model
         {
             // The result's IR to FR read its subtests 0 to 4, so every result needs at least five
             // subtests in IR, DR, CNS, PA, FR order.
-            Map(m => m.IR).Name("IR");
-            Map(m => m.DR).Name("DR");
-            Map(m => m.CNS).Name("CNS");
-            Map(m => m.PA).Name("PA");
-            Map(m => m.FR).Name("FR");
+            Map(m => m.IR).Index(10).Name("IR");
+            Map(m => m.DR).Index(11).Name("DR");
+            Map(m => m.CNS).Index(12).Name("CNS");
+            Map(m => m.PA).Index(13).Name("PA");
+            Map(m => m.FR).Index(14).Name("FR");
         }
     }
 }

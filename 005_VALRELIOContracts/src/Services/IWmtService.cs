@@ -62,6 +62,16 @@ namespace VALRELIO.Contracts.Services
         List<WmtResult> GetWmtResultsByPatient(Patient patient);
 
         /// <summary>
+        /// As GetWmtResultsByPatient, oldest first when sortByTestDate is true.
+        /// </summary>
+        List<WmtResult> GetWmtResultsByPatient(Patient patient, bool sortByTestDate);
+
+        /// <summary>
+        /// Every stored result with its patient, for the exports.
+        /// </summary>
+        IEnumerable<WmtResult> GetAllWmtResults();
+
+        /// <summary>
         /// Generic save for any entity type, returning the updated entity.
         /// </summary>
         T UpdateEntity<T>(T entity) where T : class;

@@ -667,6 +667,17 @@ namespace VALRELIO.Contracts.Services
 
 		}
 
+		public List<WmtResult> GetWmtResultsByPatient(Patient patient, bool sortByTestDate)
+		{
+			var results = GetWmtResultsByPatient(patient);
+			return sortByTestDate ? results.OrderBy(r => r.TestDate).ToList() : results;
+		}
+
+		public IEnumerable<WmtResult> GetAllWmtResults()
+		{
+			return context.WmtResults.Include(r => r.Patient).ToList();
+		}
+
 		public ScreenLog AddScreenLog(ScreenLog log)
 		{
 			try

@@ -118,6 +118,7 @@ namespace VALRELIO.Contracts.Model.ScreenLogs
                         {
                             csvWriter.WriteRecord(screenLog);
                         }
+                        csvWriter.NextRecord();
 
 
                         csvFile.Flush();
@@ -263,6 +264,7 @@ namespace VALRELIO.Contracts.Model.ScreenLogs
 
                             // write header!
                             csvWriter.WriteHeader<T>();
+                            csvWriter.NextRecord();
 
                             csvFile.Flush();
                         }

@@ -128,15 +128,14 @@ namespace AI
 
         /// <summary>
         /// The fourth root of the mean fourth power of the patient's z-scores against this group,
-        /// so one large difference weighs more than several small ones. The three easy subtests
-        /// (IR, DR, CNS) always count; another subtest counts when the patient, the group's mean
-        /// and its SD all have a value. A WMT without LDFR compares FR with the LDFR mean. scores
-        /// follow the order of Means; a missing score is NaN or negative.
+        /// so one large difference weighs more than several small ones. A subtest counts when the
+        /// patient, the group's mean and its SD all have a value; with none, the result is NaN. A
+        /// WMT without LDFR compares FR with the LDFR mean. scores follow the order of Means; a
+        /// missing score is NaN or negative.
         /// </summary>
         public double CalculateWeightedAverage(double[] scores, string whichTest)
         {
-            bool isMci = whichTest.ToUpper().Equals("MCI");
-            int count = isMci ? 0 : 3;
+            int count = 0;
             double sum = 0;
 
             for (int i = 0; i < Math.Min(scores.Length, _means.Length); i++)
@@ -150,8 +149,7 @@ namespace AI
                 if (z != null)
                 {
                     sum += Math.Pow((double)z, 4);
-                    if (isMci || i >= 3)
-                        count++;
+                    count++;
                 }
             }
 

@@ -683,7 +683,7 @@ namespace Licensing.Model
         // also write to v1.6 multi suite encKeeyFile if necessary - SHARED encryption key
         if (_sharedCreditsLicense != null)
         {
-          using (var sw = new StreamWriter(licVer == LicenseVersion.Current ? License.SharedEncryptKeyFilePath : License.v1_4_DuplicateEncryptKeyFilePath, false, Encoding.UTF8))
+          using (var sw = new StreamWriter(licVer != LicenseVersion.Current ? License.SharedEncryptKeyFilePath : License.v1_4_DuplicateEncryptKeyFilePath, false, Encoding.UTF8))
           {
             sw.WriteLine(encKey);
 

@@ -16,7 +16,7 @@ namespace AI
     /// after a save so more groups can be added, and each saved group is also added to the tree
     /// passed in.
     /// </summary>
-    public class AddGroup : BaseFormGradient
+    public partial class AddGroup : BaseFormGradient
     {
         // Inits Log4Net Logger
         private static readonly ILog log = LogManager.GetLogger(MethodInfo.GetCurrentMethod().DeclaringType);

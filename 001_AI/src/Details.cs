@@ -27,7 +27,7 @@ namespace AI
 
         #region Properties
 
-        private readonly Shared.Patient _currentPatient;
+        private readonly Patient _currentPatient;
         private readonly string _title;
         private readonly string _fileName;
         private readonly WmtScore _wmtScore;

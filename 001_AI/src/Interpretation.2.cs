@@ -1,6 +1,4 @@
-using GF3;
 using Shared;
-using Shared.WinForms;
 using System;
 using System.Data;
 using System.Reflection;

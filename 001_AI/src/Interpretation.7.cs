@@ -496,13 +496,8 @@ namespace AI
             // panel's width and height.
             var memBmp = new Bitmap(pnlWmtTab.Width, pnlWmtTab.Height, g);
             Graphics memoryGraphics = Graphics.FromImage(memBmp);
-            // Both device contexts must be released after the copy. Until then, neither Graphics
-            // object can be used for GDI+ drawing.
-            IntPtr dc1 = g.GetHdc();
-            IntPtr dc2 = memoryGraphics.GetHdc();
-            BitBlt(dc2, 0, 0, ClientRectangle.Width, ClientRectangle.Height, dc1, pt.X, pt.Y, 13369376);
-            g.ReleaseHdc(dc1);
-            memoryGraphics.ReleaseHdc(dc2);
+            // Copies the panel as it stands on the screen (gdi32 BitBlt does not exist on Mono).
+            memoryGraphics.CopyFromScreen(pnlWmtTab.Parent.PointToScreen(pnlWmtTab.Location), Point.Empty, memBmp.Size);
             // The snapshot goes through a temporary JPEG in the application directory. The print
             // handler loads the image back from this file.
             memBmp.Save(Shared.Util.AIDefaultDirectory + "\\WmtPrintPage.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -605,11 +600,8 @@ namespace AI
             Point pt = pnlMsvtTab.FindForm().PointToClient(pnlMsvtTab.Parent.PointToScreen(pnlMsvtTab.Location));
             var memBmp = new Bitmap(pnlMsvtTab.Width, pnlMsvtTab.Height, g);
             Graphics memoryGraphics = Graphics.FromImage(memBmp);
-            IntPtr dc1 = g.GetHdc();
-            IntPtr dc2 = memoryGraphics.GetHdc();
-            BitBlt(dc2, 0, 0, ClientRectangle.Width, ClientRectangle.Height, dc1, pt.X, pt.Y, 13369376);
-            g.ReleaseHdc(dc1);
-            memoryGraphics.ReleaseHdc(dc2);
+            // Copies the panel as it stands on the screen (gdi32 BitBlt does not exist on Mono).
+            memoryGraphics.CopyFromScreen(pnlMsvtTab.Parent.PointToScreen(pnlMsvtTab.Location), Point.Empty, memBmp.Size);
             memBmp.Save(Shared.Util.AIDefaultDirectory + "\\MsvtPrintPage.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
             var stream = new FileStream(Shared.Util.AIDefaultDirectory + "\\MsvtPrintPage.jpg", FileMode.Open, FileAccess.Read);
             printDoc.PrintPage += printDoc_PrintPage;
@@ -704,11 +696,8 @@ namespace AI
             Point pt = pnlNvMsvtTab.FindForm().PointToClient(pnlNvMsvtTab.Parent.PointToScreen(pnlNvMsvtTab.Location));
             var memBmp = new Bitmap(pnlNvMsvtTab.Width, pnlNvMsvtTab.Height, g);
             Graphics memoryGraphics = Graphics.FromImage(memBmp);
-            IntPtr dc1 = g.GetHdc();
-            IntPtr dc2 = memoryGraphics.GetHdc();
-            BitBlt(dc2, 0, 0, ClientRectangle.Width, ClientRectangle.Height, dc1, pt.X, pt.Y, 13369376);
-            g.ReleaseHdc(dc1);
-            memoryGraphics.ReleaseHdc(dc2);
+            // Copies the panel as it stands on the screen (gdi32 BitBlt does not exist on Mono).
+            memoryGraphics.CopyFromScreen(pnlNvMsvtTab.Parent.PointToScreen(pnlNvMsvtTab.Location), Point.Empty, memBmp.Size);
             memBmp.Save(Shared.Util.AIDefaultDirectory + "\\NvMsvtPrintPage.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
             var stream = new FileStream(Shared.Util.AIDefaultDirectory + "\\NvMsvtPrintPage.jpg", FileMode.Open, FileAccess.Read);
             printDoc.PrintPage += printDoc_PrintPage;

@@ -6,8 +6,6 @@ using System.Diagnostics;
 using System.Security.Principal;
 using System.IO;
 using System.Drawing;
-using VALRELIO.Contracts.Communication;
-using GradientForms.Controls;
 using Shared;
 using ZedGraph;
 using VALRELIO.Contracts;

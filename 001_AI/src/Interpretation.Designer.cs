@@ -750,7 +750,8 @@ namespace AI
             // 
             this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuWmt_InterpretationPrint,
-            this.menuWmt_InterpretationPrintPreview});
+            this.menuWmt_InterpretationPrintPreview,
+            this.menuWmt_InterpretationPageSetup});
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             this.toolStripMenuItem1.Size = new System.Drawing.Size(91, 20);
             this.toolStripMenuItem1.Text = "&Interpretation";
@@ -812,7 +813,8 @@ namespace AI
             this.menuWmt_CritB,
             this.menuWmt_CritD,
             this.toolStripSeparator2,
-            this.menuWmt_OrderViolations});
+            this.menuWmt_OrderViolations,
+            this.menuWmt_MesWes});
             this.detailsToolStripMenuItem.Name = "detailsToolStripMenuItem";
             this.detailsToolStripMenuItem.Size = new System.Drawing.Size(54, 20);
             this.detailsToolStripMenuItem.Text = "&Details";

@@ -32,12 +32,12 @@ namespace Shared
                 return String.Empty;
             return To2DecimalPoints(value.Value);
         }
-        public static string To2FixedDecimalPoints(double value)
+        public static string To2FixedDecimalPoints(this double value)
         {
             // Always two decimals: 3 gives "3.00".
             return String.Format("{0:0.00}", value);                
         }
-        public static string To1DecimalPoint(double value)
+        public static string To1DecimalPoint(this double value)
         {
             return String.Format("{0:0.0}", value);
         }
@@ -252,7 +252,7 @@ namespace Shared
 		/// </summary>
 		/// <param name="cellValue">Object to convert to double</param>
         /// <returns>Nan if cellvalue was empty or null, -1 if it could not be read, the object cellvalue converted to a double otherwise</returns>
-        public static double ConvertObjectToDouble(object cellValue)
+        public static double ConvertObjectToDouble(this object cellValue)
 		{
             if (cellValue == null)
                 return double.NaN;

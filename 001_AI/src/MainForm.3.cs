@@ -208,6 +208,7 @@ namespace AI
             // Later handlers such as Interpret and credit use rely on this field, so it must be
             // set before any grid load that could throw.
             _currentPatient = p;
+            FillSameLastNameList();
 
             string lastN = p.LastName;
             string firstN = p.FirstName;
@@ -388,6 +389,13 @@ namespace AI
         private void FillSameLastNameList()
         {
             Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - ");
+
+            chkdListBox.Items.Clear();
+            sameLastNames = AIPatientsDB.GetSameLastNames("PATIENTS", _currentPatient.LastName, _currentPatient.FirstName);
+            foreach (Patient p in sameLastNames)
+            {
+                chkdListBox.Items.Add(p);
+            }
 
             Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - ");
         }

@@ -457,6 +457,7 @@ namespace AI
 			lblCurrPatient.Text = "";
 			btnInterpret.Enabled = false;
 			mnuInterpret.Enabled = false;
+			chkdListBox.Items.Clear();
 			dgvPatientMCI.DataSource = null;
 			dgvPatientMSVT.DataSource = null;
 			dgvPatientWMT.DataSource = null;

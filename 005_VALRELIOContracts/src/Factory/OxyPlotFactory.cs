@@ -3,7 +3,6 @@ using CommonServiceLocator;
 using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Plot;
 using VALRELIO.Contracts.Services;
-using VALRELIO.Contracts.Utility;
 using OxyPlot;
 using OxyPlot.Axes;
 using OxyPlot.Series;

@@ -8,7 +8,7 @@ using WMT.View;
 using WMT.ViewModel;
 using WMT.Helpers;
 
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 
 namespace WMT

@@ -56,6 +56,7 @@ namespace VALRELIO.ViewModel
                 SetupNavigation();
 
                 SimpleIoc.Default.Register<Bootstrapper>();
+                SimpleIoc.Default.Register<IPlugInHost, PlugInHost>();
 
                 // The false argument keeps MainViewModel from being created at registration; it is
                 // built on the first GetInstance call, by the Main property.
@@ -171,6 +172,14 @@ namespace VALRELIO.ViewModel
             get
             {
                 return ServiceLocator.Current.GetInstance<TestViewModel>();
+            }
+        }
+
+        public IPlugInHost PlugInHost
+        {
+            get
+            {
+                return ServiceLocator.Current.GetInstance<IPlugInHost>();
             }
         }
 

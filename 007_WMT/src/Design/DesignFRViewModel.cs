@@ -1,7 +1,7 @@
 using GalaSoft.MvvmLight;
 using VALRELIO.Contracts.Model;
 using System.Collections.ObjectModel;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using VALRELIO.Contracts.Helpers;
 
 namespace WMT.Design

@@ -1,6 +1,6 @@
 using System.Collections.ObjectModel;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Resources;

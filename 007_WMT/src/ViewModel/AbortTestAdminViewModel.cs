@@ -1,4 +1,4 @@
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using VALRELIO.Contracts.Model;
 using WMT.Helpers;
@@ -28,6 +28,17 @@ namespace WMT.ViewModel
         public AbortTestAdminViewModel()
         {
 
+        }
+
+        /// <summary>
+        /// The examiner's password ends the test: the result is saved as aborted.
+        /// </summary>
+        protected override void OnAuthenticated()
+        {
+            WmtResultInstance.Instance.HoldAbortViewFocus = false;
+            WmtResult.IsAbortTestAdmin = true;
+            WmtService.UpdateEntity(WmtResult);
+            base.OnAuthenticated();
         }
     }
 }

@@ -14,7 +14,7 @@ namespace WMT.ViewModel
 
         protected override void ExecuteSetNextSubtestCommand()
         {
-            WmtResult.NextSubtest = WmtSubtestNames.MemoryCountingSubtest1;
+            WmtResult.NextSubtest = WmtSubtestNames.DR;
             WmtService.UpdateEntity(WmtResult);
         }
     }

@@ -1,5 +1,5 @@
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using System;
 using System.Collections.ObjectModel;
 using System.IO;
@@ -89,7 +89,7 @@ namespace WMT.ViewModel
                                               KeyHookManager.FlushMouse(); //BUGFIX for 'first click not registered'
 
                         ScreenLog.WriteHeader<ScreenLog>();
-                        ScreenLog.WriteLog(Name, ScreenActions.ScreenShown, WmtResult);
+                        ScreenLog.WriteLog(Name, ScreenActions.Loaded, WmtResult);
 
                         if (string.IsNullOrEmpty(_imageUriString))
                         {

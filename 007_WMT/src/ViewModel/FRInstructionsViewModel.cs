@@ -14,7 +14,7 @@ namespace WMT.ViewModel
 
         protected override void ExecuteSetNextSubtestCommand()
         {
-            WmtResult.NextSubtest = WmtSubtestNames.FacePlacementPreTrial;
+            WmtResult.NextSubtest = WmtSubtestNames.FR;
             WmtService.UpdateEntity(WmtResult);
         }
     }

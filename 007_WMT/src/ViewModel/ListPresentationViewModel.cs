@@ -1,10 +1,12 @@
 using System.Collections.ObjectModel;
+using System.IO;
 using System.Reflection;
 using System.Windows;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using VALRELIO.Contracts.Model;
+using VALRELIO.Contracts.Resources;
 using WMT.Helpers;
 using WMT.IBusiness;
 using VALRELIO.Contracts.Model.ScreenLogs;
@@ -66,7 +68,7 @@ namespace WMT.ViewModel
             set
             {
                 Set(() => SelectedQ, ref _selectedQ, value);
-                ScreenLog.WriteLog(Name, ScreenActions.SelectedQ, WmtResult, _selectedQ.QNum);
+                ScreenLog.WriteLog(Name, ScreenActions.Set, WmtResult, _selectedQ.QNum);
                 Log.Info("SelectedQ: " + _selectedQ);
             }
         }
@@ -256,10 +258,28 @@ namespace WMT.ViewModel
             }
         }
 
+        /// <summary>
+        /// WmtQs holds the repository's questions between two blank pairs, so indexes 1 to 20 are
+        /// the questions.
+        /// </summary>
         public ListPresentationViewModel(IWmtQRepo dataRepo, IFrameNavigationService navigationService)
         {
             _navigationService = navigationService;
 
+            var blankImageUriString = Path.Combine(StringConstants.WmtCommonImagesPath, StringConstants.BlankListPresImage) + StringConstants.ImageFileExtension;
+            var blankImageWmtQ = new WmtQ
+            {
+                Prompt = new WmtQItem { CurrentImageUriString = blankImageUriString },
+                Target = new WmtQItem { CurrentImageUriString = blankImageUriString }
+            };
+            WmtQs = new ObservableCollection<WmtQ> { blankImageWmtQ };
+            foreach (var wmtQ in dataRepo.FindAll())
+            {
+                wmtQ.Prompt.SetCurrentImageUriString(WmtResult.Language.Name, StringConstants.ListPresentationSubFolder, wmtQ.QNum);
+                wmtQ.Target.SetCurrentImageUriString(WmtResult.Language.Name, StringConstants.ListPresentationSubFolder, wmtQ.QNum);
+                WmtQs.Add(wmtQ);
+            }
+            WmtQs.Add(blankImageWmtQ);
         }
 
 

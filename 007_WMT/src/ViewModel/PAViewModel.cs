@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Model;
@@ -153,7 +153,7 @@ namespace WMT.ViewModel
                     KeyHookManager.AllowAll();
 
                     ScreenLog.WriteHeader<PAScreenLog>();
-                    ScreenLog.WriteLog(Name, ScreenActions.SubtestBegin, WmtResult);
+                    ScreenLog.WriteLog(Name, ScreenActions.Loaded, WmtResult);
 
                     // A fresh response-log manager is made each time the screen loads, replacing
                     // the one built with the field, so its header is written before any record.
@@ -264,7 +264,7 @@ namespace WMT.ViewModel
         {
             // The next subtest is fixed here; the entity is saved first so the score check runs
             // against the stored result.
-            WmtResult.NextSubtest = WmtSubtestNames.ReadingComprehension;
+            WmtResult.NextSubtest = WmtSubtestNames.FR;
 
             var tempResult = WmtService.UpdateEntity(WmtResult);
             _PARespLogManager.VerifySubtestScoreFromRespLogs(WmtQs.ToList(), tempResult);

@@ -46,9 +46,9 @@ namespace VALRELIO.Contracts.Model
         public bool IsFRCompleted { get; set; }
         public bool IsLDFRCompleted { get; set; }
 
-        public virtual List<WmtResponse> Responses { get; set; }
-        public virtual List<WmtFRIntrusion> FRIntrusions { get; set; }
-        public virtual List<WmtLDFRIntrusion> LDFRIntrusions { get; set; }
+        public virtual ObservableCollection<WmtResponse> Responses { get; set; }
+        public virtual ObservableCollection<WmtFRIntrusion> FRIntrusions { get; set; }
+        public virtual ObservableCollection<WmtLDFRIntrusion> LDFRIntrusions { get; set; }
         public virtual ObservableCollection<WmtOralSubtestScore> OralSubtestScores { get; set; }
 
         #region derived scores
@@ -266,9 +266,9 @@ namespace VALRELIO.Contracts.Model
 
         public WmtResult()
         {
-            Responses = new List<WmtResponse>();
-            FRIntrusions = new List<WmtFRIntrusion>();
-            LDFRIntrusions = new List<WmtLDFRIntrusion>();
+            Responses = new ObservableCollection<WmtResponse>();
+            FRIntrusions = new ObservableCollection<WmtFRIntrusion>();
+            LDFRIntrusions = new ObservableCollection<WmtLDFRIntrusion>();
             OralSubtestScores = new ObservableCollection<WmtOralSubtestScore>();
         }
 

@@ -14,7 +14,7 @@ namespace WMT.ViewModel
 
         protected override void ExecuteSetNextSubtestCommand()
         {
-            WmtResult.NextSubtest = WmtSubtestNames.DR;
+            WmtResult.NextSubtest = WmtSubtestNames.MC;
             WmtService.UpdateEntity(WmtResult);
         }
     }

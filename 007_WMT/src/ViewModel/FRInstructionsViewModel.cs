@@ -14,7 +14,7 @@ namespace WMT.ViewModel
 
         protected override void ExecuteSetNextSubtestCommand()
         {
-            WmtResult.NextSubtest = WmtSubtestNames.FR;
+            WmtResult.NextSubtest = WmtSubtestNames.LDFR;
             WmtService.UpdateEntity(WmtResult);
         }
     }

@@ -48,7 +48,6 @@ namespace WMT.ViewModel
                 return _loadedCommand ?? (_loadedCommand = new RelayCommand(() =>
                 {
                     KeyHookManager.AllowAll();
-                    ScreenLog.WriteHeader<WordPairScreenLog>();
                     ScreenLog.WriteLog(Name, ScreenActions.Loaded, WmtResult);
                     WriteLogHeaders();
                     foreach (var q in WmtQs)
@@ -183,6 +182,7 @@ namespace WMT.ViewModel
 
         protected virtual void WriteLogHeaders()
         {
+            ScreenLog.WriteHeader<FRScreenLog>();
             new FRRespLogManager().WriteLogHeader();
             new FRIntrusionRespLogManager().WriteLogHeader();
         }

@@ -81,7 +81,10 @@ namespace WMT.ViewModel
             {
                 return _loadedCommand ?? (_loadedCommand = new RelayCommand(() =>
                 {
-                    ScreenLog.WriteHeader<RecognitionScreenLog>();
+                    if (_isDR)
+                        ScreenLog.WriteHeader<DRScreenLog>();
+                    else
+                        ScreenLog.WriteHeader<IRScreenLog>();
                     ScreenLog.WriteLog(Name, ScreenActions.Loaded, WmtResult);
                     if (_isDR)
                         _drRespLogManager.WriteLogHeader();

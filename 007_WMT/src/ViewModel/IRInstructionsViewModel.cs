@@ -1,5 +1,3 @@
-using VALRELIO.Contracts.Model;
-
 namespace WMT.ViewModel
 {
     public class IRInstructionsViewModel : InstructionsViewModel
@@ -7,12 +5,6 @@ namespace WMT.ViewModel
         public IRInstructionsViewModel()
             : base(false)
         {
-        }
-
-        protected override void ExecuteSetNextSubtestCommand()
-        {
-            WmtResult.NextSubtest = WmtSubtestNames.IR;
-            WmtService.UpdateEntity(WmtResult);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.IO;
 using GalaSoft.MvvmLight.CommandWpf;
+using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Model.ScreenLogs;
 using VALRELIO.Contracts.Resources;
 

@@ -1,5 +1,3 @@
-using VALRELIO.Contracts.Model;
-
 namespace WMT.ViewModel
 {
     public class LDFRInstructionsViewModel : InstructionsViewModel
@@ -7,12 +5,6 @@ namespace WMT.ViewModel
         public LDFRInstructionsViewModel()
             : base(false)
         {
-        }
-
-        protected override void ExecuteSetNextSubtestCommand()
-        {
-            WmtResult.NextSubtest = WmtSubtestNames.LDFR;
-            WmtService.UpdateEntity(WmtResult);
         }
     }
 }

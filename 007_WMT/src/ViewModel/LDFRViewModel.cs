@@ -26,6 +26,7 @@ namespace WMT.ViewModel
 
         protected override void WriteLogHeaders()
         {
+            ScreenLog.WriteHeader<LDFRScreenLog>();
             new LDFRRespLogManager().WriteLogHeader();
             new LDFRIntrusionRespLogManager().WriteLogHeader();
         }

@@ -1,5 +1,3 @@
-using VALRELIO.Contracts.Model;
-
 namespace WMT.ViewModel
 {
     public class MCInstructionsViewModel : InstructionsViewModel
@@ -7,12 +5,6 @@ namespace WMT.ViewModel
         public MCInstructionsViewModel()
             : base(false)
         {
-        }
-
-        protected override void ExecuteSetNextSubtestCommand()
-        {
-            WmtResult.NextSubtest = WmtSubtestNames.MC;
-            WmtService.UpdateEntity(WmtResult);
         }
     }
 }

@@ -97,15 +97,13 @@ namespace WMT.ViewModel
         }
 
         /// <summary>
-        /// The first screen of the subtest a session resumes at; a session resumed before IR
-        /// begins again with the dummy names and the list.
+        /// The first screen of the subtest a session resumes at. A new result's NextSubtest is IR,
+        /// and a session resumed before IR begins again with the dummy names and the list.
         /// </summary>
         private ViewModelBase GetScreen(WmtSubtestNames nextSubtest)
         {
             switch (nextSubtest)
             {
-                case WmtSubtestNames.IR:
-                    return new IRInstructionsViewModel();
                 case WmtSubtestNames.DR:
                     return new DRInstructionsViewModel();
                 case WmtSubtestNames.MC:

@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
-using VALRELIO.Contracts.Model;
 using WMT.Helpers;
 
 namespace WMT.ViewModel
@@ -24,12 +23,6 @@ namespace WMT.ViewModel
         public PAInstructionsViewModel()
             : base(false)
         {
-        }
-
-        protected override void ExecuteSetNextSubtestCommand()
-        {
-            WmtResult.NextSubtest = WmtSubtestNames.PA;
-            WmtService.UpdateEntity(WmtResult);
         }
     }
 }

@@ -1,0 +1,8 @@
+namespace VALRELIO.Helpers
+{
+    public enum ActivationStates
+    {
+        Activated,
+        Deactivated
+    }
+}

@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using GalaSoft.MvvmLight;
+using GalaSoft.MvvmLight.Ioc;
+using GalaSoft.MvvmLight.Messaging;
+using CommonServiceLocator;
+using VALRELIO.Contracts.Model;
+using VALRELIO.Contracts.Services;
+using WMT.Helpers;
+using WMT.IBusiness;
+using WMT.ViewModel;
+using Xunit;
+
+namespace Tests.WMT
+{
+    /// <summary>
+    /// Stands in for a service interface: each call is answered by the handler, given the method
+    /// name and arguments; any other call returns the type's default value.
+    /// </summary>
+    internal class Fake<T> : RealProxy
+    {
+        private readonly Func<string, object[], object> _handler;
+
+        private Fake(Func<string, object[], object> handler) : base(typeof(T)) { _handler = handler; }
+
+        public static T Create(Func<string, object[], object> handler)
+        {
+            return (T)new Fake<T>(handler).GetTransparentProxy();
+        }
+
+        public override IMessage Invoke(IMessage msg)
+        {
+            var call = (IMethodCallMessage)msg;
+            var returnType = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+            var result = _handler(call.MethodName, call.Args)
+                         ?? (returnType.IsValueType && returnType != typeof(void) ? Activator.CreateInstance(returnType) : null);
+            return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+        }
+    }
+
+    public class WmtSubtestTests
+    {
+        private readonly List<string> _calls = new List<string>();
+        private readonly ObservableCollection<WmtQ> _qs;
+        private readonly WmtResult _result;
+
+        public WmtSubtestTests()
+        {
+            _qs = new ObservableCollection<WmtQ>(Enumerable.Range(1, 20).Select(n => new WmtQ(n,
+                new WmtQItem("P" + n, WmtQItemType.Prompt), new WmtQItem("T" + n, WmtQItemType.Target), new WmtQItem("F" + n, WmtQItemType.Foil),
+                new WmtQItem("TF" + n, WmtQItemType.TFoil), new WmtQItem("DF" + n, WmtQItemType.DFoil), new WmtQItem("DTF" + n, WmtQItemType.DTFoil),
+                new WmtQItem("B" + n, WmtQItemType.Bizarre), new WmtQItem("E" + n, WmtQItemType.Extra1), new WmtQItem("EE" + n, WmtQItemType.Extra2), true, false)
+                { PromptId = 100 + n, TargetId = 200 + n }));
+            var wmtService = Fake<IWmtService>.Create((name, args) =>
+            {
+                _calls.Add(name);
+                return name == "UpdateEntity" ? args[0] : name == "GetQsSortedByQNum" ? _qs : null;
+            });
+            SimpleIoc.Default.Reset();
+            ServiceLocator.SetLocatorProvider(() => SimpleIoc.Default);
+            SimpleIoc.Default.Register(() => wmtService);
+            SimpleIoc.Default.Register(() => Fake<IKeyMouseHookManager>.Create((name, args) => null));
+            _result = new WmtResult(new Patient { Id = 1, FirstName = "First", LastName = "Last" }, new WmtLanguage("English"));
+            WmtResultInstance.Instance.WmtResult = _result;
+        }
+
+        [Fact]
+        public void ListPresentation_ShowsTheRepositorysPairsInOrder_ThenMovesOnOnce()
+        {
+            var repo = Fake<IWmtQRepo>.Create((name, args) => _qs.ToList());
+            var vm = new ListPresentationViewModel(repo, null);
+            var sent = new List<object>();
+            Messenger.Default.Register<NavigateSubtestMessage>(this, m => sent.Add(m.NavigatingFrom));
+
+            vm.LoadedCommand.Execute(null);
+            var shown = new List<int> { vm.SelectedQ.QNum };
+            for (int i = 0; i < 20; i++)
+            {
+                vm.CombinedAnimationCompletedCommand.Execute(null);
+                shown.Add(vm.SelectedQ.QNum);
+            }
+            vm.CombinedAnimationCompletedCommand.Execute(null);
+            Messenger.Default.Unregister(this);
+
+            Assert.Equal(Enumerable.Range(1, 20).Concat(new[] { 20 }), shown);
+            Assert.True(vm.PresentationCompleted);
+            Assert.Equal(new object[] { vm }, sent);
+        }
+
+        [Fact]
+        public void FreeRecall_CountsWordsAndIntrusions_NeverBelowZero_AndSavesThemInTheResult()
+        {
+            var vm = new FRViewModel();
+            var first = vm.Responses[0];
+            vm.PromptUpCommand.Execute(first);
+            vm.PromptUpCommand.Execute(first);
+            vm.PromptDownCommand.Execute(first);
+            vm.TargetDownCommand.Execute(first);
+            vm.IntrusionToAdd = "Dog ";
+            vm.AddIntrusionCommand.Execute(null);
+            vm.IntrusionToAdd = "dog";
+            vm.AddIntrusionCommand.Execute(null);
+            vm.IntrusionToAdd = "cat";
+            vm.RemoveIntrusionCommand.Execute(null);
+            vm.DoneCommand.Execute(null);
+
+            Assert.Equal(1, first.FRPrompt);
+            Assert.Null(first.FRTarget);
+            Assert.Equal("Dog:2", string.Join(",", _result.FRIntrusions.Select(i => i.Word + ":" + i.Count)));
+            Assert.Equal(20, _result.Responses.Count);
+            Assert.Equal(1, _result.Responses[0].FRPrompt);
+            Assert.True(_result.IsFRCompleted);
+            Assert.Equal(WmtSubtestNames.LDFR, _result.NextSubtest);
+            Assert.Contains("UpdateEntity", _calls);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace WMT.ViewModel
+{
+    public class LDFRInstructionsViewModel : InstructionsViewModel
+    {
+        public LDFRInstructionsViewModel()
+            : base(false)
+        {
+        }
+    }
+}

@@ -57,6 +57,12 @@ namespace VALRELIO
         /// The splash thred
         /// </summary>
         private Thread SplashThread;
+
+        /// <summary>
+        /// Set by the splash thread once SplashScreen is assigned (or its creation failed), so the
+        /// main thread never reads SplashScreen before it is set.
+        /// </summary>
+        private readonly ManualResetEvent _splashReady = new ManualResetEvent(false);
         
         
         
@@ -261,7 +267,7 @@ namespace VALRELIO
 
                         // The splash is hidden so the modal view is not covered. ShowDialog blocks
                         // start-up until the view closes.
-                        SplashScreen.HideSplash();
+                        SplashScreen?.HideSplash();
 
                         passwordView.ShowDialog();
                     }
@@ -270,7 +276,7 @@ namespace VALRELIO
                         //If there are no user accounts then show the account creation view
                         CreatePasswordView createPasswordView = new CreatePasswordView();
 
-                        SplashScreen.HideSplash();
+                        SplashScreen?.HideSplash();
 
                         createPasswordView.ShowDialog();
                     }
@@ -454,7 +460,7 @@ namespace VALRELIO
 
             // The splash is hidden so the modal registration view is visible. ShowDialog blocks
             // start-up until that view closes.
-            SplashScreen.HideSplash();
+            SplashScreen?.HideSplash();
 
             regCodeView.ShowDialog();
         }
@@ -473,8 +479,9 @@ namespace VALRELIO
                 SplashThread.IsBackground = true;
                 SplashThread.Name = "Splash Screen";
                 SplashThread.Start();
+                _splashReady.WaitOne();
 
-                // DONE means only that the thread has started, not that the splash is visible.
+                // DONE: the splash thread has set SplashScreen (or failed to create it).
                 ConsoleHelper.WriteLineWithTimeLogDebug("DONE", Log);
             }
             catch (Exception ex)
@@ -500,6 +507,7 @@ namespace VALRELIO
                 // Other threads read this static field; it is null until this line runs.
                 SplashScreen = _splashScreenView;
                 _splashScreenView.Show();
+                _splashReady.Set();
 
                 // This starts the message loop the splash window needs to render and respond. It
                 // blocks this thread until its dispatcher shuts down, so DONE is written only
@@ -514,6 +522,7 @@ namespace VALRELIO
 
                 ConsoleHelper.WriteLine(message + Environment.NewLine + ex.Message);
                 Log.Error(message, ex);
+                _splashReady.Set();
             }
         }
 
@@ -599,7 +608,7 @@ namespace VALRELIO
                 {
                     Settings.Default.WmtBackupFolder
                     , Settings.Default.ValrelioBackupFolder
-                    , Path.Combine(Settings.Default.ValrelioBackupFolder, Contracts.Resources.ValrelioResources.WmtAbbreviation)
+                    , Path.Combine(Settings.Default.ValrelioBackupFolder, Resources.ValrelioResources.WmtAbbreviation)
                     , StringConstants.ValrelioAppDataPath
                     , StringConstants.WmtAppDataPath
                     , StringConstants.TempPath
@@ -761,7 +770,7 @@ namespace VALRELIO
             {
                 // Both calls share one try, so a failure in AllowAll also skips LoadComplete.
                 ServiceLocator.Current.GetInstance<IKeyMouseHookManager>().AllowAll();
-                SplashScreen.LoadComplete();
+                SplashScreen?.LoadComplete();
                 Log.Debug("END");
             }
             catch (Exception ex)

@@ -10,7 +10,7 @@ using System.Windows;
 using CsvHelper;
 using CsvHelper.TypeConversion;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Threading;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Interfaces;

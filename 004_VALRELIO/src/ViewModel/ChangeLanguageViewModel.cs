@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Data;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using VALRELIO.Contracts.Interfaces;
 using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Services;

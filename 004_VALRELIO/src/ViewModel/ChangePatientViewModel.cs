@@ -1,4 +1,4 @@
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using VALRELIO.Contracts;
 using VALRELIO.Contracts.Interfaces;
 using VALRELIO.Contracts.Model;

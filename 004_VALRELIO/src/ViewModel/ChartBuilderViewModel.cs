@@ -2,7 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Windows.Documents;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using VALRELIO.Model;
 using VALRELIO.Contracts;
 using VALRELIO.Contracts.Helpers;

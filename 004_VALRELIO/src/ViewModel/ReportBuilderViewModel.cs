@@ -5,7 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Documents;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Interfaces;
 using VALRELIO.Contracts.Model;

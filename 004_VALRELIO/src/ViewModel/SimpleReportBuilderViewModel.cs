@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Documents;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Interfaces;
 using VALRELIO.Contracts.Model;

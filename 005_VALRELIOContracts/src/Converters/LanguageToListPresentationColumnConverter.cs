@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Data;
 using VALRELIO.Contracts.Model;
-using VALRELIO.Contracts.Utility;
 
 namespace VALRELIO.Contracts.Converters
 {

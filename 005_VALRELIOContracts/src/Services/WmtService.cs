@@ -3,7 +3,6 @@ using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Model.ScreenLogs;
 using VALRELIO.Contracts.Properties;
 using VALRELIO.Contracts.Resources;
-using VALRELIO.Contracts.ViewModels;
 using log4net;
 using log4net.Repository.Hierarchy;
 using System;
@@ -666,6 +665,17 @@ namespace VALRELIO.Contracts.Services
 				return new List<WmtResult>();
 			}
 
+		}
+
+		public List<WmtResult> GetWmtResultsByPatient(Patient patient, bool sortByTestDate)
+		{
+			var results = GetWmtResultsByPatient(patient);
+			return sortByTestDate ? results.OrderBy(r => r.TestDate).ToList() : results;
+		}
+
+		public IEnumerable<WmtResult> GetAllWmtResults()
+		{
+			return context.WmtResults.Include(r => r.Patient).ToList();
 		}
 
 		public ScreenLog AddScreenLog(ScreenLog log)

@@ -33,7 +33,7 @@ namespace Tests.AI
         public void BackupFiles_LoadWithTheColumnNamesTheFormsRead()
         {
             bool isValid;
-            DataTable wmt = Load((p, f, d, n) => new WMT(p, f, d, n), "WMT220314.csv", "WMT", out isValid);
+            DataTable wmt = Load((p, f, d, n) => new global::AI.WMT(p, f, d, n), "WMT220314.csv", "WMT", out isValid);
             Assert.True(isValid);
             Assert.Equal("WMT220314", wmt.TableName);
             // The repeated row and the row without a name are left out.
@@ -56,7 +56,7 @@ namespace Tests.AI
             Assert.Equal("1", mci.Rows[0]["Q58"]);
 
             // Another test's file is not valid.
-            Load((p, f, d, n) => new WMT(p, f, d, n), "MSVT220314.csv", "WMT", out isValid);
+            Load((p, f, d, n) => new global::AI.WMT(p, f, d, n), "MSVT220314.csv", "WMT", out isValid);
             Assert.False(isValid);
         }
     }

@@ -1,47 +1,24 @@
-using System;
+extern alias wmt;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
-using GalaSoft.MvvmLight;
+using System.Runtime.CompilerServices;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Messaging;
 using CommonServiceLocator;
+using Moq;
 using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Services;
-using WMT.Helpers;
-using WMT.IBusiness;
-using WMT.ViewModel;
+using wmt::WMT.Helpers;
+using wmt::WMT.IBusiness;
+using wmt::WMT.ViewModel;
 using Xunit;
 
-namespace Tests.WMT
+// The screen logs write through one service found once per process, shared by the test classes.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests.Wmt
 {
-    /// <summary>
-    /// Stands in for a service interface: each call is answered by the handler, given the method
-    /// name and arguments; any other call returns the type's default value.
-    /// </summary>
-    internal class Fake<T> : RealProxy
-    {
-        private readonly Func<string, object[], object> _handler;
-
-        private Fake(Func<string, object[], object> handler) : base(typeof(T)) { _handler = handler; }
-
-        public static T Create(Func<string, object[], object> handler)
-        {
-            return (T)new Fake<T>(handler).GetTransparentProxy();
-        }
-
-        public override IMessage Invoke(IMessage msg)
-        {
-            var call = (IMethodCallMessage)msg;
-            var returnType = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
-            var result = _handler(call.MethodName, call.Args)
-                         ?? (returnType.IsValueType && returnType != typeof(void) ? Activator.CreateInstance(returnType) : null);
-            return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
-        }
-    }
-
     public class WmtSubtestTests
     {
         private readonly List<string> _calls = new List<string>();
@@ -55,15 +32,13 @@ namespace Tests.WMT
                 new WmtQItem("TF" + n, WmtQItemType.TFoil), new WmtQItem("DF" + n, WmtQItemType.DFoil), new WmtQItem("DTF" + n, WmtQItemType.DTFoil),
                 new WmtQItem("B" + n, WmtQItemType.Bizarre), new WmtQItem("E" + n, WmtQItemType.Extra1), new WmtQItem("EE" + n, WmtQItemType.Extra2), true, false)
                 { PromptId = 100 + n, TargetId = 200 + n }));
-            var wmtService = Fake<IWmtService>.Create((name, args) =>
-            {
-                _calls.Add(name);
-                return name == "UpdateEntity" ? args[0] : name == "GetQsSortedByQNum" ? _qs : null;
-            });
-            SimpleIoc.Default.Reset();
-            ServiceLocator.SetLocatorProvider(() => SimpleIoc.Default);
-            SimpleIoc.Default.Register(() => wmtService);
-            SimpleIoc.Default.Register(() => Fake<IKeyMouseHookManager>.Create((name, args) => null));
+            // ScreenLog keeps the service it finds first: the one the screen-log tests register.
+            RuntimeHelpers.RunClassConstructor(typeof(Tests.Contracts.ScreenLogTests).TypeHandle);
+            var wmtService = Mock.Get(ServiceLocator.Current.GetInstance<IWmtService>());
+            wmtService.Setup(s => s.GetQsSortedByQNum()).Returns(_qs);
+            wmtService.Setup(s => s.UpdateEntity(It.IsAny<WmtResult>())).Returns<WmtResult>(r => { _calls.Add("UpdateEntity"); return r; });
+            if (!SimpleIoc.Default.IsRegistered<IKeyMouseHookManager>())
+                SimpleIoc.Default.Register(() => new Mock<IKeyMouseHookManager>().Object);
             _result = new WmtResult(new Patient { Id = 1, FirstName = "First", LastName = "Last" }, new WmtLanguage("English"));
             WmtResultInstance.Instance.WmtResult = _result;
         }
@@ -71,7 +46,7 @@ namespace Tests.WMT
         [Fact]
         public void ListPresentation_ShowsTheRepositorysPairsInOrder_ThenMovesOnOnce()
         {
-            var repo = Fake<IWmtQRepo>.Create((name, args) => _qs.ToList());
+            var repo = Mock.Of<IWmtQRepo>(r => r.FindAll() == _qs.ToList());
             var vm = new ListPresentationViewModel(repo, null);
             var sent = new List<object>();
             Messenger.Default.Register<NavigateSubtestMessage>(this, m => sent.Add(m.NavigatingFrom));

@@ -14,9 +14,6 @@ using wmt::WMT.IBusiness;
 using wmt::WMT.ViewModel;
 using Xunit;
 
-// The screen logs write through one service found once per process, shared by the test classes.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Tests.Wmt
 {
     public class WmtSubtestTests

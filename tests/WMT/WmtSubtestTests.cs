@@ -31,6 +31,7 @@ namespace Tests.Wmt
                 { PromptId = 100 + n, TargetId = 200 + n }));
             // ScreenLog keeps the service it finds first: the one the screen-log tests register.
             RuntimeHelpers.RunClassConstructor(typeof(Tests.Contracts.ScreenLogTests).TypeHandle);
+            ServiceLocator.SetLocatorProvider(() => SimpleIoc.Default);
             var wmtService = Mock.Get(ServiceLocator.Current.GetInstance<IWmtService>());
             wmtService.Setup(s => s.GetQsSortedByQNum()).Returns(_qs);
             wmtService.Setup(s => s.UpdateEntity(It.IsAny<WmtResult>())).Returns<WmtResult>(r => { _calls.Add("UpdateEntity"); return r; });

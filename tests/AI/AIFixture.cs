@@ -36,6 +36,7 @@ namespace Tests.AI
         }
     }
 
-    [CollectionDefinition("AI")]
+    // Message boxes of two threads at once hang Mono's Windows Forms: these run alone.
+    [CollectionDefinition("AI", DisableParallelization = true)]
     public class AICollection : ICollectionFixture<AIFixture> { }
 }

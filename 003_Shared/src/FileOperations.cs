@@ -1,12 +1,11 @@
 using System;
 using System.IO;
 using System.Reflection;
-using Shared;
 
-namespace AI
+namespace Shared
 {
     /// <summary>
-    /// The licence files in the AI data folder: the current pair (the encrypted licence and its
+    /// AI's licence files in the AI data folder: the current pair (the encrypted licence and its
     /// key) and those of the older licence scheme, which are removed once the licence is current.
     /// </summary>
     public static class FileOperations

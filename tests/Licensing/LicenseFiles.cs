@@ -4,9 +4,18 @@ using System.IO;
 using CommonServiceLocator;
 using Licensing.Model;
 using VALRELIO.Contracts.Resources;
+using Xunit;
 
 namespace Tests.Licensing
 {
+    /// <summary>
+    /// The tests that move the licence folders (and answer message boxes) run alone.
+    /// </summary>
+    [CollectionDefinition("Licence files", DisableParallelization = true)]
+    public class LicenceFilesCollection
+    {
+    }
+
     /// <summary>
     /// Points the licence files' folders (VALRELIO's AppData and common folders) at a new temp
     /// folder for one test, and back afterwards. The program's services are not there: the

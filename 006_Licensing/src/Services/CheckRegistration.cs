@@ -135,7 +135,8 @@ namespace Licensing.Services
 
         public string GetUntrimmedPsychName()
         {
-            License license = ReadLicense(_licVer);
+            // the name is read from this version's files only: the old ones need the computer's keys
+            License license = ReadLicense(LicenseVersion.Latest);
             return license == null || license.UntrimmedPsychName == null ? string.Empty : license.UntrimmedPsychName;
         }
 

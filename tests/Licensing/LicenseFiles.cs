@@ -18,11 +18,12 @@ namespace Tests.Licensing
 
     /// <summary>
     /// Points the licence files' folders (VALRELIO's AppData and common folders) at a new temp
-    /// folder for one test, and back afterwards. The program's services are not there: the
-    /// service locator hands out none.
+    /// folder for one test, and back afterwards. The program's services are not there: for the
+    /// test the service locator hands out none.
     /// </summary>
     public sealed class LicenseFiles : IDisposable
     {
+        private readonly IServiceLocator locator = ServiceLocator.IsLocationProviderSet ? ServiceLocator.Current : null;
         private readonly string appData = StringConstants.ValrelioAppDataPath;
         private readonly string common = StringConstants.ValrelioCommonPath;
         private readonly string obscure = StringConstants.ValrelioObscureAppDataPath;
@@ -49,6 +50,8 @@ namespace Tests.Licensing
 
         public void Dispose()
         {
+            if (locator != null)
+                ServiceLocator.SetLocatorProvider(() => locator);
             StringConstants.ValrelioAppDataPath = appData;
             StringConstants.ValrelioCommonPath = common;
             StringConstants.ValrelioObscureAppDataPath = obscure;

@@ -397,6 +397,7 @@ namespace AI
             // 
             // dgvWmt_CheckBoxes
             // 
+            this.dgvWmt_CheckBoxes.CellTemplate = new CheckBoxCell();
             this.dgvWmt_CheckBoxes.FalseValue = 0;
             this.dgvWmt_CheckBoxes.HeaderText = "";
             this.dgvWmt_CheckBoxes.Name = "dgvWmt_CheckBoxes";
@@ -425,6 +426,7 @@ namespace AI
             // 
             // dgvMsvt_CheckBoxes
             // 
+            this.dgvMsvt_CheckBoxes.CellTemplate = new CheckBoxCell();
             this.dgvMsvt_CheckBoxes.FalseValue = 0;
             this.dgvMsvt_CheckBoxes.HeaderText = "";
             this.dgvMsvt_CheckBoxes.Name = "dgvMsvt_CheckBoxes";
@@ -453,6 +455,7 @@ namespace AI
             // 
             // dgvNvMsvt_CheckBoxes
             // 
+            this.dgvNvMsvt_CheckBoxes.CellTemplate = new CheckBoxCell();
             this.dgvNvMsvt_CheckBoxes.FalseValue = 0;
             this.dgvNvMsvt_CheckBoxes.HeaderText = "";
             this.dgvNvMsvt_CheckBoxes.Name = "dgvNvMsvt_CheckBoxes";
@@ -481,6 +484,7 @@ namespace AI
             // 
             // dgvMci_CheckBoxes
             // 
+            this.dgvMci_CheckBoxes.CellTemplate = new CheckBoxCell();
             this.dgvMci_CheckBoxes.FalseValue = 0;
             this.dgvMci_CheckBoxes.HeaderText = "";
             this.dgvMci_CheckBoxes.Name = "dgvMci_CheckBoxes";

@@ -176,5 +176,34 @@ namespace AI
             txtFilter_TextChanged(this, EventArgs.Empty);
             Log.Info(MethodBase.GetCurrentMethod().Name + " DONE - " + _patientsList.Count);
         }
+
+        /// <summary>
+        /// The check box cell of the per-patient grids. The handlers tick a row with Value = 1 and
+        /// read (Boolean)FormattedValue, as .NET formats a TrueValue or FalseValue; Mono's cell
+        /// gives the raw value back (and draws it unticked), so it is formatted here.
+        /// </summary>
+        private class CheckBoxCell : DataGridViewCheckBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter,
+                DataGridViewDataErrorContexts context)
+            {
+                return value != null && (value.Equals(TrueValue) || value.Equals(true));
+            }
+
+            protected override void Paint(System.Drawing.Graphics graphics, System.Drawing.Rectangle clipBounds, System.Drawing.Rectangle cellBounds,
+                int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText,
+                DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+            {
+                base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText,
+                           cellStyle, advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
+                if ((paintParts & DataGridViewPaintParts.ContentForeground) != 0)
+                {
+                    bool isChecked = value != null && (value.Equals(TrueValue) || value.Equals(true));
+                    var box = new System.Drawing.Rectangle(cellBounds.X + (cellBounds.Width - 13) / 2, cellBounds.Y + (cellBounds.Height - 13) / 2, 13, 13);
+                    ControlPaint.DrawCheckBox(graphics, box, (isChecked ? ButtonState.Checked : ButtonState.Normal) | ButtonState.Flat);
+                }
+            }
+        }
     }
 }

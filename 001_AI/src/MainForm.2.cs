@@ -535,8 +535,9 @@ namespace AI
             // the new table instead of keeping columns from an earlier file.
             this.dgvWMT.DataMember = null;
             this.dgvWMT.DataSource = null;
-            this.dgvWMT.DataMember = fileNameExt.Replace(".csv", "").Replace(".CSV", "");
+            // DataSource before DataMember: Mono clears the member when a shown grid gets a new source.
             this.dgvWMT.DataSource = this._dsWMT;
+            this.dgvWMT.DataMember = fileNameExt.Replace(".csv", "").Replace(".CSV", "");
             // Tab pages are addressed by position: 0 WMT, 1 MSVT, 2 NV-MSVT, 3 MCI.
             this.tabControlData.SelectedTab = this.tabControlData.TabPages[0];
             this.appSettings.WmtFilePath = filePath;
@@ -617,8 +618,9 @@ namespace AI
 
             this.dgvMSVT.DataMember = null;
             this.dgvMSVT.DataSource = null;
-            this.dgvMSVT.DataMember = fileNameExt.Replace(".csv", "").Replace(".CSV", "");
+            // DataSource before DataMember: Mono clears the member when a shown grid gets a new source.
             this.dgvMSVT.DataSource = this._dsMSVT;
+            this.dgvMSVT.DataMember = fileNameExt.Replace(".csv", "").Replace(".CSV", "");
             this.tabControlData.SelectedTab = this.tabControlData.TabPages[1];
             this.appSettings.MsvtFilePath = filePath;
 
@@ -692,8 +694,9 @@ namespace AI
 
             this.dgvNVMSVT.DataSource = null;
             this.dgvNVMSVT.DataMember = null;
-            this.dgvNVMSVT.DataMember = fileNameExt.Replace(".csv", "").Replace(".CSV", "");
+            // DataSource before DataMember: Mono clears the member when a shown grid gets a new source.
             this.dgvNVMSVT.DataSource = this._dsNVMSVT;
+            this.dgvNVMSVT.DataMember = fileNameExt.Replace(".csv", "").Replace(".CSV", "");
             this.tabControlData.SelectedTab = this.tabControlData.TabPages[2];
             this.appSettings.NvMsvtFilePath = filePath;
 
@@ -884,8 +887,9 @@ namespace AI
 
             this.dgvMCI.DataSource = null;
             this.dgvMCI.DataMember = null;
-            this.dgvMCI.DataMember = fileNameExt.Replace(".csv", "").Replace(".CSV", "");
+            // DataSource before DataMember: Mono clears the member when a shown grid gets a new source.
             this.dgvMCI.DataSource = this._dsMCI;
+            this.dgvMCI.DataMember = fileNameExt.Replace(".csv", "").Replace(".CSV", "");
             // MCI names the columns LastName and FirstName, without spaces. These lines are not
             // wrapped in a try block like the other grids, so both columns must exist or the bind
             // stops here and the patients list is not updated.

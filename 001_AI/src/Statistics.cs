@@ -37,8 +37,6 @@ namespace AI
 
             var sb = new StringBuilder();
             sb.AppendLine("Patient: " + patient.FirstName + " " + patient.LastName);
-            sb.AppendLine("Date of birth: " + patient.DateOfBirth);
-            sb.AppendLine("Gender: " + patient.Gender);
             sb.AppendLine();
             sb.AppendLine("Tests in the data files:");
             sb.AppendLine("   WMT: " + YesNo(patient.TestsCompleted[(int)TestCompleted.WMT]));

@@ -333,7 +333,7 @@ namespace Tests.AI
         }
 
         [Fact]
-        public void Interpret_WithNoCreditsANewNameIsRefused_AndAStealthMsvtIsNotInterpreted()
+        public void Interpret_WithNoCreditsANewNameIsRefused_AnInterpretedNameIsFree_AStealthMsvtIsNot()
         {
             using (var closer = new DialogCloser())
             {
@@ -345,6 +345,14 @@ namespace Tests.AI
                 var conn = AIPatientsDB.OpenConnection();
                 Assert.False(AIPatientsDB.IsNameInDB("Jane", "Doe", "INTERPRETED", conn));
                 conn.Close();
+
+                AIPatientsDB.AddPatientInterpreted("Jane", "Doe", AIPatientsDB.tableInterpretedName);
+                closer.Texts.Clear();
+                Click(main, "btnInterpret_Click");
+                Assert.DoesNotContain("AI: Remaining Test Credits", closer.Texts);
+                MDI_Interpret window = Application.OpenForms.OfType<MDI_Interpret>().Single();
+                Assert.Equal("Doe, Jane - Advanced Interpretation", window.Text);
+                window.Close();
 
                 closer.Texts.Clear();
                 Select(main, "Roe, Rick");

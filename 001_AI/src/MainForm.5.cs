@@ -19,7 +19,6 @@ namespace AI
         // XOR key of EncryptDecrypt, the same as RegistrationCode's.
         private const int Key = 129;
 
-        private readonly FrmPassword _frmPassword;
         private readonly RegCode _regCode = RegCode.Instance;
         private readonly ApplicationSettings appSettings = new ApplicationSettings();
 
@@ -53,14 +52,13 @@ namespace AI
 
         /// <summary>
         /// Shows the splash screen, loads the newest data files from the backup folders and shows
-        /// the remaining credits. The password form stays hidden behind this form.
+        /// the remaining credits. The password form has hidden itself.
         /// </summary>
         public MainForm(FrmPassword frmPassword)
         {
             Log.Info(MethodBase.GetCurrentMethod().Name + " STARTED - ");
             InitializeComponent();
 
-            _frmPassword = frmPassword;
             Color1 = Util.GradientColor1;
             Color2 = Util.GradientColor2;
             ColorAngle = Util.GradientAngle;
@@ -77,7 +75,6 @@ namespace AI
             ActivateMouseListener();
             timerSplashScreen.Start();
 
-            SetNoPatientSelected();
             LoadAllFiles();
             GetAndShowCreditsRemaining();
             Log.Info(MethodBase.GetCurrentMethod().Name + " DONE - ");

@@ -84,7 +84,7 @@ namespace AI
             // 
             // txtOldPassword
             // 
-            this.txtOldPassword.Location = new System.Drawing.Point(130, 12);
+            this.txtOldPassword.Location = new System.Drawing.Point(150, 12);
             this.txtOldPassword.Name = "txtOldPassword";
             this.txtOldPassword.PasswordChar = '*';
             this.txtOldPassword.Size = new System.Drawing.Size(156, 20);
@@ -100,7 +100,7 @@ namespace AI
             // 
             // txtNewPassword
             // 
-            this.txtNewPassword.Location = new System.Drawing.Point(130, 38);
+            this.txtNewPassword.Location = new System.Drawing.Point(150, 38);
             this.txtNewPassword.Name = "txtNewPassword";
             this.txtNewPassword.PasswordChar = '*';
             this.txtNewPassword.Size = new System.Drawing.Size(156, 20);
@@ -116,7 +116,7 @@ namespace AI
             // 
             // txtConfirmPassword
             // 
-            this.txtConfirmPassword.Location = new System.Drawing.Point(130, 64);
+            this.txtConfirmPassword.Location = new System.Drawing.Point(150, 64);
             this.txtConfirmPassword.Name = "txtConfirmPassword";
             this.txtConfirmPassword.PasswordChar = '*';
             this.txtConfirmPassword.Size = new System.Drawing.Size(156, 20);
@@ -124,7 +124,7 @@ namespace AI
             // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(130, 96);
+            this.btnOK.Location = new System.Drawing.Point(150, 96);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 3;
@@ -135,7 +135,7 @@ namespace AI
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(211, 96);
+            this.btnCancel.Location = new System.Drawing.Point(231, 96);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 4;
@@ -146,7 +146,7 @@ namespace AI
             // 
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(300, 132);
+            this.ClientSize = new System.Drawing.Size(320, 132);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txtOldPassword);
             this.Controls.Add(this.label2);

@@ -94,7 +94,7 @@ namespace AI
             this.label1.BackColor = System.Drawing.Color.Transparent;
             this.label1.Location = new System.Drawing.Point(18, 12);
             this.label1.Name = "label1";
-            this.label1.Text = "Please enter the registration code given for more test credits.";
+            this.label1.Text = "Please enter the registration code given for more credits.";
             // 
             // label7
             // 
@@ -106,7 +106,7 @@ namespace AI
             // 
             // txtSessionID
             // 
-            this.txtSessionID.Location = new System.Drawing.Point(124, 42);
+            this.txtSessionID.Location = new System.Drawing.Point(134, 42);
             this.txtSessionID.Name = "txtSessionID";
             this.txtSessionID.ReadOnly = true;
             this.txtSessionID.Size = new System.Drawing.Size(163, 20);
@@ -122,7 +122,7 @@ namespace AI
             // 
             // txtPsychName
             // 
-            this.txtPsychName.Location = new System.Drawing.Point(124, 68);
+            this.txtPsychName.Location = new System.Drawing.Point(134, 68);
             this.txtPsychName.Name = "txtPsychName";
             this.txtPsychName.Size = new System.Drawing.Size(163, 20);
             this.txtPsychName.TabIndex = 0;
@@ -137,22 +137,22 @@ namespace AI
             // 
             // txtRegCode1..4
             // 
-            this.txtRegCode1.Location = new System.Drawing.Point(124, 94);
+            this.txtRegCode1.Location = new System.Drawing.Point(134, 94);
             this.txtRegCode1.MaxLength = 4;
             this.txtRegCode1.Name = "txtRegCode1";
             this.txtRegCode1.Size = new System.Drawing.Size(40, 20);
             this.txtRegCode1.TabIndex = 1;
-            this.txtRegCode2.Location = new System.Drawing.Point(165, 94);
+            this.txtRegCode2.Location = new System.Drawing.Point(175, 94);
             this.txtRegCode2.MaxLength = 4;
             this.txtRegCode2.Name = "txtRegCode2";
             this.txtRegCode2.Size = new System.Drawing.Size(40, 20);
             this.txtRegCode2.TabIndex = 2;
-            this.txtRegCode3.Location = new System.Drawing.Point(206, 94);
+            this.txtRegCode3.Location = new System.Drawing.Point(216, 94);
             this.txtRegCode3.MaxLength = 4;
             this.txtRegCode3.Name = "txtRegCode3";
             this.txtRegCode3.Size = new System.Drawing.Size(40, 20);
             this.txtRegCode3.TabIndex = 3;
-            this.txtRegCode4.Location = new System.Drawing.Point(247, 94);
+            this.txtRegCode4.Location = new System.Drawing.Point(257, 94);
             this.txtRegCode4.MaxLength = 4;
             this.txtRegCode4.Name = "txtRegCode4";
             this.txtRegCode4.Size = new System.Drawing.Size(40, 20);
@@ -160,7 +160,7 @@ namespace AI
             // 
             // btnSubmit
             // 
-            this.btnSubmit.Location = new System.Drawing.Point(124, 128);
+            this.btnSubmit.Location = new System.Drawing.Point(134, 128);
             this.btnSubmit.Name = "btnSubmit";
             this.btnSubmit.Size = new System.Drawing.Size(81, 23);
             this.btnSubmit.TabIndex = 5;
@@ -171,7 +171,7 @@ namespace AI
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(206, 128);
+            this.btnCancel.Location = new System.Drawing.Point(216, 128);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(81, 23);
             this.btnCancel.TabIndex = 6;
@@ -182,7 +182,7 @@ namespace AI
             // 
             this.AcceptButton = this.btnSubmit;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(340, 165);
+            this.ClientSize = new System.Drawing.Size(380, 165);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label7);
             this.Controls.Add(this.txtSessionID);

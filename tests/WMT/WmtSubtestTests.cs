@@ -14,9 +14,6 @@ using wmt::WMT.IBusiness;
 using wmt::WMT.ViewModel;
 using Xunit;
 
-// The screen logs write through one service found once per process, shared by the test classes.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Tests.Wmt
 {
     public class WmtSubtestTests
@@ -34,7 +31,8 @@ namespace Tests.Wmt
                 { PromptId = 100 + n, TargetId = 200 + n }));
             // ScreenLog keeps the service it finds first: the one the screen-log tests register.
             RuntimeHelpers.RunClassConstructor(typeof(Tests.Contracts.ScreenLogTests).TypeHandle);
-            var wmtService = Mock.Get(ServiceLocator.Current.GetInstance<IWmtService>());
+            ServiceLocator.SetLocatorProvider(() => SimpleIoc.Default);
+            var wmtService = Mock.Get(SimpleIoc.Default.GetInstance<IWmtService>());
             wmtService.Setup(s => s.GetQsSortedByQNum()).Returns(_qs);
             wmtService.Setup(s => s.UpdateEntity(It.IsAny<WmtResult>())).Returns<WmtResult>(r => { _calls.Add("UpdateEntity"); return r; });
             if (!SimpleIoc.Default.IsRegistered<IKeyMouseHookManager>())

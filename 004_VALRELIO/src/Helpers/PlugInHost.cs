@@ -1,15 +1,24 @@
-using System.Windows.Controls;
+using System.Windows;
+using GalaSoft.MvvmLight;
 using VALRELIO.Contracts;
 using VALRELIO.ViewModel;
 
 namespace VALRELIO.Helpers
 {
     /// <summary>
-    /// Shows the element of the plug-in placed last; the test view shows this control (the
-    /// Locator's PlugInHost).
+    /// Holds the element of the plug-in placed last; the test view shows it
+    /// (PlugInHost.Content on the Locator). Each placing asks the plug-in for a new element.
     /// </summary>
-    public class PlugInHost : ContentControl, IPlugInHost
+    public class PlugInHost : ObservableObject, IPlugInHost
     {
+        private FrameworkElement _content;
+
+        public FrameworkElement Content
+        {
+            get { return _content; }
+            private set { Set(() => Content, ref _content, value); }
+        }
+
         public void Clear()
         {
             Content = null;

@@ -608,7 +608,7 @@ namespace VALRELIO
                 {
                     Settings.Default.WmtBackupFolder
                     , Settings.Default.ValrelioBackupFolder
-                    , Path.Combine(Settings.Default.ValrelioBackupFolder, Resources.ValrelioResources.WmtAbbreviation)
+                    , Path.Combine(Settings.Default.ValrelioBackupFolder, VALRELIO.Resources.ValrelioResources.WmtAbbreviation)
                     , StringConstants.ValrelioAppDataPath
                     , StringConstants.WmtAppDataPath
                     , StringConstants.TempPath

@@ -7,8 +7,6 @@ using System.IO;
 using VALRELIO.Contracts.Services;
 using CommonServiceLocator;
 using GalaSoft.MvvmLight.Ioc;
-using VALRELIO.Contracts.Factories;
-using VALRELIO.Contracts.Factories.ModelFactories;
 
 namespace VALRELIO.Model
 {

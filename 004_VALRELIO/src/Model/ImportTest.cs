@@ -7,8 +7,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CsvHelper;
 using VALRELIO.Contracts.Services;
-using VALRELIO.Model.Enums;
-using VALRELIO.Model.Tests;
 using VALRELIO.ViewModel;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Model;

@@ -24,7 +24,7 @@ namespace VALRELIO.Model
     /// Imports MCI rows from a CSV or backup file; T is the class map registered on the reader
     /// before any row is read.
     /// </summary>
-    public class ImportMci<T> : ImportTest where T : CsvClassMap
+    public class ImportMci<T> : ImportTest where T : ClassMap
     {
         public List<MciResult> Results { get; set; }
 
@@ -189,7 +189,7 @@ namespace VALRELIO.Model
     /// Column positions and names used when the map is registered; TestDate and TestType in Import
     /// are read by name through the converters instead.
     /// </summary>
-    public sealed class MciResultMap : CsvClassMap<MciResult>
+    public sealed class MciResultMap : ClassMap<MciResult>
     {
         public MciResultMap()
         {
@@ -201,7 +201,7 @@ namespace VALRELIO.Model
         }
     }
 
-    public sealed class ImportMciMap : CsvClassMap<ImportedMci>
+    public sealed class ImportMciMap : ClassMap<ImportedMci>
     {
         public ImportMciMap()
         {

@@ -28,7 +28,7 @@ namespace VALRELIO.Model
     /// Imports MSVT rows; same flow as MCI but reads the newest .bak backup found through the local
     /// machine registry.
     /// </summary>
-    public class ImportMsvt<T> : ImportTest where T : CsvClassMap
+    public class ImportMsvt<T> : ImportTest where T : ClassMap
     {
         public List<MsvtResult> Results { get; set; }
 
@@ -144,7 +144,7 @@ namespace VALRELIO.Model
     /// Indices 0 to 7 describe a layout where the result columns come first; exceptions while
     /// building the map are swallowed, leaving any mappings already made.
     /// </summary>
-    public sealed class MsvtResultMap : CsvClassMap<MsvtResult>
+    public sealed class MsvtResultMap : ClassMap<MsvtResult>
     {
         public MsvtResultMap()
         {
@@ -168,7 +168,7 @@ namespace VALRELIO.Model
     /// <summary>
     /// Allow csv import of referenced models
     /// </summary>
-    public sealed class ImportMsvtMap : CsvClassMap<ImportedMsvt>
+    public sealed class ImportMsvtMap : ClassMap<ImportedMsvt>
     {
         public ImportMsvtMap()
         {

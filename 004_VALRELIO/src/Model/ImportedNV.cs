@@ -22,7 +22,7 @@ namespace VALRELIO.Model
     /// <summary>
     /// Imports NV-MSVT rows, including per-item correct and incorrect response times.
     /// </summary>
-    public class ImportNv<T> : ImportTest where T : CsvClassMap
+    public class ImportNv<T> : ImportTest where T : ClassMap
     {
         public List<NvResult> Results { get; set; }
 
@@ -144,7 +144,7 @@ namespace VALRELIO.Model
     /// Date, type and effort sit at columns 8, 9 and 17, between the patient columns and the
     /// subtest scores from column 10.
     /// </summary>
-    public sealed class NvResultMap : CsvClassMap<NvResult>
+    public sealed class NvResultMap : ClassMap<NvResult>
     {
         public NvResultMap()
         {
@@ -155,7 +155,7 @@ namespace VALRELIO.Model
         }
     }
 
-    public sealed class ImportNvMap : CsvClassMap<ImportedNV>
+    public sealed class ImportNvMap : ClassMap<ImportedNV>
     {
         public ImportNvMap()
         {

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using VALRELIO.Contracts.Services;
-using VALRELIO.Model.Tests;
 using VALRELIO.Contracts.Model;
 using CommonServiceLocator;
 

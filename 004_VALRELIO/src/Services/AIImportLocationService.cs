@@ -3,7 +3,6 @@ using VALRELIO.Contracts.Model;
 using VALRELIO.Model;
 using VALRELIO.Properties;
 using VALRELIO.Contracts.Services;
-using VALRELIO.Contracts.Factories;
 using System.Collections.Generic;
 using System.Windows;
 using log4net;

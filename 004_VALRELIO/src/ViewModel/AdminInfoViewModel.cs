@@ -1,7 +1,6 @@
 using GalaSoft.MvvmLight;
 using VALRELIO.Resources;
 using System.Data.Entity.Validation;
-using VALRELIO.Resources.Logging;
 
 namespace VALRELIO.ViewModel
 {

@@ -14,7 +14,7 @@ namespace VALRELIO.ViewModel
     /// </summary>
     public enum BackupChoice
     {
-        WmtOnly,
+        WmtSummaryScores,
         WmtResponses,
         AI
     }

@@ -616,7 +616,7 @@ namespace VALRELIO.ViewModel
 
                             if (_backupChoice == BackupChoice.WmtSummaryScores)
                             {
-                                csv.Configuration.RegisterClassMap<ExportWmtMap<ExportWmt>>();
+                                csv.Configuration.RegisterClassMap<ExportWmtMap>();
                                 csv.WriteRecords(_exportWmts);
                             }
                             else if (_backupChoice == BackupChoice.WmtResponses)

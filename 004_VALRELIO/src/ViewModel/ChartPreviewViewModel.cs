@@ -4,7 +4,6 @@ using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Model;
-using VALRELIO.Contracts.Model.Wmt2;
 using VALRELIO.Contracts.Resources;
 using VALRELIO.Contracts.Services;
 using log4net;

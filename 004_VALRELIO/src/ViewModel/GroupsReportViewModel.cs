@@ -1,5 +1,4 @@
 using GalaSoft.MvvmLight.Messaging;
-using VALRELIO.Contracts.BusinessObjects.Services;
 using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Services;
 using VALRELIO.Contracts.Helpers;

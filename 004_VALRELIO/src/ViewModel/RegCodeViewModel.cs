@@ -411,7 +411,7 @@ namespace VALRELIO.ViewModel
                         // This is reached when any precondition fails or SaveLicense returns
                         // false.
                         _dialogService.ShowMessageBox("Please check the Psychologist Name, Registration Code and Key were entered correctly",
-                                                     "Error Verifying Information");
+                                                     "Error Verifying Information", MessageBoxButton.OK);
                     }
                     catch(Exception ex)
                     {

@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-// Application.OpenForms is shared by all threads: tests that open message boxes must not run side
-// by side, or one test's closer takes (and closes across threads) another test's box.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Tests
 {
     /// <summary>

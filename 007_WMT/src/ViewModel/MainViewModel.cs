@@ -167,13 +167,13 @@ namespace WMT.ViewModel
 
         /// <summary>
         /// Keys are trapped on every test screen (screens that need them allow them when loaded) and
-        /// allowed again when the session ends.
+        /// allowed again when the session ends. The hook is released first, as each trap adds it
+        /// once more.
         /// </summary>
         private void Show(ViewModelBase viewModel)
         {
-            if (viewModel == null)
-                KeyHookManager.AllowAll();
-            else
+            KeyHookManager.AllowAll();
+            if (viewModel != null)
                 KeyHookManager.TrapKeys();
             CurrentViewModel = viewModel;
         }

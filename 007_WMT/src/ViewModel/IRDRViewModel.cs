@@ -111,6 +111,7 @@ namespace WMT.ViewModel
                         return;
                     _isSaving = true;
                     _stopwatch.Stop();
+                    KeyHookManager.TrapMouse();
 
                     bool isLeft = side == "Left";
                     SaveResponse(isLeft ? LeftWord : RightWord, _stopwatch.ElapsedMilliseconds);

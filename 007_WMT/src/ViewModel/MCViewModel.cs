@@ -71,6 +71,7 @@ namespace WMT.ViewModel
                         return;
                     _isSaving = true;
                     _stopwatch.Stop();
+                    KeyHookManager.TrapMouse();
 
                     var response = _responses.Last();
                     response.MC = item.WmtQItem;

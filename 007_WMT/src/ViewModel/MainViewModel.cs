@@ -166,15 +166,18 @@ namespace WMT.ViewModel
         }
 
         /// <summary>
-        /// Keys are trapped on every test screen (screens that need them allow them when loaded) and
-        /// allowed again when the session ends. The hook is released first, as each trap adds it
-        /// once more.
+        /// Keys and mouse are trapped on every test screen (each screen allows what it needs when
+        /// loaded) and allowed again when the session ends. The key hook is released first, as
+        /// each trap adds it once more.
         /// </summary>
         private void Show(ViewModelBase viewModel)
         {
             KeyHookManager.AllowAll();
             if (viewModel != null)
+            {
                 KeyHookManager.TrapKeys();
+                KeyHookManager.TrapMouse();
+            }
             CurrentViewModel = viewModel;
         }
     }

@@ -1,10 +1,9 @@
 using System;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Model;
-using VALRELIO.Contracts.Model.Wmt2;
 using VALRELIO.Contracts.Resources;
 using VALRELIO.Contracts.Services;
 using log4net;

@@ -1,0 +1,10 @@
+namespace WMT.ViewModel
+{
+    public class MCInstructionsViewModel : InstructionsViewModel
+    {
+        public MCInstructionsViewModel()
+            : base(false)
+        {
+        }
+    }
+}

@@ -78,7 +78,7 @@ namespace AI
             IsMdiContainer = true;
 
             _frmInterpret.MdiParent = this;
-            _frmInterpret.Dock = DockStyle.Fill;
+            // Maximized fills the MDI area (docking the child as well hangs Mono's layout).
             _frmInterpret.WindowState = FormWindowState.Maximized;
             _frmInterpret.Show();
             // Replaces the Transparent colour the designer gives the menu strip.

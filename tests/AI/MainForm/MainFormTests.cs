@@ -12,9 +12,6 @@ using AI;
 using Shared;
 using Xunit;
 
-// The Windows Forms tests share Application.OpenForms (DialogCloser reads it): one test at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Tests.AI
 {
     /// <summary>

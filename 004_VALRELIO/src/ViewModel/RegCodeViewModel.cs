@@ -6,7 +6,7 @@ using System.Windows.Navigation;
 using System.Text;
 using System.Windows.Input;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Services;
 using VALRELIO.Contracts.Interfaces;
@@ -411,7 +411,7 @@ namespace VALRELIO.ViewModel
                         // This is reached when any precondition fails or SaveLicense returns
                         // false.
                         _dialogService.ShowMessageBox("Please check the Psychologist Name, Registration Code and Key were entered correctly",
-                                                     "Error Verifying Information");
+                                                     "Error Verifying Information", MessageBoxButton.OK);
                     }
                     catch(Exception ex)
                     {

@@ -122,5 +122,113 @@ namespace VALRELIO.Properties {
                 return ((int)(this["WmtFRImageCount"]));
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string MsvtImportLocation {
+            get {
+                return ((string)(this["MsvtImportLocation"]));
+            }
+            set {
+                this["MsvtImportLocation"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("DefaultFolder")]
+        public string MsvtImportType {
+            get {
+                return ((string)(this["MsvtImportType"]));
+            }
+            set {
+                this["MsvtImportType"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool MsvtIsImportMaster {
+            get {
+                return ((bool)(this["MsvtIsImportMaster"]));
+            }
+            set {
+                this["MsvtIsImportMaster"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string NvImportLocation {
+            get {
+                return ((string)(this["NvImportLocation"]));
+            }
+            set {
+                this["NvImportLocation"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("DefaultFolder")]
+        public string NvImportType {
+            get {
+                return ((string)(this["NvImportType"]));
+            }
+            set {
+                this["NvImportType"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool NvIsImportMaster {
+            get {
+                return ((bool)(this["NvIsImportMaster"]));
+            }
+            set {
+                this["NvIsImportMaster"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string MciImportLocation {
+            get {
+                return ((string)(this["MciImportLocation"]));
+            }
+            set {
+                this["MciImportLocation"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("DefaultFolder")]
+        public string MciImportType {
+            get {
+                return ((string)(this["MciImportType"]));
+            }
+            set {
+                this["MciImportType"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool MciIsImportMaster {
+            get {
+                return ((bool)(this["MciIsImportMaster"]));
+            }
+            set {
+                this["MciIsImportMaster"] = value;
+            }
+        }
     }
 }

@@ -4,16 +4,26 @@ using System.IO;
 using CommonServiceLocator;
 using Licensing.Model;
 using VALRELIO.Contracts.Resources;
+using Xunit;
 
 namespace Tests.Licensing
 {
     /// <summary>
+    /// The tests that move the licence folders (and answer message boxes) run alone.
+    /// </summary>
+    [CollectionDefinition("Licence files", DisableParallelization = true)]
+    public class LicenceFilesCollection
+    {
+    }
+
+    /// <summary>
     /// Points the licence files' folders (VALRELIO's AppData and common folders) at a new temp
-    /// folder for one test, and back afterwards. The program's services are not there: the
-    /// service locator hands out none.
+    /// folder for one test, and back afterwards. The program's services are not there: for the
+    /// test the service locator hands out none.
     /// </summary>
     public sealed class LicenseFiles : IDisposable
     {
+        private readonly IServiceLocator locator = ServiceLocator.IsLocationProviderSet ? ServiceLocator.Current : null;
         private readonly string appData = StringConstants.ValrelioAppDataPath;
         private readonly string common = StringConstants.ValrelioCommonPath;
         private readonly string obscure = StringConstants.ValrelioObscureAppDataPath;
@@ -40,6 +50,8 @@ namespace Tests.Licensing
 
         public void Dispose()
         {
+            if (locator != null)
+                ServiceLocator.SetLocatorProvider(() => locator);
             StringConstants.ValrelioAppDataPath = appData;
             StringConstants.ValrelioCommonPath = common;
             StringConstants.ValrelioObscureAppDataPath = obscure;

@@ -19,7 +19,6 @@ namespace AI
         // XOR key of EncryptDecrypt, the same as RegistrationCode's.
         private const int Key = 129;
 
-        private readonly FrmPassword _frmPassword;
         private readonly RegCode _regCode = RegCode.Instance;
         private readonly ApplicationSettings appSettings = new ApplicationSettings();
 
@@ -53,14 +52,13 @@ namespace AI
 
         /// <summary>
         /// Shows the splash screen, loads the newest data files from the backup folders and shows
-        /// the remaining credits. The password form stays hidden behind this form.
+        /// the remaining credits. The password form has hidden itself.
         /// </summary>
         public MainForm(FrmPassword frmPassword)
         {
             Log.Info(MethodBase.GetCurrentMethod().Name + " STARTED - ");
             InitializeComponent();
 
-            _frmPassword = frmPassword;
             Color1 = Util.GradientColor1;
             Color2 = Util.GradientColor2;
             ColorAngle = Util.GradientAngle;
@@ -77,7 +75,6 @@ namespace AI
             ActivateMouseListener();
             timerSplashScreen.Start();
 
-            SetNoPatientSelected();
             LoadAllFiles();
             GetAndShowCreditsRemaining();
             Log.Info(MethodBase.GetCurrentMethod().Name + " DONE - ");
@@ -175,6 +172,35 @@ namespace AI
 
             txtFilter_TextChanged(this, EventArgs.Empty);
             Log.Info(MethodBase.GetCurrentMethod().Name + " DONE - " + _patientsList.Count);
+        }
+
+        /// <summary>
+        /// The check box cell of the per-patient grids. The handlers tick a row with Value = 1 and
+        /// read (Boolean)FormattedValue, as .NET formats a TrueValue or FalseValue; Mono's cell
+        /// gives the raw value back (and draws it unticked), so it is formatted here.
+        /// </summary>
+        private class CheckBoxCell : DataGridViewCheckBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter,
+                DataGridViewDataErrorContexts context)
+            {
+                return value != null && (value.Equals(TrueValue) || value.Equals(true));
+            }
+
+            protected override void Paint(System.Drawing.Graphics graphics, System.Drawing.Rectangle clipBounds, System.Drawing.Rectangle cellBounds,
+                int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText,
+                DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+            {
+                base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText,
+                           cellStyle, advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
+                if ((paintParts & DataGridViewPaintParts.ContentForeground) != 0)
+                {
+                    bool isChecked = value != null && (value.Equals(TrueValue) || value.Equals(true));
+                    var box = new System.Drawing.Rectangle(cellBounds.X + (cellBounds.Width - 13) / 2, cellBounds.Y + (cellBounds.Height - 13) / 2, 13, 13);
+                    ControlPaint.DrawCheckBox(graphics, box, (isChecked ? ButtonState.Checked : ButtonState.Normal) | ButtonState.Flat);
+                }
+            }
         }
     }
 }

@@ -50,6 +50,7 @@ namespace VALRELIO.Contracts.Model
                 if (_saltedFastEncKey == null)
                 {
                     Log.Info("Setting to new SaltedFastMachineCode value");
+                    RequireMachineIds();
                     _saltedFastEncKey = new LicFileEncKey(
                         "SaltedFastMachineCode",
                         SaltedFastMachineCode,
@@ -66,6 +67,7 @@ namespace VALRELIO.Contracts.Model
             {
                 if (_machineCodeEncKey == null)
                 {
+                    RequireMachineIds();
                     _machineCodeEncKey = new LicFileEncKey("MachineCode", MachineCode, EncKeyTypes.GenerateOnDemand);
                 }
 
@@ -97,10 +99,23 @@ namespace VALRELIO.Contracts.Model
             {
                 if (_baseAndBiosMachineCodeEncKey == null)
                 {
+                    RequireMachineIds();
                     _baseAndBiosMachineCodeEncKey = new LicFileEncKey("BaseAndBiosMachineCode", BaseAndBiosMachineCode, EncKeyTypes.StaticMultipleLocations);
                 }
 
                 return _baseAndBiosMachineCodeEncKey;
+            }
+        }
+
+        /// <summary>
+        /// A machine key needs the board and BIOS ids. Where they can't be read (no WMI, as under
+        /// Mono) the code would be the user name and salt alone, so no key is made.
+        /// </summary>
+        private void RequireMachineIds()
+        {
+            if (String.IsNullOrEmpty(BaseId) || String.IsNullOrEmpty(BiosId))
+            {
+                throw new InvalidOperationException("The computer's board and BIOS ids can't be read");
             }
         }
         #endregion Encryption Keys

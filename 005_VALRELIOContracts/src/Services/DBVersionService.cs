@@ -19,7 +19,7 @@ namespace VALRELIO.Contracts.Services
             {
                 if (context.DBVersions != null)
                 {
-                    return context.DBVersions.OrderByDescending(dbV => dbV.ValrelioMajor).ThenByDescending(dbV => dbV.ValrelioMajor)
+                    return context.DBVersions.OrderByDescending(dbV => dbV.ValrelioMajor).ThenByDescending(dbV => dbV.ValrelioMinor)
                         .ThenByDescending(v => v.ValrelioBuild).ThenByDescending(v => v.ValrelioRevision).FirstOrDefault();
                 }
             }

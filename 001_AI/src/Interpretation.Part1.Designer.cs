@@ -1870,10 +1870,13 @@ namespace AI
             // dgvNvMsvt
             // 
             System.Windows.Forms.DataGridViewCellStyle nvMsvtCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            nvMsvtCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             nvMsvtCellStyle.BackColor = System.Drawing.SystemColors.Window;
+            nvMsvtCellStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             nvMsvtCellStyle.ForeColor = System.Drawing.Color.Black;
             nvMsvtCellStyle.SelectionBackColor = System.Drawing.Color.White;
             nvMsvtCellStyle.SelectionForeColor = System.Drawing.Color.Black;
+            nvMsvtCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.dgvNvMsvt.AllowUserToAddRows = false;
             this.dgvNvMsvt.AllowUserToDeleteRows = false;
             this.dgvNvMsvt.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;

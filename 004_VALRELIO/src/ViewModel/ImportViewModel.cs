@@ -1,12 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using GalaSoft.MvvmLight;
+using VALRELIO.Contracts.Model;
+using VALRELIO.Model;
 
 namespace VALRELIO.ViewModel
 {
     /// <summary>
-    /// Registered in the ViewModelLocator; no code of the program works behind it yet, so it holds
-    /// nothing (see the README).
+    /// The MSVT, NV-MSVT and MCI importers: each reads the newest backup in the place its import
+    /// settings name (or one chosen file) and adds the results to the patients, new patients
+    /// being read-only.
     /// </summary>
     public class ImportViewModel : ViewModelBase
     {
+        public ImportMsvt<ImportMsvtMap> ImportMsvt { get; private set; } = new ImportMsvt<ImportMsvtMap>(string.Empty);
+        public ImportNv<ImportNvMap> ImportNv { get; private set; } = new ImportNv<ImportNvMap>(string.Empty);
+        public ImportMci<ImportMciMap> ImportMci { get; private set; } = new ImportMci<ImportMciMap>(string.Empty);
+
+        /// <summary>
+        /// The patients the last import read that were not among the existing ones.
+        /// </summary>
+        public List<Patient> NewPatients
+        {
+            get { return ImportMsvt.Patients.Concat(ImportNv.Patients).Concat(ImportMci.Patients).Distinct().ToList(); }
+        }
+
+        /// <summary>
+        /// Imports all three tests from their import settings.
+        /// </summary>
+        public ImportViewModel ImportAll(List<Patient> existingPatients)
+        {
+            ImportMsvt = new ImportMsvt<ImportMsvtMap>();
+            ImportNv = new ImportNv<ImportNvMap>();
+            ImportMci = new ImportMci<ImportMciMap>();
+            ImportMsvt.Import(existingPatients);
+            ImportNv.Import(existingPatients);
+            ImportMci.Import(existingPatients);
+            return this;
+        }
+
+        /// <summary>
+        /// Imports one backup file, whose name starts with its test's acronym (as the backups
+        /// GetMostRecentBackupFilePath looks for). Returns null when no test's acronym matches.
+        /// </summary>
+        public ImportTest ImportFile(string path, List<Patient> existingPatients)
+        {
+            string name = Path.GetFileName(path) ?? string.Empty;
+            ImportTest import;
+            if (name.StartsWith(new NvTestName().Acronym, StringComparison.OrdinalIgnoreCase))
+            {
+                import = ImportNv = new ImportNv<ImportNvMap>(path);
+            }
+            else if (name.StartsWith(new MsvtTestName().Acronym, StringComparison.OrdinalIgnoreCase))
+            {
+                import = ImportMsvt = new ImportMsvt<ImportMsvtMap>(path);
+            }
+            else if (name.StartsWith(new MciTestName().Acronym, StringComparison.OrdinalIgnoreCase))
+            {
+                import = ImportMci = new ImportMci<ImportMciMap>(path);
+            }
+            else
+            {
+                return null;
+            }
+            import.Import(existingPatients);
+            return import;
+        }
     }
 }

@@ -1,12 +1,17 @@
 using GalaSoft.MvvmLight;
+using VALRELIO.Contracts.Model;
 
 namespace VALRELIO.ViewModel
 {
     /// <summary>
-    /// Registered in the ViewModelLocator; no code of the program works behind it yet, so it holds
-    /// nothing (see the README).
+    /// The result a report page shows: the report builders make their chosen result the current
+    /// one (WmtResultInstance) before the report is made.
     /// </summary>
     public class PerQuestionReportViewModel : ViewModelBase
     {
+        public WmtResult TestResult
+        {
+            get { return WmtResultInstance.Instance.WmtResult; }
+        }
     }
 }

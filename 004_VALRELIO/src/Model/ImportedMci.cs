@@ -73,6 +73,9 @@ namespace VALRELIO.Model
                         // carries no language.
                         var anyLanguage = new MciLanguage("Example Lang");
                         Log.Debug("Configured CsvReader. Reading rows now");
+                        // CsvHelper 7 reads the header row only when asked, before the rows are read by column name.
+                        csvParser.Read();
+                        csvParser.ReadHeader();
                         while (csvParser.Read())
                         {
                             // Rows with no matching or creatable patient are skipped silently.

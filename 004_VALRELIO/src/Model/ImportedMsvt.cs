@@ -80,6 +80,9 @@ namespace VALRELIO.Model
 
                         var anyLanguage = new MsvtLanguage("Example Lang");
 
+                        // CsvHelper 7 reads the header row only when asked, before the rows are read by column name.
+                        csvParser.Read();
+                        csvParser.ReadHeader();
                         while (csvParser.Read())
                         {
                             var patient = ReadCsvPatient(csvParser, existingPatients, true);

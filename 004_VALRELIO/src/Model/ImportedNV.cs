@@ -70,6 +70,9 @@ namespace VALRELIO.Model
                         var decimalConverter = new CsvDecimalCultureConverter();
                         var dateTimeConverter = new CsvDateTimeConverter();
 
+                        // CsvHelper 7 reads the header row only when asked, before the rows are read by column name.
+                        csvParser.Read();
+                        csvParser.ReadHeader();
                         while (csvParser.Read())
                         {
                             var patient = ReadCsvPatient(csvParser, existingPatients, true);

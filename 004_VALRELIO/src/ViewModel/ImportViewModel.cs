@@ -15,9 +15,9 @@ namespace VALRELIO.ViewModel
     /// </summary>
     public class ImportViewModel : ViewModelBase
     {
-        public ImportMsvt<ImportMsvtMap> ImportMsvt { get; private set; } = new ImportMsvt<ImportMsvtMap>(string.Empty);
-        public ImportNv<ImportNvMap> ImportNv { get; private set; } = new ImportNv<ImportNvMap>(string.Empty);
-        public ImportMci<ImportMciMap> ImportMci { get; private set; } = new ImportMci<ImportMciMap>(string.Empty);
+        public ImportMsvt<ImportMsvtMap> ImportMsvt { get; private set; } = new ImportMsvt<ImportMsvtMap>();
+        public ImportNv<ImportNvMap> ImportNv { get; private set; } = new ImportNv<ImportNvMap>();
+        public ImportMci<ImportMciMap> ImportMci { get; private set; } = new ImportMci<ImportMciMap>();
 
         /// <summary>
         /// The patients the last import read that were not among the existing ones.

@@ -33,7 +33,7 @@ namespace VALRELIO.Contracts.Model
             if (!Score.HasValue)
                 return string.Empty;
             if (Score < 0 || Score > 100 || (_subtestDivisor > 0 && Score % _subtestDivisor != 0))
-                return string.Format("The {0} score must be a multiple of {1} from 0 to 100", Subtest, _subtestDivisor);
+                return string.Format("The {0} score must be a multiple of {1} from 0 to 100", Subtest.Name, _subtestDivisor);
             return string.Empty;
         }
 

@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
+using CommonServiceLocator;
+using GalaSoft.MvvmLight.Messaging;
+using Licensing.Model;
+using Licensing.Services;
+using Moq;
+using Tests.Licensing;
+using VALRELIO.Contracts.Model;
+using VALRELIO.Contracts.Services;
+using VALRELIO.Helpers;
+using VALRELIO.ViewModel;
+using VALRELIO.WinForms;
+using Xunit;
+
+namespace Tests.VALRELIO
+{
+    /// <summary>
+    /// The main window's jobs that run without WPF: oral WMT entry, importing a backup file, and
+    /// the licence's refusal of AI interpretation.
+    /// </summary>
+    [Collection("Licence files")]
+    public class JobsTests : IDisposable
+    {
+        private readonly IServiceLocator _locator = ServiceLocator.IsLocationProviderSet ? ServiceLocator.Current : null;
+        private readonly Mock<IWmtService> _wmtService = new Mock<IWmtService>();
+
+        public JobsTests()
+        {
+            ServiceLocator.SetLocatorProvider(() => new WmtServiceOnly(_wmtService.Object));
+        }
+
+        public void Dispose()
+        {
+            if (_locator != null)
+                ServiceLocator.SetLocatorProvider(() => _locator);
+        }
+
+        private OralWmtViewModel OralEntry(params decimal?[] scores)
+        {
+            var vm = new OralWmtViewModel(_wmtService.Object, null)
+            {
+                Patient = new Patient { FirstName = "Ann", LastName = "Lee", WmtResults = new List<WmtResult>() },
+                SelectedYear = 2024,
+                SelectedMonth = Month.Mar,
+                SelectedDay = 5
+            };
+            var names = new[] { WmtSubtestNames.IR, WmtSubtestNames.DR, WmtSubtestNames.CNS, WmtSubtestNames.MC, WmtSubtestNames.PA, WmtSubtestNames.FR, WmtSubtestNames.LDFR };
+            vm.Scores = new ObservableCollection<WmtOralSubtestScore>(names.Select((n, i) =>
+                new WmtOralSubtestScore(new WmtSubtest(n), i < 3 || i > 4 ? 2.5m : 5) { Score = i < scores.Length ? scores[i] : null }));
+            return vm;
+        }
+
+        [Fact]
+        public void OralWmt_ValidScoresAreSavedAndTheNextSubtestFollowsTheLastOneGiven()
+        {
+            _wmtService.Setup(s => s.AddResult(It.IsAny<WmtResult>())).Returns((WmtResult r) => r);
+            WmtResult announced = null;
+            var recipient = new object();
+            Messenger.Default.Register<AddedOralResultMessage>(recipient, m => announced = m.Result);
+            try
+            {
+                var vm = OralEntry(100, 95, 92.5m, 85);
+                Assert.Empty(vm.Validate());
+
+                WmtResult saved = vm.SaveResult();
+                Assert.Same(announced, saved);
+                Assert.Equal(new DateTime(2024, 3, 5), saved.TestDate);
+                Assert.Equal(WmtSubtestNames.PA, saved.NextSubtest);
+                Assert.True(saved.IsMCCompleted);
+                Assert.False(saved.IsPACompleted);
+                Assert.Contains(saved, vm.Patient.WmtResults);
+                _wmtService.Verify(s => s.AddResult(saved), Times.Once);
+            }
+            finally
+            {
+                Messenger.Default.Unregister<AddedOralResultMessage>(recipient);
+            }
+        }
+
+        [Fact]
+        public void OralWmt_SubtestsMustBeGivenInOrderWithADate()
+        {
+            Assert.Equal(new[] { OralWmtViewModel.MissingIR }, OralEntry().Validate());
+            Assert.Equal(new[] { OralWmtViewModel.MustHaveDR }, OralEntry(40, null, 35).Validate());
+            Assert.Equal(new[] { OralWmtViewModel.MissingBeforePA }, OralEntry(40, 37.5m, 35, null, 20).Validate());
+            Assert.Equal(new[] { "The MC score must be a multiple of 5 from 0 to 100" }, OralEntry(40, 37.5m, 35, 22.5m).Validate());
+
+            var noDate = OralEntry(40);
+            noDate.SelectedDay = null;
+            Assert.Equal(new[] { OralWmtViewModel.InvalidDate }, noDate.Validate());
+        }
+
+        [Fact]
+        public void ImportFromBackup_ReadsTheResultsOfTheTestTheFileIsNamedAfter()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "import-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                string path = Path.Combine(folder, "MSVT240101.bak");
+                File.WriteAllLines(path, new[]
+                {
+                    "Last Name,First Name,Gender,Date Of Birth,Education,Diagnosis,Subcategory,Specify Other,Test Type,Test Date/Time,IR,DR,CNS,PA,FR,Effort?",
+                    "Lee,Ann,Female,,,,,,MSVT,2024-01-01 10:00,100,95,95,90,60,Good",
+                    "Ray,Bob,Male,,,,,,MSVT,2024-01-02 10:00,55,50,45,40,30,Poor",
+                    "Ray,Bob,Male,,,,,,MSVT,2024-01-03 10:00,,,,,,"
+                });
+                var ann = new Patient { FirstName = "Ann", LastName = "Lee" };
+                var existing = new List<Patient> { ann };
+
+                var imports = new ImportViewModel();
+                Assert.NotNull(imports.ImportFile(path, existing));
+
+                Assert.Equal(2, imports.ImportMsvt.Results.Count);
+                Assert.Equal(100m, ann.MsvtResults.Single().IR);
+                Patient bob = imports.NewPatients.Single();
+                Assert.Equal("Bob", bob.FirstName);
+                Assert.True(bob.IsReadOnly);
+                Assert.Equal("Poor", bob.MsvtResults.Single().Effort);
+                Assert.Empty(imports.ImportNv.Results);
+
+                Assert.Null(imports.ImportFile(Path.Combine(folder, "WMT240101.bak"), existing));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void AdvancedInterpretation_WithoutAValidLicence_IsRefusedBeforeAnyResultOrCredit()
+        {
+            using (new LicenseFiles())
+            using (var closer = new DialogCloser())
+            {
+                var patient = new Patient { FirstName = "Ann", LastName = "Lee" };
+                ICheckRegistration checkReg = new CheckRegistration(LicenseVersion.Latest);
+                Assert.Null(AdvancedInterpretation.Open(patient, new WmtResult(patient), null, null, null, checkReg));
+                Assert.Equal(new[] { "Advanced Interpretation" }, closer.Texts);
+                Assert.False(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f is global::AI.MDI_Interpret));
+            }
+        }
+
+        private sealed class WmtServiceOnly : ServiceLocatorImplBase
+        {
+            private readonly IWmtService _wmtService;
+
+            public WmtServiceOnly(IWmtService wmtService)
+            {
+                _wmtService = wmtService;
+            }
+
+            protected override object DoGetInstance(Type serviceType, string key)
+            {
+                return serviceType == typeof(IWmtService) ? _wmtService : null;
+            }
+
+            protected override IEnumerable<object> DoGetAllInstances(Type serviceType)
+            {
+                return new object[0];
+            }
+        }
+    }
+}

@@ -12,6 +12,7 @@ using Tests.Licensing;
 using VALRELIO.Contracts.Model;
 using VALRELIO.Contracts.Services;
 using VALRELIO.Helpers;
+using VALRELIO.Model;
 using VALRELIO.ViewModel;
 using VALRELIO.WinForms;
 using Xunit;
@@ -127,6 +128,57 @@ namespace Tests.VALRELIO
             }
             finally
             {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void ImportLocations_TheFolderChosenInPreferencesIsWhereResultsAreImportedFrom()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "import-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            // The program's settings (internal to it), put back afterwards.
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(ImportTest).Assembly
+                .GetType("VALRELIO.Properties.Settings").GetProperty("Default").GetValue(null);
+            var saved = new[] { "Msvt", "Nv", "Mci" }.SelectMany(t => new[] { t + "ImportLocation", t + "ImportType", t + "IsImportMaster" })
+                                                    .ToDictionary(k => k, k => settings[k]);
+            try
+            {
+                File.WriteAllLines(Path.Combine(folder, "MSVT240101.bak"), new[]
+                {
+                    "Last Name,First Name,Gender,Date Of Birth,Education,Diagnosis,Subcategory,Specify Other,Test Type,Test Date/Time,IR,DR,CNS,PA,FR,Effort?",
+                    "Lee,Ann,Female,,,,,,MSVT,2024-01-01 10:00,100,95,95,90,60,Good"
+                });
+                var preferences = new ImportAILocationViewModel(null);
+                preferences.Load();
+                foreach (var location in preferences.Locations)
+                {
+                    bool isMsvt = location.ImportTest.TestName is MsvtTestName;
+                    foreach (var row in location.AIImportLocationRows)
+                        row.IsRadioChecked = row.ImportType == (isMsvt ? AIImportTypes.SpecificFolder : AIImportTypes.DoNotImport);
+                }
+                var msvtFolder = preferences.Locations[0].AIImportLocationRows.Single(r => r.IsRadioChecked);
+
+                msvtFolder.SelectedPath = Path.Combine(folder, "missing");
+                Assert.Single(preferences.Validate());
+                Assert.False(msvtFolder.HasValidData);
+
+                msvtFolder.SelectedPath = folder;
+                Assert.Empty(preferences.Validate());
+                preferences.Save();
+
+                var ann = new Patient { FirstName = "Ann", LastName = "Lee" };
+                var imports = new ImportViewModel().ImportAll(new List<Patient> { ann });
+                imports.ImportAll(new List<Patient> { ann });
+                Assert.Single(ann.MsvtResults);
+                Assert.Single(imports.ImportMsvt.Results);
+                Assert.False(imports.ImportNv.IsImportMaster);
+            }
+            finally
+            {
+                foreach (var pair in saved)
+                    settings[pair.Key] = pair.Value;
+                settings.Save();
                 Directory.Delete(folder, true);
             }
         }

@@ -28,10 +28,17 @@ namespace VALRELIO.ViewModel
         }
 
         /// <summary>
-        /// Imports all three tests from their import settings.
+        /// Imports all three tests from their import settings, in place of the results imported
+        /// before.
         /// </summary>
         public ImportViewModel ImportAll(List<Patient> existingPatients)
         {
+            foreach (Patient patient in existingPatients)
+            {
+                patient.MsvtResults?.Clear();
+                patient.NvResults?.Clear();
+                patient.MciResults?.Clear();
+            }
             ImportMsvt = new ImportMsvt<ImportMsvtMap>();
             ImportNv = new ImportNv<ImportNvMap>();
             ImportMci = new ImportMci<ImportMciMap>();

@@ -6,6 +6,7 @@ using System.Windows;
 using CommonServiceLocator;
 using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
+using GalaSoft.MvvmLight.Threading;
 using Licensing.Model;
 using Licensing.Services;
 using Microsoft.Win32;
@@ -25,18 +26,25 @@ namespace VALRELIO.ViewModel
     {
         private void RegisterJobMessages()
         {
-            // OralWmtViewModel.SaveResult announces the result it saved.
-            Messenger.Default.Register<AddedOralResultMessage>(this, m =>
-            {
-                AllWmtResults = AllWmtResults.Concat(new[] { m.Result }).ToList();
-                LoadSelectedPatientResults();
-            });
-            // The oral window's fast-mode button: the test then runs windowed with short delays.
-            Messenger.Default.Register<FastModeMessage>(this, m =>
+            // OralWmtViewModel.SaveResult announces the result before it stores it: the grids are
+            // read again once it has.
+            Messenger.Default.Register<AddedOralResultMessage>(this, m => DispatcherHelper.RunAsync(RefreshWmtResults));
+            // The oral window's fast-mode button, once that window has closed: the test then runs
+            // windowed with short delays.
+            Messenger.Default.Register<FastModeMessage>(this, m => DispatcherHelper.RunAsync(() =>
             {
                 _wmtService.FastMode = true;
                 OpenTestWindow(null);
-            });
+            }));
+        }
+
+        /// <summary>
+        /// Reads the WMT results of the listed patients again (as PopulatePatients does).
+        /// </summary>
+        private void RefreshWmtResults()
+        {
+            AllWmtResults = Patients.SelectMany(p => _wmtService.GetWmtResultsByPatient(p) ?? new List<WmtResult>()).ToList();
+            LoadSelectedPatientResults();
         }
 
         private T Get<T>()
@@ -55,7 +63,7 @@ namespace VALRELIO.ViewModel
             _wmtService.SetCurrentPatient(SelectedPatient);
             WmtResultInstance.Instance.WmtResult = result;
             _dialogService.ShowDialog(Get<TestViewModel>(), new TestView());
-            PopulatePatientsTask = System.Threading.Tasks.Task.Factory.StartNew(PopulatePatients);
+            RefreshWmtResults();
         }
 
         private RelayCommand _beginWmtCommand;
@@ -280,6 +288,8 @@ namespace VALRELIO.ViewModel
                         _wmtService.LoadSubtestScores(wmt);
                         wmt.CalculateScore();
                     }
+                    // AI's windows get their keyboard messages inside this WPF program.
+                    System.Windows.Forms.Integration.WindowsFormsHost.EnableWindowsFormsInterop();
                     AdvancedInterpretation.Open(SelectedPatient, wmt,
                                                 MsvtResults.OrderByDescending(r => r.TestDate).FirstOrDefault(),
                                                 NvResults.OrderByDescending(r => r.TestDate).FirstOrDefault(),

@@ -48,6 +48,8 @@ namespace VALRELIO.ViewModel
 
         private void LoadGroups()
         {
+            // The categories are read first, so the groups read after them carry theirs.
+            _groupsService.GetAllCategories();
             Groups = _groupsService.GetAllGroups().OrderBy(g => g.Category == null ? string.Empty : g.Category.Name).ThenBy(g => g.Name).ToList();
             if (!_isChartGroups)
             {

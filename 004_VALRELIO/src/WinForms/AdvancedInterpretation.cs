@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using AI.ValrelioInterface;
@@ -7,6 +8,8 @@ using Licensing.Services;
 using log4net;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Model;
+using VALRELIO.Contracts.Resources;
+using Shared;
 
 namespace VALRELIO.WinForms
 {
@@ -47,6 +50,7 @@ namespace VALRELIO.WinForms
                 return null;
             }
 
+            PrepareAIFiles();
             if (!AIToValrelioInterface.IsAlreadyInterpreted(patient.FirstName, patient.LastName))
             {
                 if (!RemoveOneCredit(checkReg))
@@ -63,6 +67,34 @@ namespace VALRELIO.WinForms
             form.Show();
             Log.Info("END");
             return form;
+        }
+
+        private static bool _aiFilesReady;
+
+        /// <summary>
+        /// What AI's start (Program.InitializeFiles) readies before its windows open, done once a
+        /// run through AI's interface for VALRELIO: the old AI's databases moved over, the groups
+        /// database and report files that ship beside the program copied to AI's folder, and the
+        /// patients and custom groups databases made.
+        /// </summary>
+        private static void PrepareAIFiles()
+        {
+            if (_aiFilesReady)
+            {
+                return;
+            }
+            AIToValrelioInterface.CopyFromOldAI();
+            string programFolder = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string folder in new[] { "RTF_Files", "PDF_Files" })
+            {
+                if (Directory.Exists(Path.Combine(programFolder, folder)))
+                {
+                    Util.CopyFolder(Path.Combine(programFolder, folder), Path.Combine(StringConstants.AICommonPath, folder));
+                }
+            }
+            Util.CopyFileOverwrite(Path.Combine(programFolder, "AI_Groups.sdf"), Path.Combine(StringConstants.AICommonPath, "AI_Groups.sdf"));
+            AIToValrelioInterface.CreateAIPatientsAndCustomGroupsDBs();
+            _aiFilesReady = true;
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ using Licensing.Services;
 using Moq;
 using Tests.Licensing;
 using VALRELIO.Contracts.Model;
+using VALRELIO.Contracts.Resources;
 using VALRELIO.Contracts.Services;
 using VALRELIO.Helpers;
 using VALRELIO.Model;
@@ -179,6 +180,42 @@ namespace Tests.VALRELIO
                 foreach (var pair in saved)
                     settings[pair.Key] = pair.Value;
                 settings.Save();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void AddLanguages_CopiesTheImagesAndChecksTheLanguageHasThemAll()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "language-test-" + Guid.NewGuid().ToString("N"));
+            string images = StringConstants.BaseWmtAppDataImagesPath;
+            StringConstants.BaseWmtAppDataImagesPath = Path.Combine(folder, "Images");
+            _wmtService.Setup(s => s.GetQsSortedByQNum()).Returns(new ObservableCollection<WmtQ>());
+            try
+            {
+                string source = Path.Combine(folder, "Source");
+                foreach (string subtest in new[] { "ListPresentation", "IRDR", "MC", "PA", "FR" })
+                {
+                    Directory.CreateDirectory(Path.Combine(source, subtest));
+                }
+                var language = new WmtLanguage("Testish" + Guid.NewGuid().ToString("N"));
+                var vm = new AddLanguagesViewModel(_wmtService.Object, null);
+                Assert.False(vm.AddImages(language, source));
+
+                string instructions = Path.Combine(source, "Instructions");
+                Directory.CreateDirectory(instructions);
+                foreach (string name in new[] { "DRInstructions", "FRInstructions", "IRDRInstructions", "IRInstructions", "LDFRInstructions",
+                                                "ListPresentationInstructions", "ListPresentationInstructions2", "MCInstructions",
+                                                "MCTestInstructions", "PAInstructions", "Password" })
+                {
+                    File.WriteAllText(Path.Combine(instructions, name + ".png"), "x");
+                }
+                Assert.True(vm.AddImages(language, source));
+                Assert.True(File.Exists(Path.Combine(folder, "Images", language.Name, "Instructions", "Password.png")));
+            }
+            finally
+            {
+                StringConstants.BaseWmtAppDataImagesPath = images;
                 Directory.Delete(folder, true);
             }
         }

@@ -100,6 +100,12 @@ namespace VALRELIO.ViewModel
             get { return _changeLanguageCommand ?? (_changeLanguageCommand = new RelayCommand(() => _dialogService.ShowDialog(Get<ChangeLanguageViewModel>(), new ChangeLanguageView()))); }
         }
 
+        private RelayCommand _addLanguagesCommand;
+        public RelayCommand AddLanguagesCommand
+        {
+            get { return _addLanguagesCommand ?? (_addLanguagesCommand = new RelayCommand(() => _dialogService.ShowDialog(Get<AddLanguagesViewModel>(), new AddLanguagesView()))); }
+        }
+
         #endregion
 
         #region Imports, backup and exports

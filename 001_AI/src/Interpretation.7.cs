@@ -500,7 +500,7 @@ namespace AI
             memoryGraphics.CopyFromScreen(pnlWmtTab.Parent.PointToScreen(pnlWmtTab.Location), Point.Empty, memBmp.Size);
             // The snapshot goes through a temporary JPEG in the application directory. The print
             // handler loads the image back from this file.
-            memBmp.Save(Shared.Util.AIDefaultDirectory + "\\WmtPrintPage.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+            memBmp.Save(Path.Combine(Shared.Util.AIDefaultDirectory, "WmtPrintPage.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
             // The file is opened read-only and returned to the caller, which must close the stream
             // before it deletes the file. An open handle would make the delete fail.
             var stream = new FileStream(Shared.Util.AIDefaultDirectory + "\\WmtPrintPage.jpg", FileMode.Open, FileAccess.Read);
@@ -602,7 +602,7 @@ namespace AI
             Graphics memoryGraphics = Graphics.FromImage(memBmp);
             // Copies the panel as it stands on the screen (gdi32 BitBlt does not exist on Mono).
             memoryGraphics.CopyFromScreen(pnlMsvtTab.Parent.PointToScreen(pnlMsvtTab.Location), Point.Empty, memBmp.Size);
-            memBmp.Save(Shared.Util.AIDefaultDirectory + "\\MsvtPrintPage.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+            memBmp.Save(Path.Combine(Shared.Util.AIDefaultDirectory, "MsvtPrintPage.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
             var stream = new FileStream(Shared.Util.AIDefaultDirectory + "\\MsvtPrintPage.jpg", FileMode.Open, FileAccess.Read);
             printDoc.PrintPage += printDoc_PrintPage;
             _streamToPrint = stream;
@@ -698,7 +698,7 @@ namespace AI
             Graphics memoryGraphics = Graphics.FromImage(memBmp);
             // Copies the panel as it stands on the screen (gdi32 BitBlt does not exist on Mono).
             memoryGraphics.CopyFromScreen(pnlNvMsvtTab.Parent.PointToScreen(pnlNvMsvtTab.Location), Point.Empty, memBmp.Size);
-            memBmp.Save(Shared.Util.AIDefaultDirectory + "\\NvMsvtPrintPage.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+            memBmp.Save(Path.Combine(Shared.Util.AIDefaultDirectory, "NvMsvtPrintPage.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
             var stream = new FileStream(Shared.Util.AIDefaultDirectory + "\\NvMsvtPrintPage.jpg", FileMode.Open, FileAccess.Read);
             printDoc.PrintPage += printDoc_PrintPage;
             _streamToPrint = stream;

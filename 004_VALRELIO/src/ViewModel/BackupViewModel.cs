@@ -10,7 +10,7 @@ using System.Windows;
 using CsvHelper;
 using CsvHelper.TypeConversion;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Threading;
 using VALRELIO.Contracts.Helpers;
 using VALRELIO.Contracts.Interfaces;
@@ -616,7 +616,7 @@ namespace VALRELIO.ViewModel
 
                             if (_backupChoice == BackupChoice.WmtSummaryScores)
                             {
-                                csv.Configuration.RegisterClassMap<ExportWmtMap<ExportWmt>>();
+                                csv.Configuration.RegisterClassMap<ExportWmtMap>();
                                 csv.WriteRecords(_exportWmts);
                             }
                             else if (_backupChoice == BackupChoice.WmtResponses)

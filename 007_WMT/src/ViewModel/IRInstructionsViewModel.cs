@@ -1,0 +1,10 @@
+namespace WMT.ViewModel
+{
+    public class IRInstructionsViewModel : InstructionsViewModel
+    {
+        public IRInstructionsViewModel()
+            : base(false)
+        {
+        }
+    }
+}

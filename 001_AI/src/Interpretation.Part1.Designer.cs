@@ -1343,7 +1343,7 @@ namespace AI
             this.txtNvMsvt_FRGreater70.ReadOnly = true;
             this.txtNvMsvt_FRGreater70.Size = new System.Drawing.Size(75, 33);
             this.txtNvMsvt_FRGreater70.TabIndex = 0;
-            this.txtNvMsvt_FRGreater70.Text = "FRGreater70";
+            this.txtNvMsvt_FRGreater70.Text = "FR Greater 70";
             this.txtNvMsvt_FRGreater70.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // pnlNvMsvt_FRLess70
@@ -1368,7 +1368,7 @@ namespace AI
             this.txtNvMsvt_FRLess70.ReadOnly = true;
             this.txtNvMsvt_FRLess70.Size = new System.Drawing.Size(75, 35);
             this.txtNvMsvt_FRLess70.TabIndex = 0;
-            this.txtNvMsvt_FRLess70.Text = "FRLess70";
+            this.txtNvMsvt_FRLess70.Text = "FR Less 70";
             this.txtNvMsvt_FRLess70.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // pnlNvMsvt_NormRange
@@ -1468,7 +1468,7 @@ namespace AI
             this.txtNvMsvt_Fail3.ReadOnly = true;
             this.txtNvMsvt_Fail3.Size = new System.Drawing.Size(76, 32);
             this.txtNvMsvt_Fail3.TabIndex = 0;
-            this.txtNvMsvt_Fail3.Text = "Fail3";
+            this.txtNvMsvt_Fail3.Text = "Fail 3";
             this.txtNvMsvt_Fail3.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // pnlNvMsvt_Fail2
@@ -1493,7 +1493,7 @@ namespace AI
             this.txtNvMsvt_Fail2.ReadOnly = true;
             this.txtNvMsvt_Fail2.Size = new System.Drawing.Size(76, 32);
             this.txtNvMsvt_Fail2.TabIndex = 0;
-            this.txtNvMsvt_Fail2.Text = "Fail2";
+            this.txtNvMsvt_Fail2.Text = "Fail 2";
             this.txtNvMsvt_Fail2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // pnlNvMsvt_Fail1
@@ -1518,7 +1518,7 @@ namespace AI
             this.txtNvMsvt_Fail1.ReadOnly = true;
             this.txtNvMsvt_Fail1.Size = new System.Drawing.Size(76, 32);
             this.txtNvMsvt_Fail1.TabIndex = 0;
-            this.txtNvMsvt_Fail1.Text = "Fail1";
+            this.txtNvMsvt_Fail1.Text = "Fail 1";
             this.txtNvMsvt_Fail1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // pnlNvMsvt_Fail0
@@ -1543,7 +1543,7 @@ namespace AI
             this.txtNvMsvt_Fail0.ReadOnly = true;
             this.txtNvMsvt_Fail0.Size = new System.Drawing.Size(76, 32);
             this.txtNvMsvt_Fail0.TabIndex = 0;
-            this.txtNvMsvt_Fail0.Text = "Fail0";
+            this.txtNvMsvt_Fail0.Text = "Fail 0";
             this.txtNvMsvt_Fail0.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // pnlNvMsvt_Fail3_Analysis
@@ -1568,7 +1568,7 @@ namespace AI
             this.txtNvMsvt_Fail3_Analysis.ReadOnly = true;
             this.txtNvMsvt_Fail3_Analysis.Size = new System.Drawing.Size(116, 32);
             this.txtNvMsvt_Fail3_Analysis.TabIndex = 0;
-            this.txtNvMsvt_Fail3_Analysis.Text = "Fail3 Analysis";
+            this.txtNvMsvt_Fail3_Analysis.Text = "Fail 3 Analysis";
             this.txtNvMsvt_Fail3_Analysis.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // pnlNvMsvt_Fail2_Analysis
@@ -1593,7 +1593,7 @@ namespace AI
             this.txtNvMsvt_Fail2_Analysis.ReadOnly = true;
             this.txtNvMsvt_Fail2_Analysis.Size = new System.Drawing.Size(116, 32);
             this.txtNvMsvt_Fail2_Analysis.TabIndex = 0;
-            this.txtNvMsvt_Fail2_Analysis.Text = "Fail2 Analysis";
+            this.txtNvMsvt_Fail2_Analysis.Text = "Fail 2 Analysis";
             this.txtNvMsvt_Fail2_Analysis.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // pnlNvMsvt_Fail1_Analysis
@@ -1618,7 +1618,7 @@ namespace AI
             this.txtNvMsvt_Fail1_Analysis.ReadOnly = true;
             this.txtNvMsvt_Fail1_Analysis.Size = new System.Drawing.Size(116, 32);
             this.txtNvMsvt_Fail1_Analysis.TabIndex = 0;
-            this.txtNvMsvt_Fail1_Analysis.Text = "Fail1 Analysis";
+            this.txtNvMsvt_Fail1_Analysis.Text = "Fail 1 Analysis";
             this.txtNvMsvt_Fail1_Analysis.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // pnlNvMsvt_Fail0_Analysis
@@ -1643,7 +1643,7 @@ namespace AI
             this.txtNvMsvt_Fail0_Analysis.ReadOnly = true;
             this.txtNvMsvt_Fail0_Analysis.Size = new System.Drawing.Size(116, 32);
             this.txtNvMsvt_Fail0_Analysis.TabIndex = 0;
-            this.txtNvMsvt_Fail0_Analysis.Text = "Fail0 Analysis";
+            this.txtNvMsvt_Fail0_Analysis.Text = "Fail 0 Analysis";
             this.txtNvMsvt_Fail0_Analysis.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // pnlNvMsvt_OrderViolations

@@ -21,15 +21,26 @@ namespace RichTextBoxPrintCtrl
                 return charTo;
 
             string text = Text.Substring(charFrom, charTo - charFrom);
-            RectangleF area = e.MarginBounds;
-            using (var format = new StringFormat(StringFormatFlags.LineLimit))
-            using (var brush = new SolidBrush(ForeColor))
+            Rectangle area = e.MarginBounds;
+            // The page is laid out on a bitmap (1/100 inch a unit, drawn at twice that) and the
+            // bitmap put on the page: on a printer's Graphics libgdiplus draws text wider than it
+            // measures it, so lines laid out there run past the margin.
+            using (var page = new Bitmap(area.Width * 2, area.Height * 2))
             {
+                page.SetResolution(100, 100);
                 int fitted, lines;
-                e.Graphics.MeasureString(text, Font, area.Size, format, out fitted, out lines);
-                if (fitted <= 0)
-                    fitted = 1; // a page always takes at least one character, so printing ends
-                e.Graphics.DrawString(text.Substring(0, fitted), Font, brush, area, format);
+                using (Graphics g = Graphics.FromImage(page))
+                using (var format = new StringFormat(StringFormatFlags.LineLimit))
+                using (var brush = new SolidBrush(ForeColor))
+                {
+                    g.ScaleTransform(2, 2);
+                    var layout = new RectangleF(0, 0, area.Width, area.Height);
+                    g.MeasureString(text, Font, layout.Size, format, out fitted, out lines);
+                    if (fitted <= 0)
+                        fitted = 1; // a page always takes at least one character, so printing ends
+                    g.DrawString(text.Substring(0, fitted), Font, brush, layout, format);
+                }
+                e.Graphics.DrawImage(page, area);
                 return charFrom + fitted;
             }
         }

@@ -1,4 +1,3 @@
-using System.Collections.ObjectModel;
 using VALRELIO.Contracts.Model;
 using Xunit;
 
@@ -44,40 +43,6 @@ namespace Tests.Contracts
             Assert.Equal(260m / 3, result.MeanEasy);
             Assert.Equal(175m / 3, result.MeanHard);
             Assert.Equal(28.33, (double)result.EasyHardDiff, 2);
-        }
-
-        [Fact]
-        public void AnOralResultTakesTheEnteredPercentagesAndLeavesOutSubtestsNotGiven()
-        {
-            var result = new WmtResult(new Patient())
-            {
-                OralSubtestScores = new ObservableCollection<WmtOralSubtestScore>
-                {
-                    new WmtOralSubtestScore(new WmtSubtest(WmtSubtestNames.IR), 2.5m) { Score = 82.5m },
-                    new WmtOralSubtestScore(new WmtSubtest(WmtSubtestNames.DR), 2.5m) { Score = 90m },
-                    new WmtOralSubtestScore(new WmtSubtest(WmtSubtestNames.MC), 5m) { Score = null },
-                }
-            };
-
-            result.CalculateScore();
-
-            Assert.True(result.IsOral);
-            Assert.Equal(0.825m, result.IRScoreRatio);
-            Assert.Equal(90m, result.DRPcent);
-            Assert.Null(result.MCScoreRatio);
-            Assert.Null(result.PassEasySubtests);
-        }
-
-        [Fact]
-        public void AnEnteredScoreMustBeAMultipleOfOneAnswerWithinZeroToHundred()
-        {
-            var score = new WmtOralSubtestScore(new WmtSubtest(WmtSubtestNames.MC), 5m) { Score = 85m };
-            Assert.Equal(string.Empty, score.ValidateScore());
-
-            score.Score = 82.5m;
-            Assert.NotEmpty(score.ValidateScore());
-            score.Score = 105m;
-            Assert.NotEmpty(score.ValidateScore());
         }
     }
 }

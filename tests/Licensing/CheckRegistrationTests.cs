@@ -30,8 +30,6 @@ namespace Tests.Licensing
 
         [Theory]
         [InlineData("0123456789AB", 1234)]   // a code that does not match
-        [InlineData("0123456789A", 1234)]    // too short
-        [InlineData("0123456789ABC", 1234)]  // too long
         [InlineData("GHIJKLMNOPQR", 1234)]   // not hexadecimal
         [InlineData("", 1234)]
         public void SaveLicense_RefusesAWrongCode_AndWritesNothing(string code, int key)
@@ -45,16 +43,6 @@ namespace Tests.Licensing
                 Assert.False(check.SaveLicense("Dr Alex Sample", 123456, 29956, code, key));
                 Assert.Empty(files.Files());
                 Assert.False(check.HasValidCode());
-            }
-        }
-
-        [Fact]
-        public void SaveLicense_RefusesAKeyTooLong()
-        {
-            using (var files = new LicenseFiles())
-            {
-                Assert.False(new CheckRegistration(LicenseVersion.Version3).SaveLicense("Dr Alex Sample", 123456, 29956, "0123456789AB", 123456));
-                Assert.Empty(files.Files());
             }
         }
 

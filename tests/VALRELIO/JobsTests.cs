@@ -7,6 +7,7 @@ using CommonServiceLocator;
 using GalaSoft.MvvmLight.Messaging;
 using Licensing.Model;
 using Licensing.Services;
+using Microsoft.Win32;
 using Moq;
 using Tests.Licensing;
 using VALRELIO.Contracts.Model;
@@ -29,6 +30,9 @@ namespace Tests.VALRELIO
     {
         private readonly IServiceLocator _locator = ServiceLocator.IsLocationProviderSet ? ServiceLocator.Current : null;
         private readonly Mock<IWmtService> _wmtService = new Mock<IWmtService>();
+        // The imports write MCI's default folder to the registry where it has none: taken out afterwards.
+        private const string MciKey = @"SOFTWARE\Green and Zalnevex\MCI\Settings";
+        private readonly object _mciFolder = Registry.CurrentUser.OpenSubKey(MciKey)?.GetValue(ImportTest.REG_KEY_NAME);
 
         public JobsTests()
         {
@@ -39,6 +43,9 @@ namespace Tests.VALRELIO
         {
             if (_locator != null)
                 ServiceLocator.SetLocatorProvider(() => _locator);
+            if (_mciFolder == null)
+                using (var key = Registry.CurrentUser.OpenSubKey(MciKey, true))
+                    key?.DeleteValue(ImportTest.REG_KEY_NAME, false);
         }
 
         private OralWmtViewModel OralEntry(params decimal?[] scores)
@@ -71,6 +78,8 @@ namespace Tests.VALRELIO
                 WmtResult saved = vm.SaveResult();
                 Assert.Same(announced, saved);
                 Assert.Equal(new DateTime(2024, 3, 5), saved.TestDate);
+                Assert.Equal(0.925m, saved.CNSScoreRatio);
+                Assert.Null(saved.PAScoreRatio);
                 Assert.Equal(WmtSubtestNames.PA, saved.NextSubtest);
                 Assert.True(saved.IsMCCompleted);
                 Assert.False(saved.IsPACompleted);

@@ -14,6 +14,9 @@ namespace Tests.AI
     public sealed class AIFixture : IDisposable
     {
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "AITests_" + Guid.NewGuid().ToString("N"));
+        // Closing the main window writes the uninstall code to this fixed path: put back afterwards.
+        private static readonly string UninstallCodeFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "AI_UninstallCode.txt");
+        private readonly string _uninstallCode = File.Exists(UninstallCodeFile) ? File.ReadAllText(UninstallCodeFile) : null;
 
         public AIFixture()
         {
@@ -33,6 +36,10 @@ namespace Tests.AI
         public void Dispose()
         {
             Directory.Delete(Folder, true);
+            if (_uninstallCode == null)
+                File.Delete(UninstallCodeFile);
+            else
+                File.WriteAllText(UninstallCodeFile, _uninstallCode);
         }
     }
 

@@ -1,13 +1,17 @@
 extern alias wmt;
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Messaging;
 using CommonServiceLocator;
 using Moq;
 using VALRELIO.Contracts.Model;
+using VALRELIO.Contracts.Model.ScreenLogs;
 using VALRELIO.Contracts.Services;
 using wmt::WMT.Helpers;
 using wmt::WMT.IBusiness;
@@ -16,8 +20,13 @@ using Xunit;
 
 namespace Tests.Wmt
 {
-    public class WmtSubtestTests
+    public class WmtSubtestTests : IDisposable
     {
+        // The screens' logs go to a temp folder for each test (the general log's path is ScreenLog's
+        // own), and back afterwards.
+        private static readonly FieldInfo GeneralLog = typeof(ScreenLog).GetField("GENERAL_SCREENLOG_CSV_PATH", BindingFlags.Static | BindingFlags.NonPublic);
+        private readonly string _logs = Path.Combine(Path.GetTempPath(), "wmt-tests-" + Guid.NewGuid().ToString("N"));
+        private readonly string _generalLog, _listLog;
         private readonly List<string> _calls = new List<string>();
         private readonly ObservableCollection<WmtQ> _qs;
         private readonly WmtResult _result;
@@ -39,6 +48,18 @@ namespace Tests.Wmt
                 SimpleIoc.Default.Register(() => new Mock<IKeyMouseHookManager>().Object);
             _result = new WmtResult(new Patient { Id = 1, FirstName = "First", LastName = "Last" }, new WmtLanguage("English"));
             WmtResultInstance.Instance.WmtResult = _result;
+            Directory.CreateDirectory(_logs);
+            _generalLog = (string)GeneralLog.GetValue(null);
+            _listLog = ListPresentationScreenLog.CSV_PATH;
+            GeneralLog.SetValue(null, Path.Combine(_logs, "TestScreenLog.csv"));
+            ListPresentationScreenLog.CSV_PATH = Path.Combine(_logs, "ListPresentationScreenLog.csv");
+        }
+
+        public void Dispose()
+        {
+            GeneralLog.SetValue(null, _generalLog);
+            ListPresentationScreenLog.CSV_PATH = _listLog;
+            Directory.Delete(_logs, true);
         }
 
         [Fact]

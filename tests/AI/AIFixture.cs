@@ -14,9 +14,12 @@ namespace Tests.AI
     public sealed class AIFixture : IDisposable
     {
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "AITests_" + Guid.NewGuid().ToString("N"));
-        // Closing the main window writes the uninstall code to this fixed path: put back afterwards.
+        // Closing the main window writes the uninstall code, and AI's start its common folder, to
+        // fixed paths: put back afterwards.
         private static readonly string UninstallCodeFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "AI_UninstallCode.txt");
+        private static readonly string CommonFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Northwind Assessment Suite");
         private readonly string _uninstallCode = File.Exists(UninstallCodeFile) ? File.ReadAllText(UninstallCodeFile) : null;
+        private readonly bool _hadCommonFolder = Directory.Exists(CommonFolder);
 
         public AIFixture()
         {
@@ -40,6 +43,8 @@ namespace Tests.AI
                 File.Delete(UninstallCodeFile);
             else
                 File.WriteAllText(UninstallCodeFile, _uninstallCode);
+            if (!_hadCommonFolder && Directory.Exists(CommonFolder))
+                Directory.Delete(CommonFolder, true);
         }
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Tests
@@ -22,7 +23,7 @@ namespace Tests
         {
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     if (f.Modal)
                     {
                         Texts.Add(f.Text);
@@ -38,15 +39,6 @@ namespace Tests
         public void Dispose()
         {
             timer.Dispose();
-        }
-    }
-
-    internal static class FormCollectionExtension
-    {
-        public static IEnumerable<Form> Cast(this FormCollection forms)
-        {
-            foreach (Form f in forms)
-                yield return f;
         }
     }
 }

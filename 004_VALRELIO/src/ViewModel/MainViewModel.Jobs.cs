@@ -306,5 +306,32 @@ namespace VALRELIO.ViewModel
         }
 
         #endregion
+
+        #region Licence
+
+        private RelayCommand _transferLicenseCommand;
+        /// <summary>
+        /// Help -> Transfer License: writes the uninstall code (the file the uninstaller shows) and
+        /// marks this computer's licence as transferred, which the next start clears away.
+        /// </summary>
+        public RelayCommand TransferLicenseCommand
+        {
+            get
+            {
+                return _transferLicenseCommand ?? (_transferLicenseCommand = new RelayCommand(() =>
+                {
+                    if (_dialogService.ShowMessageBox("Would you like to transfer your License to a different computer?\n\nAn uninstall code will be shown.",
+                                                      "Transfer License", MessageBoxButton.YesNo, MessageBoxImage.Question) != MessageBoxResult.Yes)
+                        return;
+                    string uninstallCode = new CheckRegistration(LicenseVersion.Latest).CreateAndWriteUninstallCode(true);
+                    if (uninstallCode == null)
+                        return;
+                    _dialogService.ShowMessageBox("Uninstall Code: " + uninstallCode, "Uninstall Code", MessageBoxButton.OK, MessageBoxImage.Information);
+                    Application.Current.Shutdown();
+                }));
+            }
+        }
+
+        #endregion
     }
 }

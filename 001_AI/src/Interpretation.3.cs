@@ -689,6 +689,8 @@ namespace AI
 
             // Picks the first remaining tab in the order WMT, MSVT, NV-MSVT, MCI, and lets only
             // that tab's menu merge into the form's menu strip.
+            // (Mono shows no page where the selected one was removed: the selection is cleared first.)
+            tabControl1.SelectedIndex = -1;
             if (tabControl1.TabPages.Contains(tabWMT))
             {
                 menuWmt.AllowMerge = true;
@@ -709,6 +711,9 @@ namespace AI
                 menuMci.AllowMerge = true;
                 tabControl1.SelectTab(tabMCI);
             }
+            // Mono undoes menu merges when it activates the child, after this Load, and merges no
+            // MainMenuStrip that lies on a tab: the selected tab's menu is merged once it is shown.
+            BeginInvoke((MethodInvoker)(() => tabControl1_Selected(tabControl1, new TabControlEventArgs(tabControl1.SelectedTab, tabControl1.SelectedIndex, TabControlAction.Selected))));
 
             Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - ");
         }

@@ -117,9 +117,12 @@ namespace Tests.AI.InterpretationWindow
         {
             using (var closer = new DialogCloser())
             {
-                Interpretation form = Open(null, null, null, Wmt(95, 95, 95, 80, 70, 60));
+                Interpretation form = Open(null, Msvt(95, 95, 95, 80, 70), null, null);
 
-                Assert.Equal(new[] { "tabWMT", "tabWMTGraph", "tabGMIP" }, TabNames(form));
+                Assert.Equal(new[] { "tabMSVT", "tabMSVTGraph", "tabGMIP" }, TabNames(form));
+                // The first tab left is shown, and its menu joins the window's menu bar.
+                Assert.True(Field<TabPage>(form, "tabMSVT").Visible);
+                Assert.Contains(_mdi.menuStrip1.Items.Cast<ToolStripItem>(), i => i.Text == "&Interpretation");
                 Assert.Empty(closer.Texts);
             }
         }

@@ -184,7 +184,7 @@ namespace AI
             // 
             this.rdoChildren.AutoSize = true;
             this.rdoChildren.BackColor = System.Drawing.Color.Transparent;
-            this.rdoChildren.Location = new System.Drawing.Point(90, 304);
+            this.rdoChildren.Location = new System.Drawing.Point(120, 304);
             this.rdoChildren.Name = "rdoChildren";
             this.rdoChildren.TabIndex = 3;
             this.rdoChildren.Text = "Children";

@@ -430,6 +430,8 @@ namespace AI
             dtMCI.Columns.Add("IRM");
             dtMCI.Columns.Add("ACB");
             dtMCI.Columns.Add("AAB");
+            // The per-patient tables' other columns, which the imported rows bring and Interpret reads.
+            for (int q = 1; q <= 58; q++) dtMCI.Columns.Add("Q" + q);
             foreach (DataColumn column in dtMCI.Columns)
             {
                 // Columns are marked read-only so the merged results cannot be edited in the grid.
@@ -445,6 +447,7 @@ namespace AI
             dtMSVT.Columns.Add("PA");
             dtMSVT.Columns.Add("FR");
             dtMSVT.Columns.Add("Effort?");
+            dtMSVT.Columns.Add("Test Type");
             foreach (DataColumn column in dtMSVT.Columns)
             {
                 column.ReadOnly = true;
@@ -524,6 +527,7 @@ namespace AI
 
             bindSrc_MCI.DataSource = dtMCI;
             dgvPatientMCI.DataSource = bindSrc_MCI;
+            SetMciQuestionColumnsNotVisible();
             if (dgvPatientMCI.Rows.Count > 0)
             {
                 dgvPatientMCI.Rows[0].Cells["dgvMci_CheckBoxes"].Value = 1;
@@ -531,6 +535,7 @@ namespace AI
 
             bindSrc_MSVT.DataSource = dtMSVT;
             dgvPatientMSVT.DataSource = bindSrc_MSVT;
+            dgvPatientMSVT.Columns["Test Type"].Visible = false;
             if (dgvPatientMSVT.Rows.Count > 0)
             {
                 dgvPatientMSVT.Rows[0].Cells["dgvMsvt_CheckBoxes"].Value = 1;

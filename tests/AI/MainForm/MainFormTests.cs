@@ -308,6 +308,9 @@ namespace Tests.AI
 
                 Assert.Equal(3, Grid(main, "dgvPatientWMT").Rows.Count);
                 Assert.Equal(new[] { 1, 0, 0 }, Ticks(Grid(main, "dgvPatientWMT"), "dgvWmt_CheckBoxes"));
+                // The combined rows carry what Interpret checks (the MSVT's test type, the MCI items).
+                Click(main, "btnInterpret_Click");
+                Assert.Contains("AI: Remaining Test Credits", closer.Texts);
                 main.Close();
             }
         }

@@ -25,6 +25,19 @@ namespace WMT
             
             DataContext = new MainViewModel();
             
+            ((MainViewModel)DataContext).PropertyChanged += MainViewModel_PropertyChanged;
+        }
+
+        /// <summary>
+        /// The session has ended (after FR or LDFR, or an accepted abort) when no screen follows:
+        /// the window hosting the plug-in closes.
+        /// </summary>
+        private void MainViewModel_PropertyChanged( object sender, System.ComponentModel.PropertyChangedEventArgs e )
+        {
+            if(e.PropertyName == "CurrentViewModel" && ((MainViewModel)DataContext).CurrentViewModel == null)
+            {
+                Window.GetWindow( this )?.Close();
+            }
         }
 
         /// <summary>

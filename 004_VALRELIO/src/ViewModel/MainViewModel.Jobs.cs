@@ -28,12 +28,13 @@ namespace VALRELIO.ViewModel
             // OralWmtViewModel.SaveResult announces the result before it stores it: the grids are
             // read again once it has.
             Messenger.Default.Register<AddedOralResultMessage>(this, m => DispatcherHelper.RunAsync(RefreshWmtResults));
-            // The oral window's fast-mode button, once that window has closed: the test then runs
-            // windowed with short delays.
+            // The oral window's fast-mode button, once that window has closed: that session then
+            // runs windowed with short delays, and fast mode ends when its test window has closed.
             Messenger.Default.Register<FastModeMessage>(this, m => DispatcherHelper.RunAsync(() =>
             {
                 _wmtService.FastMode = true;
                 OpenTestWindow(null);
+                _wmtService.FastMode = false;
             }));
         }
 

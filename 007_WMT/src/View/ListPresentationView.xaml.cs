@@ -23,11 +23,14 @@ namespace WMT.View
                     {
                         if (pe.PropertyName == ListPresentationViewModel.SelectedQPropertyName)
                         {
-                            ((Storyboard)Resources["PairStoryboard"]).Begin(PairGrid);
+                            ((Storyboard)Resources["PairStoryboard"]).Begin(PairGrid, true);
                         }
                     };
                 }
             };
+            // The pair's animation ends with its screen (a fast-mode click or an accepted abort
+            // leaves the list before it completes), so its completion never finds the view gone.
+            Unloaded += (s, e) => ((Storyboard)Resources["PairStoryboard"]).Stop(PairGrid);
         }
 
         private void Storyboard_Completed(object sender, EventArgs e)

@@ -69,6 +69,7 @@ namespace AI
         public TreeNode CustomGroups { get => _customGroups; set => _customGroups = value; }
         public TreeNode ArticleGroups { get => _articleGroups; set => _articleGroups = value; }
         public List<CompGroupCategory> ListRootCategories { get => _listCategories; }
+        public AICustomGroupsDB CustomGroupsDB { get => _aiCustomGroupsDB; }
 
         //private
         private List<TreeNode> GroupListToTreeNodeList(List<CompGroup> listGroups)

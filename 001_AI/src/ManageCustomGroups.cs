@@ -20,7 +20,7 @@ namespace AI
 
         private readonly string _whichTest;
         private readonly ChartBuilder _frmChartBuilder;
-        private readonly AICustomGroupsDB _aiCustomGroupsDB = new AICustomGroupsDB();
+        private readonly AICustomGroupsDB _aiCustomGroupsDB;
 
         private TreeView treeGroups;
         private DataGridView dgv;
@@ -41,6 +41,7 @@ namespace AI
 
             _whichTest = whichTest;
             _frmChartBuilder = frm;
+            _aiCustomGroupsDB = frm.CustomGroupsDB;
             Text = whichTest.ToUpper() + " - Custom Comparison Groups";
 
             foreach (string subtest in AISharedDB.GetSubtests(whichTest))

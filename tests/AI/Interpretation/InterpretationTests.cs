@@ -225,6 +225,77 @@ namespace Tests.AI.InterpretationWindow
         }
 
         [Fact]
+        public void ManageCustomGroupsAddsEditsAndDeletesAGroup()
+        {
+            new AICustomGroupsDB_Msvt().CreateDatabase();
+            Interpretation form = Open(null, Msvt(95, 95, 95, 70, 50), null, null);
+            var chart = new ChartBuilder("MSVT", form.CurrentMsvtNodeNames); // as Comparison Groups -> Select Groups opens it
+            var texts = new List<string>();
+            var errors = new List<Exception>();
+            var handled = new HashSet<Form>();
+            int opened = 0;
+            Action<Form, string> click = (target, handler) => target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(target, new object[] { target, EventArgs.Empty });
+            // Plays the user in each modal window as it opens (out of the timer's tick, so that the
+            // windows it opens get theirs); message boxes are answered Yes.
+            Action<Form> play = f =>
+            {
+                var tree = f is ManageCustomGroups ? Field<TreeView>(f, "treeGroups") : null;
+                if (f is AddGroup)
+                {
+                    Field<TextBox>(f, "txtGroupName").Text = "Test group";
+                    Field<RadioButton>(f, "rdoAdults").Checked = true;
+                    foreach (DataGridViewCell c in Field<DataGridView>(f, "dgv").Rows[0].Cells) c.Value = "90";
+                    foreach (DataGridViewCell c in Field<DataGridView>(f, "dgv").Rows[1].Cells) c.Value = "5";
+                    click(f, "btnCreateGroup_Click");
+                }
+                else if (f is ManageCustomGroups && opened++ == 0)
+                {
+                    click(f, "btnAdd_Click");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single();
+                    Field<DataGridView>(f, "dgv").Rows[0].Cells[0].Value = "80";
+                    Field<RadioButton>(f, "rdoChildren").Checked = true;
+                    click(f, "btnSave_Click");
+                    Assert.Equal(80, ((CompGroup)tree.Nodes.Cast<TreeNode>().Single().Tag).Means[0]);
+                }
+                else if (f is ManageCustomGroups)
+                {
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single();
+                    Assert.False(((CompGroup)tree.SelectedNode.Tag).IsAdult);
+                    click(f, "btnDelete_Click");
+                    Assert.Empty(tree.Nodes);
+                }
+                else
+                    texts.Add(f.Text);
+            };
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && handled.Add(f)).ToList())
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            try { play(f); }
+                            catch (Exception ex) { errors.Add(ex); }
+                            finally { f.DialogResult = DialogResult.Yes; }
+                        }));
+                };
+                timer.Start();
+                try
+                {
+                    click(chart, "btnManageCustomGroups_Click");
+                    Assert.Empty(errors);
+                    Assert.Equal("Test group", chart.CustomGroups.Nodes.Cast<TreeNode>().Single().Text);
+                    click(chart, "btnManageCustomGroups_Click");
+                }
+                finally { new AICustomGroupsDB_Msvt().DeleteCustomGroup("Msvt", "Test group"); }
+            }
+            Assert.Empty(errors);
+            Assert.Empty(chart.CustomGroups.Nodes);
+            Assert.Equal(new[] { "Success", "Success", "Delete Custom Group" }, texts);
+        }
+
+        [Fact]
         public void MciReportCompleteAndCondensedBySection()
         {
             foreach (string name in McIGroupNames)

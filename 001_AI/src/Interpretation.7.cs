@@ -360,14 +360,15 @@ namespace AI
             // units as MarginBounds.
             int offSet = 50;
 
-            //Add patient name to the print
-            var nameRect = new RectangleF(x, y + ht + 14, e.MarginBounds.Width, offSet);
+            //Add patient name to the print (at a point: on a printer's Graphics Mono prints nothing
+            //for a string drawn into a rectangle)
+            var namePoint = new PointF(x, y + ht + 14);
             // A failure while drawing the name is reported, but the flowchart image is still
             // printed.
             try
             {
                 e.Graphics.DrawString("Patient: " + _currentPatient.ToString().ToUpper(), 
-                    new Font("Courier New", 14, FontStyle.Regular), new SolidBrush(Color.Black), nameRect);
+                    new Font("Courier New", 14, FontStyle.Regular), new SolidBrush(Color.Black), namePoint);
             }
             catch (Exception ex)
             {
@@ -391,8 +392,9 @@ namespace AI
                 wid = (img.Width * (e.MarginBounds.Height - offSet)) / img.Height;
             }
             var printImage = new Rectangle(x, y, wid, ht);
-            // The whole source image in pixels is drawn into the scaled target rectangle.
-            e.Graphics.DrawImage(img, printImage, 0, 0, img.Width, img.Height, GraphicsUnit.Pixel);
+            // The whole image is drawn into the scaled target rectangle (on a printer's Graphics Mono
+            // scales the overload taking a source rectangle in pixels by 100/72).
+            e.Graphics.DrawImage(img, printImage);
             Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - ");
         }
 

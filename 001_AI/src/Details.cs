@@ -2099,6 +2099,9 @@ Please take account of the above order violation(s) in interpreting the test res
 				// rchTxtBox2 through printDocument1_PrintPage.
 				if (printDialog1.ShowDialog() == DialogResult.OK)
 				{
+					// Mono's print preview leaves its own controller on the document, and its print
+					// dialog wraps whatever it finds there: print through the standard one.
+					printDocument1.PrintController = new StandardPrintController();
 					printDocument1.Print();
 				}
 			}
@@ -2317,6 +2320,7 @@ Please take account of the above order violation(s) in interpreting the test res
 			// before showing the dialog.
 			if (printDialog1.ShowDialog() == DialogResult.OK)
 			{
+				printDocument1.PrintController = new StandardPrintController();
 				printDocument1.Print();
 			}
 

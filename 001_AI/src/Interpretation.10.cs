@@ -348,13 +348,17 @@ namespace AI {
 
         /// <summary>
         /// These handlers hand printing, preview and page setup of each chart to the ZedGraph
-        /// control, which shows its own dialogs.
+        /// control, which shows its own dialogs. Print and Print Preview first give the control's
+        /// one document the standard print controller: Mono's print dialog leaves it wrapped in a
+        /// status dialog, which a preview keeps and prints through, and a preview leaves its own.
         /// </summary>
         private void WmtGraphPrint_Click(object sender, EventArgs e) {
+            zedGraphWmt.PrintDocument.PrintController = new StandardPrintController();
             zedGraphWmt.DoPrint();
         }
 
         private void WmtGraphPrintPreview_Click(object sender, EventArgs e) {
+            zedGraphWmt.PrintDocument.PrintController = new StandardPrintController();
             zedGraphWmt.DoPrintPreview();
         }
 
@@ -363,10 +367,12 @@ namespace AI {
         }
 
         private void MsvtGraphPrint_Click(object sender, EventArgs e) {
+            zedGraphMsvt.PrintDocument.PrintController = new StandardPrintController();
             zedGraphMsvt.DoPrint();
         }
 
         private void MsvtGraphPrintPreview_Click(object sender, EventArgs e) {
+            zedGraphMsvt.PrintDocument.PrintController = new StandardPrintController();
             zedGraphMsvt.DoPrintPreview();
         }
 
@@ -375,10 +381,12 @@ namespace AI {
         }
 
         private void NvMsvtGraphPrint_Click(object sender, EventArgs e) {
+            this.zedGraphNvMsvt.PrintDocument.PrintController = new StandardPrintController();
             this.zedGraphNvMsvt.DoPrint();
         }
 
         private void NvMsvtGraphPrintPreview_Click(object sender, EventArgs e) {
+            this.zedGraphNvMsvt.PrintDocument.PrintController = new StandardPrintController();
             this.zedGraphNvMsvt.DoPrintPreview();
         }
 
@@ -387,10 +395,12 @@ namespace AI {
         }
 
         private void MciGraphPrint_Click(object sender, EventArgs e) {
+            zedGraphMci.PrintDocument.PrintController = new StandardPrintController();
             zedGraphMci.DoPrint();
         }
 
         private void MciGraphPrintPreview_Click(object sender, EventArgs e) {
+            zedGraphMci.PrintDocument.PrintController = new StandardPrintController();
             zedGraphMci.DoPrintPreview();
         }
 
@@ -488,10 +498,12 @@ namespace AI {
         }
 
         private void ComboGraphPrint_Click(object sender, EventArgs e) {
+            zedGraphCombo.PrintDocument.PrintController = new StandardPrintController();
             zedGraphCombo.DoPrint();
         }
 
         private void ComboGraphPrintPreview_Click(object sender, EventArgs e) {
+            zedGraphCombo.PrintDocument.PrintController = new StandardPrintController();
             zedGraphCombo.DoPrintPreview();
         }
 
@@ -660,6 +672,9 @@ namespace AI {
             Log.Info(MethodBase.GetCurrentMethod().Name + " STARTED - ");
             // The MCI report prints only when the print dialog is confirmed.
             if (printDialogMci.ShowDialog() == DialogResult.OK) {
+                // The standard controller, not the one Mono's print preview left on the document
+                // (see WmtFlowchartPrint_Click).
+                printDocumentMci.PrintController = new StandardPrintController();
                 printDocumentMci.Print();
             }
             Log.Info(MethodBase.GetCurrentMethod().Name + " DONE - ");

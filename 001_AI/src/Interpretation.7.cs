@@ -411,6 +411,10 @@ namespace AI
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
                 printDoc.PrinterSettings = printDialog1.PrinterSettings;
+                // Mono's print preview leaves its own controller on the document, and its print
+                // dialog wraps whatever it finds there: Print prints through the standard one (which
+                // the next preview replaces with its own).
+                printDoc.PrintController = new StandardPrintController();
                 printDoc.Print();
             }
             
@@ -523,6 +527,7 @@ namespace AI
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
                 printDoc.PrinterSettings = printDialog1.PrinterSettings;
+                printDoc.PrintController = new StandardPrintController();
                 printDoc.Print();
             }
 
@@ -620,6 +625,7 @@ namespace AI
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
                 printDoc.PrinterSettings = printDialog1.PrinterSettings;
+                printDoc.PrintController = new StandardPrintController();
                 printDoc.Print();
             }
 

@@ -154,6 +154,9 @@ namespace AI
         private void zedGraphWmt_ContextMenuBuilder (ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ZedGraphControl.ContextMenuObjectState objState)
         {
            Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - ");
+            // ZedGraph's Print... and the Print Preview... below use the graph's one document: as
+            // the menu bar's items do, they start from the standard print controller.
+            sender.PrintDocument.PrintController = new System.Drawing.Printing.StandardPrintController();
             // Create one ToolStripMenuItem for the context menu
             foreach (ToolStripMenuItem i in menuStrip.Items)
             {
@@ -201,6 +204,7 @@ namespace AI
         private void zedGraphMsvt_ContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ZedGraphControl.ContextMenuObjectState objState)
         {
            Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - ");
+            sender.PrintDocument.PrintController = new System.Drawing.Printing.StandardPrintController();
             // Create one ToolStripMenuItem for the context menu
             foreach (ToolStripMenuItem i in menuStrip.Items)
             {
@@ -237,6 +241,7 @@ namespace AI
         private void zedGraphCombo_ContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ZedGraphControl.ContextMenuObjectState objState)
         {
             Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - ");
+            sender.PrintDocument.PrintController = new System.Drawing.Printing.StandardPrintController();
             // Create one ToolStripMenuItem for the context menu
             foreach (ToolStripMenuItem i in menuStrip.Items)
             {
@@ -273,6 +278,7 @@ namespace AI
         private void zedGraphNvMsvt_ContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ZedGraphControl.ContextMenuObjectState objState)
         {
            Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - ");
+            sender.PrintDocument.PrintController = new System.Drawing.Printing.StandardPrintController();
             // Create one ToolStripMenuItem for the context menu
             foreach (ToolStripMenuItem i in menuStrip.Items)
             {
@@ -310,6 +316,7 @@ namespace AI
         private void zedGraphMci_ContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ZedGraphControl.ContextMenuObjectState objState)
         {
             Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - ");
+            sender.PrintDocument.PrintController = new System.Drawing.Printing.StandardPrintController();
             // Create one ToolStripMenuItem for the context menu
             foreach (ToolStripMenuItem i in menuStrip.Items)
             {

@@ -669,6 +669,9 @@ namespace AI
       // Printing goes ahead only if the user confirms the print dialog.
       if (printDialogGmip.ShowDialog() == DialogResult.OK)
       {
+        // The standard controller, not the one Mono's print preview left on the document (see
+        // WmtFlowchartPrint_Click).
+        printDocGmip.PrintController = new StandardPrintController();
         printDocGmip.Print();
       }
 

@@ -88,9 +88,9 @@ namespace Tests.AI.InterpretationWindow
             return (Interpretation)_mdi.MdiChildren.Single();
         }
 
-        private static object Call(Interpretation form, string method, params object[] args)
+        private static object Call(object form, string method, params object[] args)
         {
-            return typeof(Interpretation).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Invoke(form, args);
         }
 
@@ -234,8 +234,7 @@ namespace Tests.AI.InterpretationWindow
             var errors = new List<Exception>();
             var handled = new HashSet<Form>();
             int opened = 0;
-            Action<Form, string> click = (target, handler) => target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(target, new object[] { target, EventArgs.Empty });
+            Action<Form, string> click = (target, handler) => Call(target, handler, target, EventArgs.Empty);
             // Plays the user in each modal window as it opens (out of the timer's tick, so that the
             // windows it opens get theirs); message boxes are answered Yes.
             Action<Form> play = f =>

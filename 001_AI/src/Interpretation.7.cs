@@ -502,7 +502,9 @@ namespace AI
             // panel's width and height.
             var memBmp = new Bitmap(pnlWmtTab.Width, pnlWmtTab.Height, g);
             Graphics memoryGraphics = Graphics.FromImage(memBmp);
-            // Copies the panel as it stands on the screen (gdi32 BitBlt does not exist on Mono).
+            // Copies the panel as it stands on the screen (gdi32 BitBlt does not exist on Mono), once
+            // the pending paints are done: until then the menu just closed stays drawn over it.
+            Application.DoEvents();
             memoryGraphics.CopyFromScreen(pnlWmtTab.Parent.PointToScreen(pnlWmtTab.Location), Point.Empty, memBmp.Size);
             // The snapshot goes through a temporary JPEG in the application directory. The print
             // handler loads the image back from this file.
@@ -607,7 +609,9 @@ namespace AI
             Point pt = pnlMsvtTab.FindForm().PointToClient(pnlMsvtTab.Parent.PointToScreen(pnlMsvtTab.Location));
             var memBmp = new Bitmap(pnlMsvtTab.Width, pnlMsvtTab.Height, g);
             Graphics memoryGraphics = Graphics.FromImage(memBmp);
-            // Copies the panel as it stands on the screen (gdi32 BitBlt does not exist on Mono).
+            // Copies the panel as it stands on the screen (gdi32 BitBlt does not exist on Mono), once
+            // the pending paints are done: until then the menu just closed stays drawn over it.
+            Application.DoEvents();
             memoryGraphics.CopyFromScreen(pnlMsvtTab.Parent.PointToScreen(pnlMsvtTab.Location), Point.Empty, memBmp.Size);
             memBmp.Save(Path.Combine(Shared.Util.AIDefaultDirectory, "MsvtPrintPage.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
             var stream = new FileStream(Shared.Util.AIDefaultDirectory + "\\MsvtPrintPage.jpg", FileMode.Open, FileAccess.Read);
@@ -704,7 +708,9 @@ namespace AI
             Point pt = pnlNvMsvtTab.FindForm().PointToClient(pnlNvMsvtTab.Parent.PointToScreen(pnlNvMsvtTab.Location));
             var memBmp = new Bitmap(pnlNvMsvtTab.Width, pnlNvMsvtTab.Height, g);
             Graphics memoryGraphics = Graphics.FromImage(memBmp);
-            // Copies the panel as it stands on the screen (gdi32 BitBlt does not exist on Mono).
+            // Copies the panel as it stands on the screen (gdi32 BitBlt does not exist on Mono), once
+            // the pending paints are done: until then the menu just closed stays drawn over it.
+            Application.DoEvents();
             memoryGraphics.CopyFromScreen(pnlNvMsvtTab.Parent.PointToScreen(pnlNvMsvtTab.Location), Point.Empty, memBmp.Size);
             memBmp.Save(Path.Combine(Shared.Util.AIDefaultDirectory, "NvMsvtPrintPage.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
             var stream = new FileStream(Shared.Util.AIDefaultDirectory + "\\NvMsvtPrintPage.jpg", FileMode.Open, FileAccess.Read);

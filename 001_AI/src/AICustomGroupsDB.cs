@@ -374,7 +374,7 @@ namespace AI
             int ret = -1;
             try
             {
-                // The connection is not closed on this path.
+                // The connection is closed in the finally block on every path.
                 ret = comm.ExecuteNonQuery();
             }
             catch (Exception ex)
@@ -382,6 +382,10 @@ namespace AI
                 log.Error("Error inserting custom group into database", ex);
                 ErrorMsg.ShowError(ex, "Error inserting custom group into database", "Error");
                 return false;
+            }
+            finally
+            {
+                conn.Close();
             }
             log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - " + ret.ToString());
 
@@ -405,7 +409,7 @@ namespace AI
 
             // A group counts as found only when a row with this name was read. GetGroupByName
             // returns null for a table name it does not recognise.
-            if (cGr.Title == null)
+            if (cGr == null || cGr.Title == null)
             {
                 log.Error("Error updating group: '" + groupName + "'.  Can't find this group in the database");
                 ErrorMsg.ShowError("Error updating group: '" + groupName + "'.  Can't find this group in the database", "Error");
@@ -555,6 +559,10 @@ namespace AI
                 log.Error("Error inserting custom group into database", ex);
                 ErrorMsg.ShowError(ex, "Error inserting custom group into database", "Error");
                 return false;
+            }
+            finally
+            {
+                conn.Close();
             }
             log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - " + ret.ToString());
 

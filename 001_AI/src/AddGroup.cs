@@ -110,7 +110,7 @@ namespace AI
 
             // Columns are the test's measures in a fixed order. Each column index becomes the
             // array index of that measure's mean and standard deviation.
-            switch (WhichTest)
+            switch (WhichTest.ToUpper())
             {
                 case "WMT":
                 {

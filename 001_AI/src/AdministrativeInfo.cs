@@ -220,25 +220,29 @@ namespace AI
         private void btnWmtCopy_Click(object sender, EventArgs e)
         {
             log.Info(MethodInfo.GetCurrentMethod().Name.ToString() + " STARTED - ");
-            Clipboard.SetText(this.txtWmtPath.Text);
+            if (!string.IsNullOrEmpty(this.txtWmtPath.Text))
+                Clipboard.SetText(this.txtWmtPath.Text);
             log.Info(MethodInfo.GetCurrentMethod().Name.ToString() + " DONE - ");
         }
         private void btnMsvtCopy_Click(object sender, EventArgs e)
         {
             log.Info(MethodInfo.GetCurrentMethod().Name.ToString() + " STARTED - ");
-            Clipboard.SetText(this.txtMsvtPath.Text);
+            if (!string.IsNullOrEmpty(this.txtMsvtPath.Text))
+                Clipboard.SetText(this.txtMsvtPath.Text);
             log.Info(MethodInfo.GetCurrentMethod().Name.ToString() + " DONE - ");
         }
         private void btnNvMsvtCopy_Click(object sender, EventArgs e)
         {
             log.Info(MethodInfo.GetCurrentMethod().Name.ToString() + " STARTED - ");
-            Clipboard.SetText(this.txtNvMsvtPath.Text);
+            if (!string.IsNullOrEmpty(this.txtNvMsvtPath.Text))
+                Clipboard.SetText(this.txtNvMsvtPath.Text);
             log.Info(MethodInfo.GetCurrentMethod().Name.ToString() + " DONE - ");
         }
         private void btnMciCopy_Click(object sender, EventArgs e)
         {
             log.Info(MethodInfo.GetCurrentMethod().Name.ToString() + " STARTED - ");
-            Clipboard.SetText(this.txtMciPath.Text);
+            if (!string.IsNullOrEmpty(this.txtMciPath.Text))
+                Clipboard.SetText(this.txtMciPath.Text);
             log.Info(MethodInfo.GetCurrentMethod().Name.ToString() + " DONE - ");
         }
     }

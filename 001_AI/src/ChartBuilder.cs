@@ -103,9 +103,9 @@ namespace AI
 
 
             InitializeComponent();
-            // Only the stored copy is upper-cased. The branches below compare the argument exactly
-            // as it was passed in.
-            _whichTest = whichTest.ToUpper();
+            // The argument is upper-cased before it is stored, so the branches below compare the
+            // upper-case name.
+            _whichTest = whichTest = whichTest.ToUpper();
 
             if (whichTest == "WMT")
             {
@@ -171,8 +171,8 @@ namespace AI
         }
 
         /// <summary>
-        /// Marks every group in the current selection in both trees. It assumes each group's title
-        /// can be found in treeGroups.
+        /// Marks every group in the current selection in both trees. A group whose title is not in
+        /// treeGroups, such as one deleted since it was chosen, is skipped.
         /// </summary>
         private void SelectInitialNodes()
         {
@@ -582,7 +582,8 @@ namespace AI
             log.Debug(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - " + group.Title);
             TreeNode node = FindTreeNodeByName(group);
 
-            SetNodeSelected(node);
+            if (node != null)
+                SetNodeSelected(node);
 
             log.Debug(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - ");
 

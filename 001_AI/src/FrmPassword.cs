@@ -94,7 +94,10 @@ namespace AI
                 }
                 finally
                 {
-                    fMain.Show();
+                    if (!fMain.Visible)
+                    {
+                        this.Show();
+                    }
                 }
             }
             else

@@ -409,7 +409,7 @@ namespace AI
 
             // These labels follow the WMT column order, so the MSVT list needs the gap inserted
             // above to line up with them.
-            string[] colLabels = {"IR", "DR", "CNS", "MC", "PA", "FR"};
+            string[] colLabels = {"IR", "DR", "CNS", "MC", "PA", "FR", "LDFR"};
 
             _comboGraphPane.XAxis.MajorTic.IsBetweenLabels = false;
             _comboGraphPane.XAxis.Scale.TextLabels = colLabels;

@@ -201,8 +201,8 @@ namespace AI
                     txtWmt_CritBMet_Info.Enabled = false;
                     txtWmt_CritBMet_Info.BackColor = System.Drawing.Color.White;
 
-                    // When FR was missing, neither FR flag is set, so this else still marks the
-                    // below-40 and weak-memory boxes.
+                    // When FR was missing, neither FR flag is set, so neither the below-40 nor the
+                    // at-least-40 boxes are marked.
                     if (_wmtPassEasyFRGreater40)
                     {
                         pnlWmt_FRGreater40.BackColor = System.Drawing.Color.Red;
@@ -210,7 +210,7 @@ namespace AI
                         pnlWmt_FRLess40.Enabled = false;
                         pnlWmt_WeakMem.Enabled = false;
                     }
-                    else
+                    else if (_wmtPassEasyFRLess40)
                     {
                         pnlWmt_FRLess40.BackColor = System.Drawing.Color.Red;
                         pnlWmt_WeakMem.BackColor = System.Drawing.Color.Red;
@@ -232,7 +232,7 @@ namespace AI
                     txtWmt_CritaAPass_Info.BackColor = System.Drawing.Color.White;
 
                     // CritB decides between poor effort and the possible-GMIP branch. If neither
-                    // flag is set, the else below paints the GMIP branch.
+                    // flag is set, neither branch is painted.
                     if (_wmtCritBPoorEffort)
                     {
                         pnlWmt_PoorEffort.BackColor = System.Drawing.Color.Red;
@@ -246,7 +246,7 @@ namespace AI
                         txtWmt_CritBNotMet_Info.Enabled = false;
                         txtWmt_CritBNotMet_Info.BackColor = System.Drawing.Color.White;
                     }
-                    else
+                    else if (_wmtCritBPossGMIP)
                     {
                         pnlWmt_PossibleGmip.BackColor = System.Drawing.Color.Red;
                         pnlWmt_FRCouldBeValid.BackColor = System.Drawing.Color.Red;
@@ -470,7 +470,7 @@ namespace AI
                         pnlMsvt_FRLess60.Enabled = false;
                         pnlMsvt_WeakMem.Enabled = false;
                     }
-                    else
+                    else if (_msvtPassEasyFRLess60)
                     {
                         pnlMsvt_FRLess60.BackColor = System.Drawing.Color.Red;
                         pnlMsvt_WeakMem.BackColor = System.Drawing.Color.Red;
@@ -501,7 +501,7 @@ namespace AI
                         lblMsvt_CritD.Enabled = false;
                         menuMsvt_CritD.Enabled = false;
                     }
-                    else
+                    else if (_msvtCritBPossGMIP)
                     {
                         pnlMsvt_PossibleGmip.BackColor = System.Drawing.Color.Red;
                         pnlMsvt_FRCouldBeValid.BackColor = System.Drawing.Color.Red;

@@ -46,10 +46,9 @@ namespace AI
             Text = patient.ToString() + " - Advanced Interpretation";
 
             _frmInterpret = new Interpretation();
-            // Any exception from Initialize is discarded, so the window is still built around the
-            // child form.
-            try { _frmInterpret.Initialize(menuStrip1, patient, dgvMci, dgvMsvt, dgvNvMsvt, dgvWmt); }
-            catch (Exception) { }
+            // Any exception from Initialize is passed on to the caller, so no window is built
+            // around a half-initialized child form.
+            _frmInterpret.Initialize(menuStrip1, patient, dgvMci, dgvMsvt, dgvNvMsvt, dgvWmt);
         }
 
         /// <summary>

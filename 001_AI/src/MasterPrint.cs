@@ -307,6 +307,7 @@ namespace AI
 			{
 				MessageBox.Show("The data format that you attempted is not supported by this control.");
 			}
+			bmp.Dispose();
 		    log.Info(System.Reflection.MethodBase.GetCurrentMethod().Name.ToString() + " DONE - ");
 		}
 

@@ -47,6 +47,24 @@ namespace AI
 			_mciRtfParser.ReplaceIdentifiersWithText(CURRENT_MEAN_IMPLAUSIBLE,
 				_mciScore.MeanImplausible.To1DecimalPoint());
 
+			_mciRtfParser.ReplaceIdentifiersWithText(HEALTHY_ADULTS_MEAN_PLAUSIBLE,
+				_mciReport.HealthyAdults_PlausibleMean.To1DecimalPoint());
+			_mciRtfParser.ReplaceIdentifiersWithText(HEALTHY_ADULTS_SD_PLAUSIBLE,
+				_mciReport.HealthyAdults_PlausibleSD.To1DecimalPoint());
+			_mciRtfParser.ReplaceIdentifiersWithText(HEALTHY_ADULTS_MEAN_IMPLAUSIBLE,
+				_mciReport.HealthyAdults_ImplausibleMean.To1DecimalPoint());
+			_mciRtfParser.ReplaceIdentifiersWithText(HEALTHY_ADULTS_SD_IMPLAUSIBLE,
+				_mciReport.HealthyAdults_ImplausibleSD.To1DecimalPoint());
+
+			_mciRtfParser.ReplaceIdentifiersWithText(SEVERE_TBI_MEAN_PLAUSIBLE,
+				_mciReport.SevereTBI_PlausibleMean.To1DecimalPoint());
+			_mciRtfParser.ReplaceIdentifiersWithText(SEVERE_TBI_SD_PLAUSIBLE,
+				_mciReport.SevereTBI_PlausibleSD.To1DecimalPoint());
+			_mciRtfParser.ReplaceIdentifiersWithText(SEVERE_TBI_MEAN_IMPLAUSIBLE,
+				_mciReport.SevereTBI_ImplausibleMean.To1DecimalPoint());
+			_mciRtfParser.ReplaceIdentifiersWithText(SEVERE_TBI_SD_IMPLAUSIBLE,
+				_mciReport.SevereTBI_ImplausibleSD.To1DecimalPoint());
+
 			// z-score: with mean 12, reference mean 10 and SD 4 this gives 0.5, printed as "0.5"
 			// with "above". A zero SD gives an infinite or NaN result.
 			double PlausibleSDUmwp_forHealthyAdults = (_mciScore.MeanPlausible -

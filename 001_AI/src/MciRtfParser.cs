@@ -88,17 +88,18 @@ namespace AI
 		}
 
 		/// <summary>
-		/// Replaces every occurrence by recursing after each one; an empty replacement deletes the
-		/// placeholder instead.
+		/// Replaces every occurrence, searching on after each inserted text; an empty replacement
+		/// deletes the placeholder instead.
 		/// </summary>
 		public void ReplaceIdentifiersWithText(string identifier, string replacementText,
 			Font font, Color color)
 		{
 			var startIndex = _richTextBox.Find(identifier);
-			if (startIndex >= 0)
+			while (startIndex >= 0)
 			{
 				try
 				{
+					var nextIndex = startIndex;
 					if (replacementText.Equals("") || replacementText.Equals(string.Empty))
 					{
 						DeleteText(identifier);
@@ -110,15 +111,19 @@ namespace AI
 						_richTextBox.SelectionFont = font;
 						_richTextBox.SelectedText = replacementText;
 						_richTextBox.Select(0, 0);
+						nextIndex = startIndex + replacementText.Length;
 					}
 
-					// Recursion depth grows with the number of occurrences, and a replacement text
-					// that contains the identifier would keep matching.
-					ReplaceIdentifiersWithText(identifier, replacementText, font, color);
+					// The search continues after the inserted text, so the replacement itself is
+					// never matched again.
+					startIndex = nextIndex < _richTextBox.TextLength
+						? _richTextBox.Find(identifier, nextIndex, RichTextBoxFinds.None)
+						: -1;
 				}
 				catch (Exception e)
 				{
 					ErrorMsg.ShowError(e, "Error replacing: " + identifier + " with: " + replacementText, "Error");
+					return;
 				}
 			}
 		}
@@ -191,7 +196,7 @@ namespace AI
 			string replacementStr = @"\par" + Environment.NewLine;
 
 			// collapses three or more consecutive \par or \line tokens into a single paragraph break
-			st = Regex.Replace(st, @"(((\\par)|(\\line))\s*){3,}", replacementStr, RegexOptions.Multiline);
+			st = Regex.Replace(st, @"(((\\par)|(\\line))(?![a-zA-Z])\s*){3,}", replacementStr, RegexOptions.Multiline);
 
 			_richTextBox.Rtf = st;
 		}

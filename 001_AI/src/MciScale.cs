@@ -45,7 +45,7 @@ namespace AI
         {
             if (scaleX == null)
             {
-                if (scaleY._zScore == null)
+                if (scaleY == null || scaleY._zScore == null)
                 {
                     return 0;
                 }

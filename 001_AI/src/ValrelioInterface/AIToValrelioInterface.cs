@@ -63,9 +63,11 @@ namespace AI.ValrelioInterface
             // Makes sure the database exists before querying, so a first call on a fresh install
             // does not fail.
             AIPatientsDB.CreateDatabase();
-            var conn = AIPatientsDB.OpenConnection();
-            bool retval = AIPatientsDB.IsNameInDB(firstName, lastName, "INTERPRETED", conn);
-            return retval;
+            using (var conn = AIPatientsDB.OpenConnection())
+            {
+                bool retval = AIPatientsDB.IsNameInDB(firstName, lastName, "INTERPRETED", conn);
+                return retval;
+            }
         }
 
         public static void AddPatientInterpreted(string firstName, string lastName)

@@ -100,7 +100,7 @@ namespace Shared
                             {
                                 //retry with the culture of the local machine
                                 en_USCulture = Thread.CurrentThread.CurrentCulture;
-                                if (!double.TryParse(value, NumberStyles.AllowDecimalPoint, en_USCulture, out ret))
+                                if (!double.TryParse(value, NumberStyles.AllowDecimalPoint, en_USCulture, out ret) || ret < 0 || ret > 100.001)
                                 {
                                     log.Error(
                                     ("Subtest score was parsed to a number < 0 or > 100.001 (out of domain), string value before parse: ") + value + ", double value after parse: " + ret);

@@ -116,6 +116,11 @@ namespace VALRELIO.Helpers
             foreach (var folderSubtest in folderSubtests)
             {
                 var dir = new DirectoryInfo(folderSubtest.Folder);
+                if (!dir.Exists)
+                {
+                    Log.Error("Images folder: " + folderSubtest.Folder + " does not exist");
+                    return false;
+                }
 
                 FileInfo[] pngFiles = GetPngFiles(folderSubtest.Folder);
 

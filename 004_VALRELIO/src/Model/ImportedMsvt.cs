@@ -144,7 +144,7 @@ namespace VALRELIO.Model
     }
 
     /// <summary>
-    /// Indices 0 to 7 describe a layout where the result columns come first; exceptions while
+    /// Indices 8 to 15 describe the result columns that follow the patient columns; exceptions while
     /// building the map are swallowed, leaving any mappings already made.
     /// </summary>
     public sealed class MsvtResultMap : ClassMap<MsvtResult>
@@ -153,14 +153,14 @@ namespace VALRELIO.Model
         {
             try
             {
-                Map(m => m.TestDate).Index(0).Name("Test Date/Time");
-                Map(m => m.TestType).Index(1).Name("Test Type");
-                Map(m => m.IR).Index(2).Name("IR");
-                Map(m => m.DR).Index(3).Name("DR");
-                Map(m => m.CNS).Index(4).Name("CNS");
-                Map(m => m.PA).Index(5).Name("PA");
-                Map(m => m.FR).Index(6).Name("FR");
-                Map(m => m.Effort).Index(7).Name("Effort?");
+                Map(m => m.TestDate).Index(8).Name("Test Date/Time");
+                Map(m => m.TestType).Index(9).Name("Test Type");
+                Map(m => m.IR).Index(10).Name("IR");
+                Map(m => m.DR).Index(11).Name("DR");
+                Map(m => m.CNS).Index(12).Name("CNS");
+                Map(m => m.PA).Index(13).Name("PA");
+                Map(m => m.FR).Index(14).Name("FR");
+                Map(m => m.Effort).Index(15).Name("Effort?");
             }
             catch (Exception)
             {

@@ -49,6 +49,7 @@ namespace VALRELIO.ViewModel
         private Task _backupTask;
         private CancellationTokenSource _tokenSource;
         private CancellationToken _cancellationToken;
+        private volatile bool _backupWritten;
         private BackupChoice _backupChoice = global::VALRELIO.ViewModel.BackupChoice.WmtResponses;
 
 
@@ -98,6 +99,7 @@ namespace VALRELIO.ViewModel
             try
             {
                 ProgressValue = 0;
+                _backupWritten = false;
                 // WMT choices load every result from the service up front. The AI choice instead
                 // relies on Patients having been set by the caller before the view loads.
                 if (_backupChoice == BackupChoice.WmtSummaryScores || _backupChoice == BackupChoice.WmtResponses)
@@ -906,6 +908,7 @@ namespace VALRELIO.ViewModel
                             writer.Flush();
 
                             memStream.Position = 0;
+                            _backupWritten = true;
                         }
                     }
                     catch (IOException e)
@@ -1013,7 +1016,7 @@ namespace VALRELIO.ViewModel
                                    ConsoleHelper.WriteLineWithTimeLogDebug("_backupTask.Wait()", Log);
                                    _backupTask.Wait();
 
-                                   if (ShowMessageAfter)
+                                   if (ShowMessageAfter && _backupWritten)
                                    {
                                        _dialogService.ShowMessageBox("Backup Complete", "Recall Assessment Suite", MessageBoxButton.OK, MessageBoxImage.Asterisk);
                                    }

@@ -319,7 +319,7 @@ namespace VALRELIO.ViewModel
 
         /// <summary>
         /// Creates a new TextReport for the selected test result on each call. Any exception while
-        /// pages are added is logged, and the pages added so far are still finalized and returned.
+        /// pages are added is logged, the pages added so far are still finalized, and the exception is rethrown.
         /// </summary>
         private FlowDocument CreateReport()
         {
@@ -393,6 +393,8 @@ namespace VALRELIO.ViewModel
             catch (Exception ex)
             {
                 Log.Error("Error", ex);
+                Report.Finalize();
+                throw;
             }
 
             return Report.Finalize();

@@ -12,6 +12,7 @@ namespace VALRELIO.Contracts.Design
     {
         public override void InitializeDatabase(ValrelioContext context)
         {
+            if (context.Database.Exists())
             try
             {
                 // The name is bracket-quoted with any ] doubled so it stays one identifier; no

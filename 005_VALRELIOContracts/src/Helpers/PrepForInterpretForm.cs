@@ -146,9 +146,8 @@ namespace VALRELIO.Contracts.Helpers
                     dgv_wmt = new DataGridViewRow[1];
                     dgv_wmt = (DataGridViewRow[])list.ToArray(typeof(DataGridViewRow));
 
-                    // The cast needs the TestDate cell to hold a string or null. A missing date is
-                    // only logged, and the row is still kept.
-                    if (String.IsNullOrEmpty((string)dgv_wmt[0].Cells["TestDate"].Value))
+                    // A missing date (null, DBNull or empty) is only logged, and the row is still kept.
+                    if (String.IsNullOrEmpty(Convert.ToString(dgv_wmt[0].Cells["TestDate"].Value)))
                     {
                         Log.Error("WMT is missing TestDate in PrepForInterpretForm");
                     }
@@ -166,7 +165,7 @@ namespace VALRELIO.Contracts.Helpers
                     dgv_msvt = new DataGridViewRow[1];
                     dgv_msvt = (DataGridViewRow[])list.ToArray(typeof(DataGridViewRow));
 
-                    if (String.IsNullOrEmpty((string)dgv_msvt[0].Cells["TestDate"].Value))
+                    if (String.IsNullOrEmpty(Convert.ToString(dgv_msvt[0].Cells["TestDate"].Value)))
                     {
                         Log.Error("MSVT is missing TestDate in PrepForInterpretForm");
                     }
@@ -184,7 +183,7 @@ namespace VALRELIO.Contracts.Helpers
                     dgv_nv = new DataGridViewRow[1];
                     dgv_nv = (DataGridViewRow[])list.ToArray(typeof(DataGridViewRow));
 
-                    if (String.IsNullOrEmpty((string)dgv_nv[0].Cells["TestDate"].Value))
+                    if (String.IsNullOrEmpty(Convert.ToString(dgv_nv[0].Cells["TestDate"].Value)))
                     {
                         Log.Error("NV is missing TestDate in PrepForInterpretForm");
                     }
@@ -202,7 +201,7 @@ namespace VALRELIO.Contracts.Helpers
                     dgv_mci = new DataGridViewRow[1];
                     dgv_mci = (DataGridViewRow[])list.ToArray(typeof(DataGridViewRow));
 
-                    if (String.IsNullOrEmpty((string)dgv_mci[0].Cells["TestDate"].Value))
+                    if (String.IsNullOrEmpty(Convert.ToString(dgv_mci[0].Cells["TestDate"].Value)))
                     {
                         Log.Error("MCI is missing TestDate in PrepForInterpretForm");
                     }

@@ -100,8 +100,10 @@ namespace VALRELIO.Contracts.Migrations
             DropColumn("dbo.Patients", "IsReadOnly");
             DropTable("dbo.SessionIds");
             DropTable("dbo.RespTimes");
-            RenameIndex(table: "dbo.Subtests", name: "IX_TestResult_Id", newName: "IX_WmtResult_Id");
-            RenameColumn(table: "dbo.Subtests", name: "TestResult_Id", newName: "WmtResult_Id");
+            Sql("UPDATE [Subtests] SET [WmtResult_Id] = [TestResult_Id]");
+            DropIndex("dbo.Subtests", new[] { "TestResult_Id" });
+            DropColumn("dbo.Subtests", "TestResult_Id");
+            CreateIndex("dbo.Subtests", "WmtResult_Id");
             RenameTable(name: "dbo.Subtests", newName: "WmtSubtests");
         }
     }

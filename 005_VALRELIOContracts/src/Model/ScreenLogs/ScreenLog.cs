@@ -323,8 +323,8 @@ namespace VALRELIO.Contracts.Model.ScreenLogs
 
                     var comparer = new ScreenIgnoreDateTimeComparer();
                     int i;
-                    // Compares only up to the shorter list. Extra or missing trailing entries are
-                    // not flagged, and i ends up as the number of pairs checked.
+                    // Compares only up to the shorter list. Extra trailing entries are not flagged,
+                    // missing ones fail the check, and i ends up as the number of pairs checked.
                     for (i = 0; i < logs.Count && i < expectedLogs.Count; i++)
                     {
                         var log = logs[i];
@@ -343,6 +343,12 @@ namespace VALRELIO.Contracts.Model.ScreenLogs
                         {
                             log.VerifiedCorrect = true;
                         }
+                    }
+
+                    if (logs.Count < expectedLogs.Count)
+                    {
+                        Log.Error($"Missing screen logs. Found {logs.Count}, expected {expectedLogs.Count}");
+                        retVal = false;
                     }
 
                     // Pairs go in log order: the Set entry for a question followed by its

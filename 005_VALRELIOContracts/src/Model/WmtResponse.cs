@@ -223,13 +223,13 @@ namespace VALRELIO.Contracts.Model
 
         /// <summary>
         /// Compares the typed text with the target's Item, ignoring case, so "Cat" matches "cat".
-        /// Throws if WmtQ or its Target is null while PA is non-empty.
+        /// Null if PA is empty or if WmtQ or its Target is null.
         /// </summary>
         public bool? PACorrect
         {
             get
             {
-                if (!string.IsNullOrEmpty(PA))
+                if (!string.IsNullOrEmpty(PA) && WmtQ != null && WmtQ.Target != null)
                 {
                     return PA.Equals(WmtQ.Target.Item, StringComparison.OrdinalIgnoreCase);
                 }

@@ -121,6 +121,8 @@ namespace VALRELIO.Contracts.Services
 
         public List<CompGroup> GetGroupsByCategory(Category category)
         {
+            if (Groups.Count == 0)
+                Groups = GetAllGroups().ToObservableCollection();
             return Groups.Where(g => g.Category.Id == category.Id).ToList();
         }
 

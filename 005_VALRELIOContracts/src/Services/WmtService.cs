@@ -183,6 +183,7 @@ namespace VALRELIO.Contracts.Services
 			catch (DbUpdateException ex)    //handle UNIQUE key errors
 			{
 				Log.Error("AddPatient dbupdate exception", ex);
+				context.Entry(pat).State = EntityState.Detached;
 				pat = null;
 				throw;
 			}
@@ -466,8 +467,11 @@ namespace VALRELIO.Contracts.Services
 			//Change DB's default language to specified default language
 			var currDefault = GetDefaultLanguage();
 			context.Database.BeginTransaction();
-			context.Languages.Where(l => l.Id == currDefault.Id).Single().IsDefault = false;
-			currDefault.IsDefault = false;
+			if (currDefault != null)
+			{
+				context.Languages.Where(l => l.Id == currDefault.Id).Single().IsDefault = false;
+				currDefault.IsDefault = false;
+			}
 
 			try
 			{

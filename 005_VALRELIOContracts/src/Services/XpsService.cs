@@ -14,12 +14,30 @@ namespace VALRELIO.Contracts.Services
 
         private static readonly ILog Log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
+        private XpsDocument loadedPackage;
+
+        private XpsDocument GetLoadedPackage()
+        {
+            if (loadedPackage == null)
+            {
+                loadedPackage = new XpsDocument(fileName, FileAccess.Read);
+            }
+
+            return loadedPackage;
+        }
+
         public void WriteXpsFile(FlowDocument flowDoc)
         {
             try
             {
                 // Remove any earlier report so the package is created new and does not hold pages
                 // from a previous write.
+                if (loadedPackage != null)
+                {
+                    loadedPackage.Close();
+                    loadedPackage = null;
+                }
+
                 if (File.Exists(fileName))
                 {
                     File.Delete(fileName);
@@ -44,18 +62,12 @@ namespace VALRELIO.Contracts.Services
         /// </summary>
         public IDocumentPaginatorSource LoadXpsFilePaginatorSource()
         {
-            using (var package = new XpsDocument(fileName, FileAccess.Read))
-            {
-                return package.GetFixedDocumentSequence();
-            }
+            return GetLoadedPackage().GetFixedDocumentSequence();
         }
 
         public DocumentPaginator LoadXpsFile()
         {
-            using (var package = new XpsDocument(fileName, FileAccess.Read))
-            {
-                return package.GetFixedDocumentSequence().DocumentPaginator;
-            }
+            return GetLoadedPackage().GetFixedDocumentSequence().DocumentPaginator;
         }
     }
 }

@@ -91,7 +91,7 @@ namespace WMT.ViewModel
                         ScreenLog.WriteHeader<ScreenLog>();
                         ScreenLog.WriteLog(Name, ScreenActions.Loaded, WmtResult);
 
-                        if (string.IsNullOrEmpty(_imageUriString))
+                        if (string.IsNullOrEmpty(_imageUriString) && (DummyNames != null) && (DummyNames.Count > 0))
                         {
                             ImageUriString = DummyNames.PickRandom().GetImageUriString();
                         }

@@ -133,6 +133,7 @@ namespace WMT.ViewModel
                            // from the shared instance when the selection is logged.
                            ChangeColumnsIfRTL();
                            HasNavigated = false;
+                           _currIndex = 1;
                            // This must be cleared before the first pair is selected, or
                            // SetNextQIfNotPaused would return early on every later animation.
                            PausedPresentation = false;

@@ -82,6 +82,10 @@ namespace Tests.Contracts
             skipped.RemoveAt(skipped.FindIndex(l => l is DRScreenLog));
             Assert.False(Verify(result, qs, skipped));
 
+            // A session that stopped before DR: the screens after it are missing.
+            var stopped = Shown(result, qs, 5);
+            Assert.False(Verify(result, qs, stopped.Take(stopped.FindIndex(l => l.ScreenName == "DRInstructions")).ToList()));
+
             Assert.False(Verify(result, qs, Shown(result, qs, 3)));
         }
 

@@ -13,7 +13,8 @@ namespace Tests.Shared
             using (var closer = new DialogCloser())
             {
                 Assert.Equal(-1, Util.GetSubtestScore("abc", "WMT", "IR"));
-                Assert.Equal(new[] { "Error converting subtest score" }, closer.Texts);
+                Assert.Equal(-1, Util.GetSubtestScore("150", "WMT", "IR"));
+                Assert.Equal(new[] { "Error converting subtest score", "Error parsing subtest: Out of domain" }, closer.Texts);
             }
         }
     }

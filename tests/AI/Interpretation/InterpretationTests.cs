@@ -151,6 +151,26 @@ namespace Tests.AI.InterpretationWindow
         }
 
         [Fact]
+        public void AMissingFreeRecallReachesNoBoxAfterIt()
+        {
+            using (var closer = new DialogCloser())
+            {
+                Interpretation form = Open(null,
+                    Rows("TestDate", "2022-03-14", "IR", 95.0, "DR", 95.0, "CNS", 95.0, "PA", 80.0, "FR", "", "Effort?", "Pass"), null,
+                    Rows("TestDate", "2022-03-14", "IR", 70.0, "DR", 70.0, "CNS", 70.0, "MC", 60.0, "PA", 50.0, "FR", "", "LDFR", ""));
+
+                // WMT fails the easy subtests: criterion B is reached, the possible GMIP is not.
+                Assert.Equal(Color.Red, Field<Panel>(form, "pnlWmt_CritB").BackColor);
+                Assert.NotEqual(Color.Red, Field<Panel>(form, "pnlWmt_PossibleGmip").BackColor);
+                // MSVT passes them: neither free-recall box is reached.
+                Assert.Equal(Color.Red, Field<Panel>(form, "pnlMsvt_PassEasy").BackColor);
+                Assert.NotEqual(Color.Red, Field<Panel>(form, "pnlMsvt_FRLess60").BackColor);
+                Assert.NotEqual(Color.Red, Field<Panel>(form, "pnlMsvt_FRGreater60").BackColor);
+                Assert.Empty(closer.Texts);
+            }
+        }
+
+        [Fact]
         public void CriterionDetailsAndTheWmtSummaryWithTScores()
         {
             using (var closer = new DialogCloser())
@@ -292,6 +312,8 @@ namespace Tests.AI.InterpretationWindow
             Assert.Empty(errors);
             Assert.Empty(chart.CustomGroups.Nodes);
             Assert.Equal(new[] { "Success", "Success", "Delete Custom Group" }, texts);
+            // Select Groups opened again with the deleted group still chosen.
+            new ChartBuilder("MSVT", new List<CompGroup> { new CompGroupMsvt("Test group", new double[5], new double[5], CompGroup.DB_Name.CustomCompGroups) }).Dispose();
         }
 
         [Fact]
@@ -313,6 +335,7 @@ namespace Tests.AI.InterpretationWindow
                 string complete = report.Text;
                 Assert.Contains("Doe", complete);
                 Assert.DoesNotContain("[SECTION", complete);
+                Assert.DoesNotContain("[HealthyAdults_MeanPlausible]", complete);
 
                 Field<CheckBox>(form, "chkMci_Overall").Checked = true;
                 Field<RadioButton>(form, "rdoCondensedReport").Checked = true;

@@ -650,7 +650,7 @@ namespace AI
                 {
                     // The Id is only read here. GetGroupByName builds its groups without it.
                     int id = AISharedDB.ParseInt(reader["Id"]);
-                    string config = reader["NodeText"].ToString();
+                    string nodeText = reader["NodeText"].ToString();
                     double[] dMeans = AISharedDB.GetMeans(tblName, reader);
                     double[] dStdDevs = AISharedDB.GetStdDevs(tblName, reader);
                     bool? isAdult = null;
@@ -662,19 +662,19 @@ namespace AI
                     CompGroup cg = null;
                     if (this is AICustomGroupsDB_Wmt)
                     {
-                        cg = new CompGroupWmt(id, config, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups, isAdult);
+                        cg = new CompGroupWmt(id, nodeText, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups, isAdult);
                     }
                     else if (this is AICustomGroupsDB_Msvt)
                     {
-                        cg = new CompGroupMsvt(id, config, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups, isAdult);
+                        cg = new CompGroupMsvt(id, nodeText, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups, isAdult);
                     }
                     else if (this is AICustomGroupsDB_NvMsvt)
                     {
-                        cg = new CompGroupNvMsvt(id, config, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups, isAdult);
+                        cg = new CompGroupNvMsvt(id, nodeText, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups, isAdult);
                     }
                     else if (this is AICustomGroupsDB_Mci)
                     {
-                        cg = new CompGroupMci(id, config, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups, isAdult);
+                        cg = new CompGroupMci(id, nodeText, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups, isAdult);
                     }
 
 
@@ -725,26 +725,26 @@ namespace AI
                 SqlCeDataReader reader = sqlCommand.ExecuteReader();
                 while (reader.Read())
                 {
-                    string config = reader["NodeText"].ToString();
+                    string nodeText = reader["NodeText"].ToString();
                     double[] dMeans = AISharedDB.GetMeans(whichTest, reader);
                     double[] dStdDevs = AISharedDB.GetStdDevs(whichTest, reader);
 
                     switch (whichTest.ToUpper())
                     {
                         case "WMT":
-                            compGroup = new CompGroupWmt(config, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups);
+                            compGroup = new CompGroupWmt(nodeText, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups);
                             break;
                         case "MSVT":
-                            compGroup = new CompGroupMsvt(config, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups);
+                            compGroup = new CompGroupMsvt(nodeText, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups);
                             break;
 
                         case "NVMSVT":
                         case "NV-MSVT":
-                            compGroup = new CompGroupNvMsvt(config, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups);
+                            compGroup = new CompGroupNvMsvt(nodeText, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups);
                             break;
 
                         case "MCI":
-                            compGroup = new CompGroupMci(config, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups);
+                            compGroup = new CompGroupMci(nodeText, dMeans, dStdDevs, CompGroup.DB_Name.CustomCompGroups);
                             break;
 
                     }

@@ -371,7 +371,7 @@ namespace AI
             Boolean isWMT = false;
             Boolean isMSVT = false;
             Boolean isNvMsvt = false;
-            Boolean isMCIMSVT = false;
+            Boolean isMCI = false;
 
             DataTable dt = new DataTable();
             DataColumn columnTypePatient = new DataColumn("TypePatient", typeof(Patient));
@@ -395,10 +395,10 @@ namespace AI
                 }
                 if (myReader["Mci"].ToString().ToUpper().Equals("Y"))
                 {
-                    isMCIMSVT = true;
+                    isMCI = true;
                 }
                 
-                Patient p = new Patient(myReader["LastName"].ToString(), myReader["FirstName"].ToString(), isWMT, isMSVT, isNvMsvt, isMCIMSVT);
+                Patient p = new Patient(myReader["LastName"].ToString(), myReader["FirstName"].ToString(), isWMT, isMSVT, isNvMsvt, isMCI);
                 DataRow myDataRow;
                 myDataRow = dt.NewRow();
                 myDataRow["TypePatient"] = p;
@@ -408,7 +408,7 @@ namespace AI
                 isWMT = false;
                 isMSVT = false;
                 isNvMsvt = false;
-                isMCIMSVT = false;
+                isMCI = false;
             }
             log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - " + dt.TableName);
             return dt;
@@ -431,7 +431,7 @@ namespace AI
             Boolean isWMT = false;
             Boolean isMSVT = false;
             Boolean isNvMsvt = false;
-            Boolean isMCIMSVT = false;
+            Boolean isMCI = false;
             while (myReader.Read())
             {
                 if (myReader["Wmt"].ToString().ToUpper().Equals("Y"))
@@ -448,13 +448,13 @@ namespace AI
                 }
                 if (myReader["Mci"].ToString().ToUpper().Equals("Y"))
                 {
-                    isMCIMSVT = true;
+                    isMCI = true;
                 }
-                list.Add(new Patient(myReader["LastName"].ToString(), myReader["FirstName"].ToString(), isWMT, isMSVT, isNvMsvt, isMCIMSVT));
+                list.Add(new Patient(myReader["LastName"].ToString(), myReader["FirstName"].ToString(), isWMT, isMSVT, isNvMsvt, isMCI));
                 isWMT = false;
                 isMSVT = false;
                 isNvMsvt = false;
-                isMCIMSVT = false;
+                isMCI = false;
             }
             return list;
         }

@@ -296,21 +296,21 @@ namespace AI
         public static string SelectCSVFile()
         {
             log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - ");
-            System.Windows.Forms.SaveFileDialog sfdDecodeFile = new System.Windows.Forms.SaveFileDialog();
-            sfdDecodeFile.DefaultExt = "csv";
-            sfdDecodeFile.AddExtension = true;
-            sfdDecodeFile.RestoreDirectory = true;
-            sfdDecodeFile.Filter = "CSV Files (*.csv)|*.csv";
-            sfdDecodeFile.Title = "Save Patient Data";
-            sfdDecodeFile.FileName = "Harlow's AI Data";
-            System.Windows.Forms.DialogResult result = sfdDecodeFile.ShowDialog();
+            System.Windows.Forms.SaveFileDialog sfdCsvFile = new System.Windows.Forms.SaveFileDialog();
+            sfdCsvFile.DefaultExt = "csv";
+            sfdCsvFile.AddExtension = true;
+            sfdCsvFile.RestoreDirectory = true;
+            sfdCsvFile.Filter = "CSV Files (*.csv)|*.csv";
+            sfdCsvFile.Title = "Save Patient Data";
+            sfdCsvFile.FileName = "Harlow's AI Data";
+            System.Windows.Forms.DialogResult result = sfdCsvFile.ShowDialog();
 
-            if (result == System.Windows.Forms.DialogResult.OK && sfdDecodeFile.FileName != "")
+            if (result == System.Windows.Forms.DialogResult.OK && sfdCsvFile.FileName != "")
             {
                 try
                 {
-                    log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - " + sfdDecodeFile.FileName);
-                    return sfdDecodeFile.FileName;
+                    log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - " + sfdCsvFile.FileName);
+                    return sfdCsvFile.FileName;
                 }
                 catch (Exception e)
                 {

@@ -78,7 +78,7 @@ namespace AI
 
         public double[] SetMciZScores(MciScore mciScore)
         {
-            double[] zScores = new double[9];
+            double[] zScores = new double[MciScore.NUM_MCI_SCALES];
             zScores[0] = (mciScore.GMP - this._means[0]) / this._stdDevs[0];
             zScores[1] = (mciScore.NIP - this._means[1]) / this._stdDevs[1];
             zScores[2] = (mciScore.VSMP - this._means[2]) / this._stdDevs[2];

@@ -1915,7 +1915,7 @@ Please take account of the above order violation(s) in interpreting the test res
 		/// </summary>
 		private void ReplaceIdentifiersWithText(string identifier, string replacementText, Color color)
 		{
-			var arial = new Font("Times New Roman", 14);
+			var font = new Font("Times New Roman", 14);
 			var indexOf = rchTxtBox.Find(identifier);
 
 			if (indexOf >= 0)
@@ -1924,7 +1924,7 @@ Please take account of the above order violation(s) in interpreting the test res
 				{
 					rchTxtBox.Select(indexOf, identifier.Length);
 					rchTxtBox.SelectionColor = color;
-					rchTxtBox.SelectionFont = arial;
+					rchTxtBox.SelectionFont = font;
 					rchTxtBox.SelectedText = replacementText;
 					// The selection is reset before the recursive call so the next Find searches
 					// the whole document again.
@@ -2257,14 +2257,13 @@ Please take account of the above order violation(s) in interpreting the test res
 		}
 
 		/// <summary>
-		/// Only moves the selection in rchTxtBox. The second argument is used as a length, not an
-		/// end index.
+		/// Only moves the selection in rchTxtBox.
 		/// </summary>
-		private void AppendToRchTextBox2(int startIndex, int endIndex)
+		private void SelectInRchTxtBox(int startIndex, int length)
 		{
-			Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + @" STARTED - " + startIndex + @", " + endIndex);
+			Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + @" STARTED - " + startIndex + @", " + length);
 
-			rchTxtBox.Select(startIndex, endIndex);
+			rchTxtBox.Select(startIndex, length);
 
 			Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + @" DONE - ");
 		}

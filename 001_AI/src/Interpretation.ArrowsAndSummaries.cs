@@ -318,19 +318,19 @@ namespace AI
         /// </summary>
         private void DrawArrow(Control ctrl_1, String loc1, int dx1, Control ctrl_2, String loc2, int dx2, Boolean isRed, String whichTest, Graphics g)
         {
-            Pen blackPen;
-            SolidBrush blackBrush;
+            Pen arrowPen;
+            SolidBrush arrowBrush;
 
             // The path is drawn 2 px wide in red; other branches use a 1 px grey pen.
             if (isRed)
             {
-                blackPen = new Pen(Color.Red, 2);
-                blackBrush = new SolidBrush(Color.Red);
+                arrowPen = new Pen(Color.Red, 2);
+                arrowBrush = new SolidBrush(Color.Red);
             }
             else
             {
-                blackPen = new Pen(Color.Gray);
-                blackBrush = new SolidBrush(Color.Gray);
+                arrowPen = new Pen(Color.Gray);
+                arrowBrush = new SolidBrush(Color.Gray);
             }
 
             Point pt1 = new Point();
@@ -401,12 +401,12 @@ namespace AI
 
             try
             {
-                g.DrawLine(blackPen, pt1, pt2);
+                g.DrawLine(arrowPen, pt1, pt2);
             }
 
             catch (Exception exc)
             {
-                Log.Error("Error drawing line in DrawLine(" + blackPen.Color.ToString() +
+                Log.Error("Error drawing line in DrawLine(" + arrowPen.Color.ToString() +
                     ", " + pt1.ToString() + ", " + pt2.ToString() + ".  Other variables - ctrl1: " +
                     ctrl_1.Name + ", loc1: " + loc1 + ", dx1: " + dx1.ToString() + ", ctrl_2: " +
                     ctrl_2.Name + ", loc2: " + loc2 + ", dx2: " + dx2.ToString() + ", isRed: " +
@@ -436,11 +436,11 @@ namespace AI
                             {
                                 try
                                 {
-                                    g.DrawLine(blackPen, pt2, tempPt2);
+                                    g.DrawLine(arrowPen, pt2, tempPt2);
                                 }
                                 catch (Exception exc)
                                 {
-                                    Log.Error("Error drawing line in DrawLine(" + blackPen.Color.ToString() +
+                                    Log.Error("Error drawing line in DrawLine(" + arrowPen.Color.ToString() +
                                         ", " + pt1.ToString() + ", " + pt2.ToString() + ".  Other variables - ctrl1: " +
                                         ctrl_1.Name + ", loc1: " + loc1 + ", dx1: " + dx1.ToString() + ", ctrl_2: " +
                                         ctrl_2.Name + ", loc2: " + loc2 + ", dx2: " + dx2.ToString() + ", isRed: " +
@@ -497,11 +497,11 @@ namespace AI
                                     // if the outline fails the fill is still tried.
                                     try
                                     {
-                                        g.DrawPolygon(blackPen, LeftArrowPoints);
+                                        g.DrawPolygon(arrowPen, LeftArrowPoints);
                                     }
                                     catch (Exception exc)
                                     {
-                                        Log.Error("Error drawing Polygon in DrawLine(" + blackPen.Color.ToString() +
+                                        Log.Error("Error drawing Polygon in DrawLine(" + arrowPen.Color.ToString() +
                                             ", " + pt1.ToString() + ", " + pt2.ToString() + ".  Other variables - ctrl1: " +
                                             ctrl_1.Name + ", loc1: " + loc1 + ", dx1: " + dx1.ToString() + ", ctrl_2: " +
                                             ctrl_2.Name + ", loc2: " + loc2 + ", dx2: " + dx2.ToString() + ", isRed: " +
@@ -510,11 +510,11 @@ namespace AI
 
                                     try
                                     {
-                                        g.FillPolygon(blackBrush, LeftArrowPoints);
+                                        g.FillPolygon(arrowBrush, LeftArrowPoints);
                                     }
                                     catch (Exception exc)
                                     {
-                                        Log.Error("Error filling Polygon in DrawLine(" + blackPen.Color.ToString() +
+                                        Log.Error("Error filling Polygon in DrawLine(" + arrowPen.Color.ToString() +
                                             ", " + pt1.ToString() + ", " + pt2.ToString() + ".  Other variables - ctrl1: " +
                                             ctrl_1.Name + ", loc1: " + loc1 + ", dx1: " + dx1.ToString() + ", ctrl_2: " +
                                             ctrl_2.Name + ", loc2: " + loc2 + ", dx2: " + dx2.ToString() + ", isRed: " +
@@ -540,11 +540,11 @@ namespace AI
 
                                     try
                                     {
-                                        g.DrawPolygon(blackPen, TopArrowPoints);
+                                        g.DrawPolygon(arrowPen, TopArrowPoints);
                                     }
                                     catch (Exception exc)
                                     {
-                                        Log.Error("Error drawing Polygon in DrawLine(" + blackPen.Color.ToString() +
+                                        Log.Error("Error drawing Polygon in DrawLine(" + arrowPen.Color.ToString() +
                                             ", " + pt1.ToString() + ", " + pt2.ToString() + ".  Other variables - ctrl1: " +
                                             ctrl_1.Name + ", loc1: " + loc1 + ", dx1: " + dx1.ToString() + ", ctrl_2: " +
                                             ctrl_2.Name + ", loc2: " + loc2 + ", dx2: " + dx2.ToString() + ", isRed: " +
@@ -553,11 +553,11 @@ namespace AI
 
                                     try
                                     {
-                                        g.FillPolygon(blackBrush, TopArrowPoints);
+                                        g.FillPolygon(arrowBrush, TopArrowPoints);
                                     }
                                     catch (Exception exc)
                                     {
-                                        Log.Error("Error filling Polygon in DrawLine(" + blackPen.Color.ToString() +
+                                        Log.Error("Error filling Polygon in DrawLine(" + arrowPen.Color.ToString() +
                                             ", " + pt1.ToString() + ", " + pt2.ToString() + ".  Other variables - ctrl1: " +
                                             ctrl_1.Name + ", loc1: " + loc1 + ", dx1: " + dx1.ToString() + ", ctrl_2: " +
                                             ctrl_2.Name + ", loc2: " + loc2 + ", dx2: " + dx2.ToString() + ", isRed: " +

@@ -380,7 +380,7 @@ namespace AI
             this.menuWmtGraph.BackColor = System.Drawing.SystemColors.Control;
             this.menuWmtGraph.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
-            this.awefToolStripMenuItem2,
+            this.menuWmtGraph_Groups,
             this.wmtGraphToolStripMenuItem,
             this.bestWorstFitToolStripMenuItem,
             this.weightedAveragesToolStripMenuItem});
@@ -421,13 +421,13 @@ namespace AI
             this.menuWmtGraph_PageSetup.Text = "Page &Setup...";
             this.menuWmtGraph_PageSetup.Click += new System.EventHandler(this.WmtGraphPageSetup_Click);
             // 
-            // awefToolStripMenuItem2
+            // menuWmtGraph_Groups
             // 
-            this.awefToolStripMenuItem2.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuWmtGraph_Groups.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuWmtGraph_SelectGroups});
-            this.awefToolStripMenuItem2.Name = "awefToolStripMenuItem2";
-            this.awefToolStripMenuItem2.Size = new System.Drawing.Size(125, 20);
-            this.awefToolStripMenuItem2.Text = "Comparison &Groups";
+            this.menuWmtGraph_Groups.Name = "menuWmtGraph_Groups";
+            this.menuWmtGraph_Groups.Size = new System.Drawing.Size(125, 20);
+            this.menuWmtGraph_Groups.Text = "Comparison &Groups";
             // 
             // menuWmtGraph_SelectGroups
             // 

@@ -1,14 +1,14 @@
-// The part of Interpretation's designer code that the first commit does not hold: the fields,
-// InitializeComponent, which creates every control and component, and Part1/Part2, which lay out
-// the MCI graph tab, the NV-MSVT flowchart tab and the MSVT tab header. Part3 to Part5
-// (Interpretation.Designer.Part3.cs to .Part5.cs) configure the rest.
-// The NV-MSVT flowchart box texts are not in the first commit: each box shows its control's name.
+// Interpretation's designer code: the fields, InitializeComponent, which creates every control
+// and component, and Part1/Part2, which lay out the MCI graph tab, the NV-MSVT flowchart tab and
+// the MSVT tab header. Part3 to Part5 (Interpretation.Designer.Part3.cs to .Part5.cs) configure
+// the rest.
+// The NV-MSVT flowchart box texts are stand-ins: each box shows its control's name.
 namespace AI
 {
     public partial class Interpretation
     {
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.ToolStripMenuItem awefToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem menuWmtGraph_Groups;
         private System.Windows.Forms.ToolStripMenuItem bestWorstFitToolStripMenuItem;
         private System.Windows.Forms.BindingSource bindMci;
         private System.Windows.Forms.BindingSource bindMsvt;
@@ -582,7 +582,7 @@ namespace AI
             this.menuWmtGraph = new System.Windows.Forms.MenuStrip();
             this.pnlWmtGraph = new System.Windows.Forms.Panel();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.awefToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuWmtGraph_Groups = new System.Windows.Forms.ToolStripMenuItem();
             this.wmtGraphToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bestWorstFitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.weightedAveragesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();

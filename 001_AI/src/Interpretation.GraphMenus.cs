@@ -651,7 +651,7 @@ namespace AI
             // Offset applied to the target end of most arrows. The check-chance to Crit A arrow
             // uses -12 instead, and several arrows use 0. The offsets keep arrows that enter the
             // same panel apart.
-            int direction = -5;
+            int xTweak = -5;
             
             if(_isFirstWmtPaint)
             {
@@ -664,22 +664,22 @@ namespace AI
                 Log.Debug("DrawArrows completed.   CheckChance_PoorEffort: " + _wmtCheckChancePoorEffort + "   PoorEffort_FRProbInvalid: " + _wmtPoorEffortFRProbInvalid + "   CheckChance_CritA: " + _wmtCheckChanceCritA + "   CritA_PassEasy: " + _wmtCritAPassEasy + "   PassEasy_FRGreater40: " + _wmtPassEasyFRGreater40 + "   FRGreater40_NormRangeMem: " + _wmtFRGreater40NormRangeMem + "   PassEasy_FRLess40: " + _wmtPassEasyFRLess40 + "   FRLess40_WeakMem: " + _wmtFRLess40WeakMem + "   CritA_FailEasy: " + _wmtCritAFailEasy + "   FailEasy_CritB: " + _wmtFailEasyCritB + "   CritB_PoorEffort: " + _wmtCritBPoorEffort + "   PoorEffort_FRProbInvalid: " + _wmtPoorEffortFRProbInvalid + "   CritB_PossGMIP: " + _wmtCritBPossGMIP + "   PossGMIP_FRCouldBeValid: " + _wmtPossGMIPFRCouldBeValid + "   FRCouldBeValid_Interpret: " + _wmtFRCouldBeValidInterpret);
             }
             // Check Chance check >  Poor Effort
-            DrawArrow(pnlWmt_CheckChance, "R", 0, pnlWmt_PoorEffort, "L", direction, _wmtCheckChancePoorEffort, "WMT", graph);
+            DrawArrow(pnlWmt_CheckChance, "R", 0, pnlWmt_PoorEffort, "L", xTweak, _wmtCheckChancePoorEffort, "WMT", graph);
             // Poor Effort check > FR Prob Invalid
             DrawArrow(pnlWmt_PoorEffort, "R", 0, pnlWmt_FRProbInvalid, "L", 0, _wmtPoorEffortFRProbInvalid, "WMT", graph);
 
             // Check Chance check > Crit A
             DrawArrow(pnlWmt_CheckChance, "R", 0, pnlWmt_CritA, "L", -12, _wmtCheckChanceCritA, "WMT", graph);
             // CirtA > Pass easy
-            DrawArrow(pnlWmt_CritA, "R", 0, pnlWmt_PassEasy, "L", direction, _wmtCritAPassEasy, "WMT", graph);
+            DrawArrow(pnlWmt_CritA, "R", 0, pnlWmt_PassEasy, "L", xTweak, _wmtCritAPassEasy, "WMT", graph);
             // Pass Easy > FR >40
-            DrawArrow(pnlWmt_PassEasy, "R", 0, pnlWmt_FRGreater40, "L", direction, _wmtPassEasyFRGreater40, "WMT", graph);
+            DrawArrow(pnlWmt_PassEasy, "R", 0, pnlWmt_FRGreater40, "L", xTweak, _wmtPassEasyFRGreater40, "WMT", graph);
             // FR >40 > Norm Range Mem
-            DrawArrow(pnlWmt_FRGreater40, "R", 0, pnlWmt_NormRange, "L", direction, _wmtFRGreater40NormRangeMem, "WMT", graph);
+            DrawArrow(pnlWmt_FRGreater40, "R", 0, pnlWmt_NormRange, "L", xTweak, _wmtFRGreater40NormRangeMem, "WMT", graph);
             // Pass Easy > FR <40
-            DrawArrow(pnlWmt_PassEasy, "R", 0, pnlWmt_FRLess40, "L", direction, _wmtPassEasyFRLess40, "WMT", graph);
+            DrawArrow(pnlWmt_PassEasy, "R", 0, pnlWmt_FRLess40, "L", xTweak, _wmtPassEasyFRLess40, "WMT", graph);
             // FR <40 > Weak Mem
-            DrawArrow(pnlWmt_FRLess40, "R", 0, pnlWmt_WeakMem, "L", direction, _wmtFRLess40WeakMem, "WMT", graph);
+            DrawArrow(pnlWmt_FRLess40, "R", 0, pnlWmt_WeakMem, "L", xTweak, _wmtFRLess40WeakMem, "WMT", graph);
 
 
             // Cirt A > Fail Easy
@@ -687,11 +687,11 @@ namespace AI
             // Fail Easy > Crit B
             DrawArrow(pnlWmt_FailEasySubs, "R", 0, pnlWmt_CritB, "L", 0, _wmtFailEasyCritB, "WMT", graph);
             // Crit B > Poor Effort
-            DrawArrow(pnlWmt_CritB, "R", 0, pnlWmt_PoorEffort, "L", direction, _wmtCritBPoorEffort, "WMT", graph);
+            DrawArrow(pnlWmt_CritB, "R", 0, pnlWmt_PoorEffort, "L", xTweak, _wmtCritBPoorEffort, "WMT", graph);
             // PoorEffort > FRProbInvalid
             DrawArrow(pnlWmt_PoorEffort, "R", 0, pnlWmt_FRProbInvalid, "L", 0, _wmtPoorEffortFRProbInvalid, "WMT", graph);
             // Crit B > PossibleGmip
-            DrawArrow(pnlWmt_CritB, "R", 0, pnlWmt_PossibleGmip, "L", direction, _wmtCritBPossGMIP, "WMT", graph);
+            DrawArrow(pnlWmt_CritB, "R", 0, pnlWmt_PossibleGmip, "L", xTweak, _wmtCritBPossGMIP, "WMT", graph);
             // PossibleGmip > FRCouldBeValid
             DrawArrow(pnlWmt_PossibleGmip, "R", 0, pnlWmt_FRCouldBeValid, "L", 0, _wmtPossGMIPFRCouldBeValid, "WMT", graph);
             // FRCouldBeValid > Interpret

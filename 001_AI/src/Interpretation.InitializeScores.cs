@@ -108,7 +108,6 @@ namespace AI
                     msvtFR = Util.GetSubtestScore(tableMsvtPreferred.Rows[0]["FR"].ToString(), "MSVT", "FR");
                 }
 
-                // Enclosure item B7
                 if (!tableMsvtPreferred.Rows[0]["TestDate"].Equals(DBNull.Value))
                 {
                     msvtTestDate = tableMsvtPreferred.Rows[0]["TestDate"].ToString().Trim();
@@ -126,19 +125,19 @@ namespace AI
             _msvtScores[4] = msvtFR;
 
 
-            string strHit2, strCritB;
+            string strCritA, strCritB;
 
             Color aColor = Color.Black;
             Color bColor = Color.Black;
 
             if (MsvtScore.CritA)
             {
-                strHit2 = "Met";
+                strCritA = "Met";
                 aColor = colorMet;
             }
             else
             {
-                strHit2 = "Not Met";
+                strCritA = "Not Met";
                 aColor = colorNotMet;
             }
 
@@ -160,7 +159,7 @@ namespace AI
             // Legend for criterion A: a weak score on any one of IR, DR or CNS is enough to meet
             // it.
             AppendColoredText(rchTxt_Msvt_Legend, "A: (IR <= 85%) OR (DR <= 85%) OR (CNS <= 85%) ?  ", Color.Black, FontStyle.Bold);
-            AppendColoredText(rchTxt_Msvt_Legend, strHit2, aColor, FontStyle.Bold);
+            AppendColoredText(rchTxt_Msvt_Legend, strCritA, aColor, FontStyle.Bold);
             // Legend for criterion B, where the difference is the easy average minus the hard
             // average. Example: IR 100, DR 95, CNS 90 gives 95; PA 70, FR 50 gives 60; 95 - 60 =
             // 35, which is not below 20. The Met or Not Met text comes from MsvtScore.CritB, not
@@ -273,7 +272,6 @@ namespace AI
                     FR = Util.GetSubtestScore(tableNvMsvtPreferred.Rows[0]["FR"].ToString(), "NV-MSVT", "FR");
                 }
 
-                // Enclosure item B7
                 if (!tableNvMsvtPreferred.Rows[0]["TestDate"].Equals(DBNull.Value))
                 {
                     TestDate = tableNvMsvtPreferred.Rows[0]["TestDate"].ToString().Trim();
@@ -477,7 +475,6 @@ namespace AI
                     PA = Util.GetSubtestScore(tableWmtPreferred.Rows[0]["PA"].ToString(), "WMT", "PA");
                 }
 
-                // Enclosure item B7
                 if (!tableWmtPreferred.Rows[0]["TestDate"].Equals(DBNull.Value))
                 {
                     TestDate = tableWmtPreferred.Rows[0]["TestDate"].ToString().Trim();
@@ -498,7 +495,7 @@ namespace AI
 
 
 
-            string strHit2, strCritB;
+            string strCritA, strCritB;
 
 
             Color aColor = Color.Black;
@@ -506,12 +503,12 @@ namespace AI
 
             if (WmtScore.CritA)
             {
-                strHit2 = "Met";
+                strCritA = "Met";
                 aColor = colorMet;
             }
             else
             {
-                strHit2 = "Not Met";
+                strCritA = "Not Met";
                 aColor = colorNotMet;
             }
 
@@ -531,7 +528,7 @@ namespace AI
 
 
             AppendColoredText(rchText_Wmt_Legend, "A: (IR <= 82.5%) OR (DR <= 82.5%) OR (CNS <= 82.5%) ?  ", Color.Black, FontStyle.Bold);
-            AppendColoredText(rchText_Wmt_Legend, strHit2, aColor, FontStyle.Bold);
+            AppendColoredText(rchText_Wmt_Legend, strCritA, aColor, FontStyle.Bold);
 
 
 
@@ -776,9 +773,8 @@ namespace AI
             Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - " + group.Title +", " + curveColor.ToString());
           
             PointPairList list = CreateWmtPointPairList(group.Means);
-            string curveTitle = group.Title;
 
-            LineItem myCurve = _wmtGraphPane.AddCurve(curveTitle,
+            LineItem myCurve = _wmtGraphPane.AddCurve(group.Title,
                      list, curveColor, symbol);
 
             SetLineStyle(curveColor, dashLength, dashSpace, myCurve);
@@ -792,9 +788,8 @@ namespace AI
             Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - " + group.Title + ", " + curveColor.ToString());
          
             PointPairList list = CreateMsvtPointPairList(group.Means);
-            string curveTitle = group.Title;
 
-            LineItem myCurve = _msvtGraphPane.AddCurve(curveTitle,
+            LineItem myCurve = _msvtGraphPane.AddCurve(group.Title,
                      list, curveColor, symbol);
 
             SetLineStyle(curveColor, dashLength, dashSpace, myCurve);
@@ -808,9 +803,8 @@ namespace AI
             Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - " + group.Title + ", " + curveColor.ToString());
           
             PointPairList list = CreateNvMsvtPointPairList(group.Means);
-            string curveTitle = group.Title;
 
-            LineItem myCurve = _nvMsvtGraphPane.AddCurve(curveTitle,
+            LineItem myCurve = _nvMsvtGraphPane.AddCurve(group.Title,
                      list, curveColor, symbol);
 
             SetLineStyle(curveColor, dashLength, dashSpace, myCurve);
@@ -825,9 +819,8 @@ namespace AI
             Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - " + group.Title + ", " + curveColor.ToString());
            
             PointPairList list = CreateMciPointPairList(group.Means);
-            string curveTitle = group.Title;
 
-            LineItem myCurve = _mciGraphPane.AddCurve(curveTitle,
+            LineItem myCurve = _mciGraphPane.AddCurve(group.Title,
                      list, curveColor, symbol);
 
             SetLineStyle(curveColor, dashLength, dashSpace, myCurve);

@@ -107,7 +107,7 @@ namespace AI
         /// with no answer. The initial capacity is 58.
         /// </summary>
         private readonly SortedList<MciItem.ItemQNumber, int?> _mciPerQuestionScoresList =
-            new SortedList<MciItem.ItemQNumber, int?>(58);
+            new SortedList<MciItem.ItemQNumber, int?>(MciScore.NUM_MCI_QUESTIONS);
 
         /// <summary>
         /// These flags let the chart setup run only on the first paint of each tab.
@@ -260,7 +260,7 @@ namespace AI
         private double[] _wmtScores = new double[7];
         private double[] _msvtScores = new double[5];
         private double[] _nvMsvtScores = new double[7];
-        private double[] _mciScores = new double[9];
+        private double[] _mciScores = new double[MciScore.NUM_MCI_SCALES];
 
         /// <summary>
         /// The order matters here. SetupHardCodedData must run after InitializeComponent, and the
@@ -298,13 +298,13 @@ namespace AI
             }
 
             eachRow.Cells[0].Value = DateTime.Now;
-            eachRow.Cells[1].Value = (Int32)90;
-            eachRow.Cells[2].Value = (Int32)90;
-            eachRow.Cells[3].Value = (Int32)90;
-            eachRow.Cells[4].Value = (Int32)90;
-            eachRow.Cells[5].Value = (Int32)90;
-            eachRow.Cells[6].Value = (Int32)90;
-            eachRow.Cells[7].Value = (Int32)90;
+            eachRow.Cells[1].Value = 90;
+            eachRow.Cells[2].Value = 90;
+            eachRow.Cells[3].Value = 90;
+            eachRow.Cells[4].Value = 90;
+            eachRow.Cells[5].Value = 90;
+            eachRow.Cells[6].Value = 90;
+            eachRow.Cells[7].Value = 90;
 
             wmtRows = new DataGridViewRow[1];
 
@@ -321,11 +321,11 @@ namespace AI
             }
 
             eachRow.Cells[0].Value = DateTime.Now;
-            eachRow.Cells[1].Value = (Int32)50;
-            eachRow.Cells[2].Value = (Int32)50;
-            eachRow.Cells[3].Value = (Int32)50;
-            eachRow.Cells[4].Value = (Int32)50;
-            eachRow.Cells[5].Value = (Int32)50;
+            eachRow.Cells[1].Value = 50;
+            eachRow.Cells[2].Value = 50;
+            eachRow.Cells[3].Value = 50;
+            eachRow.Cells[4].Value = 50;
+            eachRow.Cells[5].Value = 50;
             eachRow.Cells[6].Value = ("Yes");
 
             msvtRows = new DataGridViewRow[1];
@@ -345,13 +345,13 @@ namespace AI
             }
 
             eachRow.Cells[0].Value = DateTime.Now;
-            eachRow.Cells[1].Value = (Int32)20;
-            eachRow.Cells[2].Value = (Int32)20;
-            eachRow.Cells[3].Value = (Int32)20;
-            eachRow.Cells[4].Value = (Int32)20;
-            eachRow.Cells[5].Value = (Int32)20;
-            eachRow.Cells[6].Value = (Int32)20;
-            eachRow.Cells[7].Value = (Int32)20;
+            eachRow.Cells[1].Value = 20;
+            eachRow.Cells[2].Value = 20;
+            eachRow.Cells[3].Value = 20;
+            eachRow.Cells[4].Value = 20;
+            eachRow.Cells[5].Value = 20;
+            eachRow.Cells[6].Value = 20;
+            eachRow.Cells[7].Value = 20;
             eachRow.Cells[8].Value = "Yes";
 
             nvRows = new DataGridViewRow[1];
@@ -371,15 +371,15 @@ namespace AI
             }
 
             eachRow.Cells[0].Value = DateTime.Now;
-            eachRow.Cells[1].Value = (Int32)5;
-            eachRow.Cells[2].Value = (Int32)5;
-            eachRow.Cells[3].Value = (Int32)5;
-            eachRow.Cells[4].Value = (Int32)5;
-            eachRow.Cells[5].Value = (Int32)5;
-            eachRow.Cells[6].Value = (Int32)5;
-            eachRow.Cells[7].Value = (Int32)5;
-            eachRow.Cells[8].Value = (Int32)5;
-            eachRow.Cells[9].Value = (Int32)5;
+            eachRow.Cells[1].Value = 5;
+            eachRow.Cells[2].Value = 5;
+            eachRow.Cells[3].Value = 5;
+            eachRow.Cells[4].Value = 5;
+            eachRow.Cells[5].Value = 5;
+            eachRow.Cells[6].Value = 5;
+            eachRow.Cells[7].Value = 5;
+            eachRow.Cells[8].Value = 5;
+            eachRow.Cells[9].Value = 5;
 
             mciRows = new DataGridViewRow[1];
 

@@ -786,7 +786,7 @@ namespace AI
             {
                 foreach (DataColumn dc in mciTable.Columns)
                 {
-                    var report = dr[dc];
+                    var cellValue = dr[dc];
                     // The -1 is always overwritten in the cases below and never stored, since the
                     // default case writes nothing.
                     double? percent = (double?)-1;
@@ -794,7 +794,7 @@ namespace AI
                     switch (dc.ColumnName)
                     {
                         case "GMP":
-                           int? GMP = Shared.Util.ConvertObjectToInt(report); 
+                           int? GMP = Shared.Util.ConvertObjectToInt(cellValue); 
                                                                
                             // The divisor is a double literal, so integer division cannot
                             // truncate; 14 / 28.0 * 100 gives 50.
@@ -804,7 +804,7 @@ namespace AI
                             break;
 
                         case "NIP":
-                            int? NIP = Shared.Util.ConvertObjectToInt(report); 
+                            int? NIP = Shared.Util.ConvertObjectToInt(cellValue); 
                                                                
                             // NIP maximum 24: 18 gives 75.
                             percent = NIP == null ? (double?)null : (NIP.GetValueOrDefault() / 24.0) * 100;
@@ -813,7 +813,7 @@ namespace AI
                             break;
 
                         case "VSMP":
-                             int? VSMP = Shared.Util.ConvertObjectToInt(report); 
+                             int? VSMP = Shared.Util.ConvertObjectToInt(cellValue); 
                                                                
                             // VSMP maximum 20: 15 gives 75.
                             percent = VSMP == null ? (double?)null : (VSMP.GetValueOrDefault() / 20.0) * 100;
@@ -822,7 +822,7 @@ namespace AI
                             break;
 
                         case "VMP":
-                            int? VMP = Shared.Util.ConvertObjectToInt(report); 
+                            int? VMP = Shared.Util.ConvertObjectToInt(cellValue); 
                                                                
                             // VMP maximum 20: 15 gives 75.
                             percent = VMP == null ? (double?)null : (VMP.GetValueOrDefault() / 20.0) * 100;
@@ -831,7 +831,7 @@ namespace AI
                             break;
 
                         case "PIM":
-                            int? PIM = Shared.Util.ConvertObjectToInt(report); 
+                            int? PIM = Shared.Util.ConvertObjectToInt(cellValue); 
                                                                
                             // PIM maximum 12: 9 gives 75.
                             percent = PIM == null ? (double?)null : (PIM.GetValueOrDefault() / 12.0) * 100;
@@ -840,7 +840,7 @@ namespace AI
                             break;
 
                         case "MIW":
-                            int? MIW = Shared.Util.ConvertObjectToInt(report); 
+                            int? MIW = Shared.Util.ConvertObjectToInt(cellValue); 
                                                                
                             // MIW maximum 20: 15 gives 75.
                             percent = MIW == null ? (double?)null : (MIW.GetValueOrDefault() / 20.0) * 100;
@@ -849,7 +849,7 @@ namespace AI
                             break;
 
                         case "IRM":
-                             int? IRM = Shared.Util.ConvertObjectToInt(report); 
+                             int? IRM = Shared.Util.ConvertObjectToInt(cellValue); 
                                                                
                             // IRM maximum 36: 27 gives 75.
                             percent = IRM == null ? (double?)null : (IRM.GetValueOrDefault() / 36.0) * 100;
@@ -858,7 +858,7 @@ namespace AI
                             break;
 
                         case "ACB":
-                             int? ACB = Shared.Util.ConvertObjectToInt(report); 
+                             int? ACB = Shared.Util.ConvertObjectToInt(cellValue); 
                                                                
                             // ACB maximum 48: 36 gives 75.
                             percent = ACB == null ? (double?)null : (ACB.GetValueOrDefault() / 48.0) * 100;
@@ -866,7 +866,7 @@ namespace AI
                             break;
 
                         case "AAB":
-                           int? AAB = Shared.Util.ConvertObjectToInt(report); 
+                           int? AAB = Shared.Util.ConvertObjectToInt(cellValue); 
                                                                
                             // AAB maximum 24: 18 gives 75.
                             percent = AAB == null ? (double?)null : (AAB.GetValueOrDefault() / 24.0) * 100;

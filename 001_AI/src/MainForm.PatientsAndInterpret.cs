@@ -431,7 +431,7 @@ namespace AI
             dtMCI.Columns.Add("ACB");
             dtMCI.Columns.Add("AAB");
             // The per-patient tables' other columns, which the imported rows bring and Interpret reads.
-            for (int q = 1; q <= 58; q++) dtMCI.Columns.Add("Q" + q);
+            for (int q = 1; q <= MciScore.NUM_MCI_QUESTIONS; q++) dtMCI.Columns.Add("Q" + q);
             foreach (DataColumn column in dtMCI.Columns)
             {
                 // Columns are marked read-only so the merged results cannot be edited in the grid.

@@ -326,27 +326,27 @@ namespace AI
                 DateTime mostRecent = DateTime.MinValue;
                 foreach (string fileName in dirList)
                 {
-                    string fn2 = Path.GetFileName(fileName);
+                    string shortFileName = Path.GetFileName(fileName);
                     // Valid names are the program prefix, exactly six date digits (yymmdd) and a
                     // four-character extension. For example, with prefix "WMT" a name like
                     // "WMT210315.csv" has 3 + 6 + 4 = 13 characters.
-                    int equalsFn2 = whichProgram.Length + (2+2+2) + /*4 for .csv or .bak*/ 4;
+                    int expectedNameLength = whichProgram.Length + (2+2+2) + /*4 for .csv or .bak*/ 4;
                     // The length test runs before Substring, so Substring(whichProgram.Length, 6)
                     // always has six characters to read. StartsWith uses the current culture and
                     // is case-sensitive.
-                    if (fn2.StartsWith(whichProgram) && fn2.Length == equalsFn2 && regex.Match(fn2.Substring(whichProgram.Length, 6)).Success)
+                    if (shortFileName.StartsWith(whichProgram) && shortFileName.Length == expectedNameLength && regex.Match(shortFileName.Substring(whichProgram.Length, 6)).Success)
                     {
                         if (isBakFile)
                         {
                             //we need to find a database backup file (.bak)
-                            if (!fn2.ToLower().EndsWith(".bak"))
+                            if (!shortFileName.ToLower().EndsWith(".bak"))
                             {
                                 continue;
                             }
                         }
                         else
                         {
-                            if (!fn2.ToLower().EndsWith(".csv"))
+                            if (!shortFileName.ToLower().EndsWith(".csv"))
                             {
                                 continue;
                             }
@@ -363,9 +363,9 @@ namespace AI
                         // partial date.
                         try
                         {
-                            year = int.Parse(fn2.Substring(whichProgram.Length, 2));
-                            month = int.Parse(fn2.Substring(whichProgram.Length + 2, 2));
-                            day = int.Parse(fn2.Substring(whichProgram.Length + 4, 2));
+                            year = int.Parse(shortFileName.Substring(whichProgram.Length, 2));
+                            month = int.Parse(shortFileName.Substring(whichProgram.Length + 2, 2));
+                            day = int.Parse(shortFileName.Substring(whichProgram.Length + 4, 2));
                         }
                         catch (Exception eParseFilenameYmd)
                         {
@@ -458,16 +458,16 @@ namespace AI
 
                 foreach (string fileName in dirList)
                 {
-                    string fn2 = Path.GetFileName(fileName);
+                    string shortFileName = Path.GetFileName(fileName);
                     // This uses the same name rule as GetMostRecentBAKorCSVFile, so only prefix +
                     // six digits + extension names are ever deleted.
-                    int equalsFn2 = whichProgram.Length + (2 + 2 + 2) + /*4 for .csv or .bak*/ 4;
-                    if (fn2.StartsWith(whichProgram) && fn2.Length == equalsFn2 && regex.Match(fn2.Substring(whichProgram.Length, 6)).Success)
+                    int expectedNameLength = whichProgram.Length + (2 + 2 + 2) + /*4 for .csv or .bak*/ 4;
+                    if (shortFileName.StartsWith(whichProgram) && shortFileName.Length == expectedNameLength && regex.Match(shortFileName.Substring(whichProgram.Length, 6)).Success)
                     {
                         // The file just copied is kept by comparing file names. The comparison is
                         // case-sensitive, so a copy whose name differs only in letter case would
                         // be deleted.
-                        if (fn2.ToLower().EndsWith(".csv") && !fn2.Equals(Path.GetFileName(dontDeleteThisFile)))
+                        if (shortFileName.ToLower().EndsWith(".csv") && !shortFileName.Equals(Path.GetFileName(dontDeleteThisFile)))
                         {
                             //we need to delete this file
                             try

@@ -28,8 +28,8 @@ namespace AI
 
         protected readonly MciRtfParser _mciRtfParser;
         protected AIGroupsDB_Mci _aiGroupsDB_Mci = new AIGroupsDB_Mci();
-        protected readonly List<MciItem> _mciItemsList = new List<MciItem>(58);
-        protected readonly List<MciScale> _mciScalesList = new List<MciScale>(9);
+        protected readonly List<MciItem> _mciItemsList = new List<MciItem>(MciScore.NUM_MCI_QUESTIONS);
+        protected readonly List<MciScale> _mciScalesList = new List<MciScale>(MciScore.NUM_MCI_SCALES);
 
         public String Title
         {

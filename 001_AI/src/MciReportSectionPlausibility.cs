@@ -67,21 +67,21 @@ namespace AI
 
 			// z-score: with mean 12, reference mean 10 and SD 4 this gives 0.5, printed as "0.5"
 			// with "above". A zero SD gives an infinite or NaN result.
-			double PlausibleSDUmwp_forHealthyAdults = (_mciScore.MeanPlausible -
+			double PlausibleSD_forHealthyAdults = (_mciScore.MeanPlausible -
 				_mciReport.HealthyAdults_PlausibleMean)/_mciReport.HealthyAdults_PlausibleSD;
 
 			// The magnitude is printed unsigned; the sign is carried only by the above/below word
 			// below.
 			_mciRtfParser.ReplaceIdentifiersWithText(CURRENT_SD_PLAUSIBLE_HEALTHY_ADULTS,
-				Math.Abs(PlausibleSDUmwp_forHealthyAdults).To1DecimalPoint());
+				Math.Abs(PlausibleSD_forHealthyAdults).To1DecimalPoint());
 
 			// Zero counts as "above". A NaN score fails both tests, so the above/below placeholder
 			// stays in the text.
-			if (PlausibleSDUmwp_forHealthyAdults >= 0)
+			if (PlausibleSD_forHealthyAdults >= 0)
 			{
 				_mciRtfParser.ReplaceIdentifiersWithText(CURRENT_PLAUSIBLE_HEALTHY_ADULTS_ABOVE_BELOW, "above");
 			}
-			else if (PlausibleSDUmwp_forHealthyAdults < 0)
+			else if (PlausibleSD_forHealthyAdults < 0)
 			{
 				_mciRtfParser.ReplaceIdentifiersWithText(CURRENT_PLAUSIBLE_HEALTHY_ADULTS_ABOVE_BELOW, "below");
 			}
@@ -106,17 +106,17 @@ namespace AI
 			}
 
 			// Same z-score against the severe-TBI plausible reference.
-			double PlausibleSDUmwp_forSevereTBI = (_mciScore.MeanPlausible -
+			double PlausibleSD_forSevereTBI = (_mciScore.MeanPlausible -
 				_mciReport.SevereTBI_PlausibleMean)/_mciReport.SevereTBI_PlausibleSD;
 
 			_mciRtfParser.ReplaceIdentifiersWithText(CURRENT_SD_PLAUSIBLE_SEVERE_TBI,
-				Math.Abs(PlausibleSDUmwp_forSevereTBI).To1DecimalPoint());
+				Math.Abs(PlausibleSD_forSevereTBI).To1DecimalPoint());
 
-			if (PlausibleSDUmwp_forSevereTBI >= 0)
+			if (PlausibleSD_forSevereTBI >= 0)
 			{
 				_mciRtfParser.ReplaceIdentifiersWithText(CURRENT_PLAUSIBLE_SEVERE_TBI_ABOVE_BELOW, "above");
 			}
-			else if (PlausibleSDUmwp_forSevereTBI < 0)
+			else if (PlausibleSD_forSevereTBI < 0)
 			{
 				_mciRtfParser.ReplaceIdentifiersWithText(CURRENT_PLAUSIBLE_SEVERE_TBI_ABOVE_BELOW, "below");
 			}

@@ -86,7 +86,7 @@ namespace AI
             {
                 // Only the top four are named and described; with six scales above, the last two
                 // are skipped.
-                if (index >= 4)
+                if (index >= MAX_NUM_SCALES)
                     break;
 
                 // Implausible scales are counted only among the four named, so one ranked fifth or

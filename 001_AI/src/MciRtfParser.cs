@@ -152,12 +152,12 @@ namespace AI
 			return false;
 		}
 
-		private bool RemoveMarkedText()
+		private bool ContainsMarkedText()
 		{
-			string A1 = _richTextBox.Text;
-			string A2 = _richTextBox.Text.Replace("[TO_BE_REMOVED]", string.Empty);
+			string text = _richTextBox.Text;
+			string textWithoutMarkers = _richTextBox.Text.Replace("[TO_BE_REMOVED]", string.Empty);
 
-			if (A1.Equals(A2))
+			if (text.Equals(textWithoutMarkers))
 			{
 				return false;
 			}

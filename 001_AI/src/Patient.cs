@@ -31,10 +31,10 @@ namespace AI
             Gender = gender;
 
             TestsCompleted = new bool[4];
-            TestsCompleted[0] = false;
-            TestsCompleted[1] = false;
-            TestsCompleted[2] = false;
-            TestsCompleted[3] = false;
+            TestsCompleted[(int)TestCompleted.MCI] = false;
+            TestsCompleted[(int)TestCompleted.MSVT] = false;
+            TestsCompleted[(int)TestCompleted.NVMSVT] = false;
+            TestsCompleted[(int)TestCompleted.WMT] = false;
         }
 
         public Patient(string lName, string fName, bool wmt, bool msvt, bool nvMsvt, bool mci)
@@ -45,10 +45,10 @@ namespace AI
             Gender = "?";
 
             TestsCompleted = new bool[4];
-            TestsCompleted[0] = mci;
-            TestsCompleted[1] = msvt;
-            TestsCompleted[2] = nvMsvt;
-            TestsCompleted[3] = wmt;
+            TestsCompleted[(int)TestCompleted.MCI] = mci;
+            TestsCompleted[(int)TestCompleted.MSVT] = msvt;
+            TestsCompleted[(int)TestCompleted.NVMSVT] = nvMsvt;
+            TestsCompleted[(int)TestCompleted.WMT] = wmt;
         }
 
         public Patient(string lName, string fName)
@@ -59,10 +59,10 @@ namespace AI
             Gender = "?";
 
             TestsCompleted = new bool[4];
-            TestsCompleted[0] = false;
-            TestsCompleted[1] = false;
-            TestsCompleted[2] = false;
-            TestsCompleted[3] = false;
+            TestsCompleted[(int)TestCompleted.MCI] = false;
+            TestsCompleted[(int)TestCompleted.MSVT] = false;
+            TestsCompleted[(int)TestCompleted.NVMSVT] = false;
+            TestsCompleted[(int)TestCompleted.WMT] = false;
         }
 
         public void AddTest(string testToAdd)
@@ -72,16 +72,16 @@ namespace AI
             switch (testToAdd.ToUpper())
             {
                 case "MCI":
-                    TestsCompleted[0] = true;
+                    TestsCompleted[(int)TestCompleted.MCI] = true;
                     break;
                 case "MSVT":
-                    TestsCompleted[1] = true;
+                    TestsCompleted[(int)TestCompleted.MSVT] = true;
                     break;
                 case "NVMSVT":
-                    TestsCompleted[2] = true;
+                    TestsCompleted[(int)TestCompleted.NVMSVT] = true;
                     break;
                 case "WMT":
-                    TestsCompleted[3] = true;
+                    TestsCompleted[(int)TestCompleted.WMT] = true;
                     break;
             }
 
@@ -100,13 +100,13 @@ namespace AI
             sb.AppendLine(DateOfBirth);
             sb.AppendLine();
 
-            if (TestsCompleted[0])
+            if (TestsCompleted[(int)TestCompleted.MCI])
                 sb.AppendLine("MCI");
-            if (TestsCompleted[1])
+            if (TestsCompleted[(int)TestCompleted.MSVT])
                 sb.AppendLine("MSVT");
-            if (TestsCompleted[2])
+            if (TestsCompleted[(int)TestCompleted.NVMSVT])
                 sb.AppendLine("NVMSVT");
-            if (TestsCompleted[3])
+            if (TestsCompleted[(int)TestCompleted.WMT])
                 sb.AppendLine("WMT");
 
             MessageBox.Show(sb.ToString());

@@ -95,7 +95,7 @@ namespace AI
             }
         }
 
-        private static void CreateAIDataDirectoies()
+        private static void CreateAIDataDirectories()
         {      
             log.Info(System.Reflection.MethodBase.GetCurrentMethod().Name.ToString() + " STARTED - ");
             var aiDefaultCommonDataLocation = Util.AIDefaultDirectory;;            
@@ -200,7 +200,7 @@ namespace AI
 
         private static void InitializeFiles()
         {
-            CreateAIDataDirectoies();           
+            CreateAIDataDirectories();           
             AIPatientsDB.CreateDatabase();
             AIPatientsDB.ClearPatientsTable("PATIENTS");
                     

@@ -223,7 +223,7 @@ namespace AI
                     dgvPatientScores.Columns.Add("AAB", "AAB");
                     dgvPatientScores.Rows.Add(1);
                     dgvPatientScores.Rows[0].HeaderCell.Value = "Score:";
-                    _patientScores = new double[(9)];
+                    _patientScores = new double[MciScore.NUM_MCI_SCALES];
                     _patientScores[0] = FrmInterpretation.MciGMP;
                     _patientScores[1] = FrmInterpretation.MciNIP;
                     _patientScores[2] = FrmInterpretation.MciVSMP;

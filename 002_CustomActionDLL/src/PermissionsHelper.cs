@@ -11,7 +11,7 @@ namespace CustomActionDLL
 		{
 			try
 			{
-				SetFullControlPermissionsToEveryone(folder);
+				SetFullControlPermissionsToUsers(folder);
 			}
 			catch (Exception ex)
 			{
@@ -19,16 +19,16 @@ namespace CustomActionDLL
 			}
 		}
 
-		static void SetFullControlPermissionsToEveryone(string path)
+		static void SetFullControlPermissionsToUsers(string path)
 		{
 			// Create the directory if it doesn't exist.
 			Directory.CreateDirectory(path);
-			SecurityIdentifier everyone = new SecurityIdentifier(
+			SecurityIdentifier builtinUsers = new SecurityIdentifier(
 				WellKnownSidType.BuiltinUsersSid, null);
 
 			// Create the FileSystemAccessRule for the folder itself.
 			FileSystemAccessRule accessRule = new FileSystemAccessRule(
-				everyone,
+				builtinUsers,
 				FileSystemRights.FullControl,
 				InheritanceFlags.None,
 				PropagationFlags.NoPropagateInherit, AccessControlType.Allow);
@@ -47,7 +47,7 @@ namespace CustomActionDLL
 			}
 
 			FileSystemAccessRule accessRuleInheritance = new FileSystemAccessRule(
-				everyone,
+				builtinUsers,
 				FileSystemRights.FullControl,
 				InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
 				PropagationFlags.InheritOnly, AccessControlType.Allow);

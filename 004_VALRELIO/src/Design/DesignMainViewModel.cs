@@ -236,7 +236,7 @@ namespace VALRELIO.Design
                             new NvResult(patient2, DateTime.Now.AddDays(-10), tens, tens, 12.5m, 12.5m, tens, tens, tens, "Yes"), 
                         };
             // Shared by every WMT result below.
-            Language l = new WmtLanguage(1, "weewf", true, new ObservableCollection<DummyName>(), false);
+            Language wmtLanguage = new WmtLanguage(1, "weewf", true, new ObservableCollection<DummyName>(), false);
 
 
             // The ratios run from 0.925 down to 0.5 so that the charts cover a range of scores.
@@ -244,7 +244,7 @@ namespace VALRELIO.Design
             // cases can be seen. The value 01m is simply 1.
             AllWmtResults = new List<WmtResult>
                                 {
-                                    new WmtResult(patient1, l)
+                                    new WmtResult(patient1, wmtLanguage)
                                         {
                                             IRScoreRatio = 0.925m,
                                             DRScoreRatio = 0.925m,
@@ -256,7 +256,7 @@ namespace VALRELIO.Design
                                             DRAvgRT = 1.50,
                                             MCAvgRT = 1.50
                                         },
-                                    new WmtResult(patient1, l)
+                                    new WmtResult(patient1, wmtLanguage)
                                         {
                                             IRScoreRatio = 0.725m,
                                             DRScoreRatio = 0.725m,
@@ -265,7 +265,7 @@ namespace VALRELIO.Design
                                             PAScoreRatio = 0.7m,
                                             FRScoreRatio = 0.7m
                                         },
-                                    new WmtResult(patient2, l)
+                                    new WmtResult(patient2, wmtLanguage)
                                         {
                                             IRScoreRatio = 0.625m,
                                             DRScoreRatio = 0.625m,
@@ -277,7 +277,7 @@ namespace VALRELIO.Design
                                             DRAvgRT = 1.50,
                                             MCAvgRT = 1.50
                                         },
-                                    new WmtResult(patient2, l)
+                                    new WmtResult(patient2, wmtLanguage)
                                         {
                                             IRScoreRatio = 0.525m,
                                             DRScoreRatio = 0.525m,
@@ -286,7 +286,7 @@ namespace VALRELIO.Design
                                             PAScoreRatio = 0.5m,
                                             FRScoreRatio = 0.5m
                                         },
-                                    new WmtResult(patient1, l)
+                                    new WmtResult(patient1, wmtLanguage)
                                         {
                                             IRScoreRatio = 0.925m,
                                             DRScoreRatio = 0.925m,
@@ -298,7 +298,7 @@ namespace VALRELIO.Design
                                             DRAvgRT = 1.50,
                                             MCAvgRT = 1.50
                                         },
-                                    new WmtResult(patient1, l)
+                                    new WmtResult(patient1, wmtLanguage)
                                         {
                                             IRScoreRatio = 0.75m,
                                             DRScoreRatio = 0.75m,
@@ -307,7 +307,7 @@ namespace VALRELIO.Design
                                             PAScoreRatio = 0.7m,
                                             FRScoreRatio = 0.7m,
                                         },
-                                    new WmtResult(patient2, l)
+                                    new WmtResult(patient2, wmtLanguage)
                                         {
                                             IRScoreRatio = 0.65m,
                                             DRScoreRatio = 0.65m,
@@ -319,7 +319,7 @@ namespace VALRELIO.Design
                                             DRAvgRT = 1.50,
                                             MCAvgRT = 1.50
                                         },
-                                    new WmtResult(patient2, l)
+                                    new WmtResult(patient2, wmtLanguage)
                                         {
                                             IRScoreRatio = 0.55m,
                                             DRScoreRatio = 0.55m,
@@ -334,14 +334,14 @@ namespace VALRELIO.Design
             // the other.
             WmtResults = AllWmtResults;
 
-            MsvtLanguage msvtl = new MsvtLanguage("English Standard");
+            MsvtLanguage msvtLanguage = new MsvtLanguage("English Standard");
 
             // Test dates 5 and 15 years back, with opposite pass flags, give the list both
             // ordering and both result states.
             AllMsvtResults = new List<MsvtResult>
                                  {
-                                     new MsvtResult(patient2, DateTime.Now.AddYears(-5), msvtl, 82.5m, hundreds, 0m, tens, tens, "No"),
-                                     new MsvtResult(patient2, DateTime.Now.AddYears(-15), msvtl, 82.5m, 0m, hundreds, 20m, 20m, "Yes")
+                                     new MsvtResult(patient2, DateTime.Now.AddYears(-5), msvtLanguage, 82.5m, hundreds, 0m, tens, tens, "No"),
+                                     new MsvtResult(patient2, DateTime.Now.AddYears(-15), msvtLanguage, 82.5m, 0m, hundreds, 20m, 20m, "Yes")
                                  };
 
             MsvtResults = AllMsvtResults;
@@ -355,10 +355,10 @@ namespace VALRELIO.Design
 
             NvResults = AllNvResults;
 
-            MciLanguage l1 = new MciLanguage("Ewefoje");
+            MciLanguage mciLanguage = new MciLanguage("Ewefoje");
 
             AllMciResults = new List<MciResult>{
-                new MciResult(patient2,DateTime.Now,l1,hundreds, new decimal(),12.5m,tens,tens,tens,tens,tens,tens)};
+                new MciResult(patient2,DateTime.Now,mciLanguage,hundreds, new decimal(),12.5m,tens,tens,tens,tens,tens,tens)};
 
             MciResults = AllMciResults;
         }

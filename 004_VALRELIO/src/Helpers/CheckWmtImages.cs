@@ -75,9 +75,7 @@ namespace VALRELIO.Helpers
                 };
                 foreach (var possibleImageFolder in possibleImageFolders)
                 {
-                    bool allImagesPresent = AllImagesPresentByFolder(possibleImageFolder);
-
-                    if (allImagesPresent)
+                    if (AllImagesPresentByFolder(possibleImageFolder))
                     {
                         return true;
                     }

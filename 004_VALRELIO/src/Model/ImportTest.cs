@@ -471,9 +471,9 @@ namespace VALRELIO.Model
 
                         // The fixed length assumes a four-character extension, the dot included,
                         // which holds for both ".bak" and ".csv".
-                        int minFileSize = TestName.Acronym.Length + 6 + 4; //Acronym (3) + 6 numbers + '.bak' or '.csv'
+                        int expectedFileNameLength = TestName.Acronym.Length + 6 + 4; //Acronym (3) + 6 numbers + '.bak' or '.csv'
                         if (fileNameWithoutPath.StartsWith(TestName.Acronym)
-                            && (fileNameWithoutPath.Length == minFileSize) //Acronym (3) + 6 numbers + ".bak"/".csv"
+                            && (fileNameWithoutPath.Length == expectedFileNameLength) //Acronym (3) + 6 numbers + ".bak"/".csv"
                             && regEx.Match(fileNameWithoutPath.Substring(TestName.Acronym.Length, 6)).Success
                             && fileNameWithoutPath.ToLower().EndsWith(_backupFileExtension))
                         {

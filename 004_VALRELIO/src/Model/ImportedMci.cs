@@ -100,8 +100,8 @@ namespace VALRELIO.Model
                                         // score and consume no column read.
                                         if (subtest != null)
                                         {
-                                            var rawScorePor = csvParser.GetField<decimal?>(i + 7, decimalConverter);
-                                            result.Subtests[i].Score = subtest.ConvertRawToPcent(rawScorePor);
+                                            var rawScore = csvParser.GetField<decimal?>(i + 7, decimalConverter);
+                                            result.Subtests[i].Score = subtest.ConvertRawToPcent(rawScore);
                                         }
                                     }
 

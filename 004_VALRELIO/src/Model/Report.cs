@@ -132,21 +132,21 @@ namespace VALRELIO.Model
                 _section.Blocks.Add(_paragraph);
 
                 // Demographics
-                Table table1 = new Table();
-                table1.Margin = new Thickness(0);
+                Table headerTable = new Table();
+                headerTable.Margin = new Thickness(0);
                 // Two columns are declared but each row below adds three cells, so the third cell
                 // uses a column WPF creates on its own.
                 for (int i = 0; i < 2; i++)
                 {
-                    table1.Columns.Add(new TableColumn());
+                    headerTable.Columns.Add(new TableColumn());
                 }
 
-                TableRowGroup group1 = new TableRowGroup();
-                table1.RowGroups.Add(group1);
+                TableRowGroup headerRowGroup = new TableRowGroup();
+                headerTable.RowGroups.Add(headerRowGroup);
 
-                TableRow tr1 = new TableRow();
-                group1.Rows.Add(tr1);
-                tr1.FontSize = _headerSmallFontSize;
+                TableRow row = new TableRow();
+                headerRowGroup.Rows.Add(row);
+                row.FontSize = _headerSmallFontSize;
                 
                 StringBuilder newLineOne = new StringBuilder("PATIENT: ");
                 StringBuilder newLineOneRight = new StringBuilder("EDUCATION: ");
@@ -179,21 +179,21 @@ namespace VALRELIO.Model
                     newLineThree.Append(_selectedTestResult.TestDate.ToString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern));
                 }
 
-                tr1.Cells.Add(new TableCell(new Paragraph(new Run(newLineOne.ToString()))
+                row.Cells.Add(new TableCell(new Paragraph(new Run(newLineOne.ToString()))
                 {
                     TextAlignment = TextAlignment.Left,
                     Margin = new Thickness(0),
                     FontSize = _headerSmallFontSize
                 }));
                 
-                tr1.Cells.Add(new TableCell(new Paragraph(new Run(newLineOneRight.ToString()))
+                row.Cells.Add(new TableCell(new Paragraph(new Run(newLineOneRight.ToString()))
                 {
                     TextAlignment = TextAlignment.Left,
                     Margin = new Thickness(0),
                     FontSize = _headerSmallFontSize
                 }));
 
-                tr1.Cells.Add(new TableCell(new Paragraph(new Run(newLineThree.ToString()))
+                row.Cells.Add(new TableCell(new Paragraph(new Run(newLineThree.ToString()))
                 {
                     TextAlignment = TextAlignment.Left,
                     Margin = new Thickness(0),
@@ -201,32 +201,32 @@ namespace VALRELIO.Model
                 }));
 
                 // The second row is reached by index 1, so this relies on exactly one row already
-                // being in group1.
-                group1.Rows.Add(new TableRow());
-                tr1 = group1.Rows[1];
+                // being in headerRowGroup.
+                headerRowGroup.Rows.Add(new TableRow());
+                row = headerRowGroup.Rows[1];
 
-                tr1.Cells.Add(new TableCell(new Paragraph(new Run(newLineTwo.ToString()))
+                row.Cells.Add(new TableCell(new Paragraph(new Run(newLineTwo.ToString()))
                 {
                     TextAlignment = TextAlignment.Left,
                     Margin = new Thickness(0),
                     FontSize = _headerSmallFontSize
                 }));
 
-                tr1.Cells.Add(new TableCell(new Paragraph(new Run(newLineTwoRight.ToString()))
+                row.Cells.Add(new TableCell(new Paragraph(new Run(newLineTwoRight.ToString()))
                 {
                     TextAlignment = TextAlignment.Left,
                     Margin = new Thickness(0),
                     FontSize = _headerSmallFontSize
                 }));
 
-                tr1.Cells.Add(new TableCell(new Paragraph(new Run(newLineOneLanguage.ToString()))
+                row.Cells.Add(new TableCell(new Paragraph(new Run(newLineOneLanguage.ToString()))
                 {
                     TextAlignment = TextAlignment.Left,
                     Margin = new Thickness(0),
                     FontSize = _headerSmallFontSize
                 }));
 
-                _section.Blocks.Add(table1);
+                _section.Blocks.Add(headerTable);
             }
 
             catch (Exception ex)
@@ -242,37 +242,37 @@ namespace VALRELIO.Model
 
             try
             {
-                Table table2 = new Table();
-                table2.Margin = new Thickness(0, 0, 0, 3);
+                Table footerTable = new Table();
+                footerTable.Margin = new Thickness(0, 0, 0, 3);
                 for (int i = 0; i < 3; i++)
                 {
-                    table2.Columns.Add(new TableColumn());
+                    footerTable.Columns.Add(new TableColumn());
                 }
-                TableRowGroup group2 = new TableRowGroup();
-                table2.RowGroups.Add(group2);
+                TableRowGroup footerRowGroup = new TableRowGroup();
+                footerTable.RowGroups.Add(footerRowGroup);
                 
-                TableRow tr1 = new TableRow();
-                group2.Rows.Add(tr1);
-                tr1.FontSize = _footerLargeFontSize;
+                TableRow row = new TableRow();
+                footerRowGroup.Rows.Add(row);
+                row.FontSize = _footerLargeFontSize;
 
-                tr1.Cells.Add(new TableCell(new Paragraph(new Run(COPYRIGHT))
+                row.Cells.Add(new TableCell(new Paragraph(new Run(COPYRIGHT))
                 {
                     TextAlignment = TextAlignment.Left
                 }));
-                tr1.Cells.Add(new TableCell(new Paragraph(new Run("Page " + _pageNum.ToString()))
+                row.Cells.Add(new TableCell(new Paragraph(new Run("Page " + _pageNum.ToString()))
                 {
                     TextAlignment = TextAlignment.Center
                 }));
                 // Empty third cell keeps the page number in the middle column of three.
-                tr1.Cells.Add(new TableCell());
-                _section.Blocks.Add(table2);
+                row.Cells.Add(new TableCell());
+                _section.Blocks.Add(footerTable);
 
                 StringBuilder line = new StringBuilder(LICENSED_TO);
                 // With no registered name the line ends after "licensed exclusively to " with
                 // nothing appended.
                 if (!string.IsNullOrEmpty(_psychName))
                 {
-                    line.Append(_psychName.ToString());
+                    line.Append(_psychName);
                 }
 
                 // Finishing footer and ending blocking section

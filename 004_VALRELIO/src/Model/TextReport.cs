@@ -74,8 +74,8 @@ namespace VALRELIO.Model
         {
             // PA above 50 and up to 60 is borderline, and PA of 50 or less fails. For example, PA
             // 55 is borderline, 50 fails and 61 gives no PA warning.
-            int unusable = 60;
-            int usable = 50;
+            int borderlinePaCutoff = 60;
+            int failPaCutoff = 50;
             Log.Debug(C.START);
             _paragraph = new Paragraph(new Run("Patient Scores"));
             _paragraph.FontSize = _tableTitleFontSize;
@@ -94,8 +94,8 @@ namespace VALRELIO.Model
             if (_selectedTestResult.DRScoreRatio == null || _selectedTestResult.CNSScoreRatio == null || _selectedTestResult.MCScoreRatio == null || _selectedTestResult.PAScoreRatio == null) { missingInfo = true; }
             // An MC of exactly 70 counts as failing. A null MC never fails.
             if (_selectedTestResult.MCPcent != null && _selectedTestResult.MCPcent <= 70) { failMC = true; }
-            if (_selectedTestResult.PAPcent != null && _selectedTestResult.PAPcent <= unusable && _selectedTestResult.PAPcent > usable) { borderlinePA = true; }
-            else if (_selectedTestResult.PAPcent != null && _selectedTestResult.PAPcent <= usable) { failPA = true; }
+            if (_selectedTestResult.PAPcent != null && _selectedTestResult.PAPcent <= borderlinePaCutoff && _selectedTestResult.PAPcent > failPaCutoff) { borderlinePA = true; }
+            else if (_selectedTestResult.PAPcent != null && _selectedTestResult.PAPcent <= failPaCutoff) { failPA = true; }
             // When both fail, the text reads "This patient has scored 70% or less on MC and 50% or
             // less on PA. This suggests…". FAIL_EASY_MEM begins with ". " so that it closes the
             // sentence.

@@ -301,8 +301,7 @@ namespace VALRELIO.ViewModel
                    try
                    {
                      CreateReport();
-                    var xps = _xpsService.LoadXpsFile();
-                    Printing.PrintReport(xps);
+                    Printing.PrintReport(_xpsService.LoadXpsFile());
                      if (v != null) v.Close();              
                    }
                    catch (Exception ex)
@@ -389,8 +388,7 @@ namespace VALRELIO.ViewModel
           saveDialog.DefaultExt = ".png";
           saveDialog.InitialDirectory = System.Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 
-          var result = saveDialog.ShowDialog();
-          if (result == true)
+          if (saveDialog.ShowDialog() == true)
           {
             ChartCopyViewModel.DrawTextToChartImage(saveDialog.FileName);
           }
@@ -514,9 +512,9 @@ namespace VALRELIO.ViewModel
             // previous instance is kept.
             ChartPreviewViewModel = ServiceLocator.Current.GetInstance<ChartPreviewViewModel>();
           }
-          catch (Exception exection)
+          catch (Exception exception)
           {
-            Log.Error("Error in Loaded of ChartBuilderVM",exection);
+            Log.Error("Error in Loaded of ChartBuilderVM",exception);
           }
 
           // do the best fit on load

@@ -100,23 +100,23 @@ namespace VALRELIO.ViewModel
                                                                                      Report.SUPPORT_STR,
                                         20, 0, 10, chartImage.Width));
 
-            var width1 = chartImage.Width;
-            var height1 = chartImage.Height;
+            var outputWidth = chartImage.Width;
+            var outputHeight = chartImage.Height;
 
             // Calculate the Height for the outputted chart image
             foreach (var chartText in chartTexts)
             {
               // Each text block adds its height rounded up plus padding above and below: a
               // 600-high chart with a 13.2-high text and padding 10 becomes 600 + 14 + 20 = 634.
-              height1 += (int)Math.Ceiling(chartText.Size.Height) + (2 * chartText.HeightPadding);
+              outputHeight += (int)Math.Ceiling(chartText.Size.Height) + (2 * chartText.HeightPadding);
             }
 
-            using (var outputChart = new Bitmap(width1, height1))
+            using (var outputChart = new Bitmap(outputWidth, outputHeight))
             {
               using (var graphics = Graphics.FromImage(outputChart))
               {
                 // draw the chart image to the output chart 
-                var rect = new Rectangle(0, 0, width1, height1);
+                var rect = new Rectangle(0, 0, outputWidth, outputHeight);
                 // Fill with white first
                 graphics.FillRectangle(Brushes.White, rect);
                 graphics.DrawImage(chartImage, 0, 0);

@@ -519,13 +519,13 @@ namespace VALRELIO.Contracts.Factory
         /// <returns></returns>
         private string GetPatientLegendString()
         {
-            WmtResult patient = WmtResultInstance.Instance.WmtResult;
+            WmtResult result = WmtResultInstance.Instance.WmtResult;
 
-            Patient patientInfo = patient.Patient;
+            Patient patientInfo = result.Patient;
 
             // Removes the weekday prefix from the long date string, so the legend shows only the
             // date.
-            string patientLegend = "Patient: " + patientInfo.FullName + ". Test administered on " + patient.TestDate.ToLongDateString().Replace(patient.TestDate.DayOfWeek.ToString() + ", ", "");
+            string patientLegend = "Patient: " + patientInfo.FullName + ". Test administered on " + result.TestDate.ToLongDateString().Replace(result.TestDate.DayOfWeek.ToString() + ", ", "");
 
             return patientLegend;
         }
@@ -537,11 +537,11 @@ namespace VALRELIO.Contracts.Factory
         /// <returns></returns>
         private LineSeries GetPatientLine(bool isZScore = false)
         {
-            WmtResult patient = WmtResultInstance.Instance.WmtResult;
-            List<DataPoint> patientDataPoints = patient.DataPointsNoBlank;
+            WmtResult result = WmtResultInstance.Instance.WmtResult;
+            List<DataPoint> patientDataPoints = result.DataPointsNoBlank;
             if (isZScore)
             {
-                patientDataPoints = patient.ZScoreDataPointsNoBlank;
+                patientDataPoints = result.ZScoreDataPointsNoBlank;
             }
 
             LineSeries patientLine = new LineSeries()
@@ -669,11 +669,11 @@ namespace VALRELIO.Contracts.Factory
                 decimal m = nume / denom;
                 decimal b = meanY - (m * meanX);
                 // The custom format always shows a sign, so the title reads like "+0.25x -1.3".
-                string formattedB = "+0.###;-0.###";
+                string signedFormat = "+0.###;-0.###";
 
                 regression = new LineSeries()
                 {
-                    Title = "Regression of patient's scores: " + m.ToString(formattedB) +  "x " + b.ToString(formattedB),
+                    Title = "Regression of patient's scores: " + m.ToString(signedFormat) +  "x " + b.ToString(signedFormat),
                     StrokeThickness = SMALL_THICKNESS,
                     Color = OxyColors.Black,
                     MarkerType = MarkerType.None,

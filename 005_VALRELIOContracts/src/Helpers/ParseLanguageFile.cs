@@ -392,7 +392,7 @@ namespace VALRELIO.Contracts.Helpers
         /// </summary>
         public static Encoding GetEncoding(string lang)
         {
-            Encoding CodeTablePage = Encoding.UTF8;
+            Encoding encoding = Encoding.UTF8;
 
             // Names match exactly and case-sensitively. Unlisted names, including Portuguese which
             // GetCulture knows, fall to UTF-8.
@@ -400,95 +400,95 @@ namespace VALRELIO.Contracts.Helpers
             {
                 case "English":
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
                 case "Mandarin":
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
                 case "Dutch":
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
                 case "Farsi":
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
                 case "Spanish":
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
                 case "French":
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
                 case "German":
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
                 case "Italian":
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
                 case "Russian":
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
                 case "Greek":
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
                 case "Hebrew":
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
                 case "Punjabi":
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
                 case "Turkish":
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
                 case "Japanese":
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
                 case "Danish":
                     {
                         // Encoding.Default is the machine's ANSI code page, so reading Danish
                         // files depends on the system locale.
-                        CodeTablePage = Encoding.Default;
+                        encoding = Encoding.Default;
                         break;
                     }
                 case "Arabic":
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
                 default:
                     {
-                        CodeTablePage = Encoding.UTF8;
+                        encoding = Encoding.UTF8;
                         break;
                     }
             }
 
 
-            return CodeTablePage;
+            return encoding;
         }
 
 

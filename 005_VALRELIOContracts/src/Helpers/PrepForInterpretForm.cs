@@ -86,7 +86,7 @@ namespace VALRELIO.Contracts.Helpers
         /// run in order inside one try, an exception in one loader leaves the later grids unfilled,
         /// and the error is swallowed.
         /// </summary>
-        private void listBoxPatients_SelectedIndexChanged()
+        private void LoadResultTables()
         {
             try
             {
@@ -141,7 +141,7 @@ namespace VALRELIO.Contracts.Helpers
                 {
                     var list = new ArrayList();
                     // Only the first grid row is taken. The grids must already be filled, so
-                    // listBoxPatients_SelectedIndexChanged has to run before this method.
+                    // LoadResultTables has to run before this method.
                     list.Add(dgvPatientWMT.Rows[0]);
                     dgv_wmt = new DataGridViewRow[1];
                     dgv_wmt = (DataGridViewRow[])list.ToArray(typeof(DataGridViewRow));
@@ -316,7 +316,7 @@ namespace VALRELIO.Contracts.Helpers
             //call initial method so we don't have to click right away
             // (before the grids are bound again below: Mono's grid makes no columns when a bound
             // BindingSource gets its table later)
-            listBoxPatients_SelectedIndexChanged();
+            LoadResultTables();
 
             //bind DGV to BindingSource of DataTable
             dgvPatientWMT.DataSource = null;

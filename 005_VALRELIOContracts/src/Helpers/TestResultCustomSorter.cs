@@ -52,10 +52,10 @@ namespace VALRELIO.Contracts.Helpers
         public int Compare(object x, object y)
         {
             // Non-TestResult items are ordered here, before any patient comparison.
-            int? testResult = TestResultCustomSorter.CheckForNonTestResultObjects(x, y);
-            if (testResult != null)
+            int? nonTestResultOrder = TestResultCustomSorter.CheckForNonTestResultObjects(x, y);
+            if (nonTestResultOrder != null)
             {
-                return testResult.Value;
+                return nonTestResultOrder.Value;
             }
 
             // Both casts succeed here, since a null result above means both are TestResults.
@@ -92,10 +92,10 @@ namespace VALRELIO.Contracts.Helpers
         /// </summary>
         public int Compare(object x, object y)
         {
-            int? testResult = TestResultCustomSorter.CheckForNonTestResultObjects(x, y);
-            if (testResult != null)
+            int? nonTestResultOrder = TestResultCustomSorter.CheckForNonTestResultObjects(x, y);
+            if (nonTestResultOrder != null)
             {
-                return testResult.Value;
+                return nonTestResultOrder.Value;
             }
 
             var testResultX = x as TestResult;

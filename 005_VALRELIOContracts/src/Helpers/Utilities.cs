@@ -41,11 +41,11 @@ namespace VALRELIO.Contracts.Helpers
         /// <returns>folder path</returns>
         public static string BrowseForFolder()
         {
-            var folderPath = new FolderBrowserDialog();
-            folderPath.ShowDialog();
+            var folderBrowser = new FolderBrowserDialog();
+            folderBrowser.ShowDialog();
 
             // Cancelling without a selection leaves SelectedPath empty, which is returned as null.
-            return string.IsNullOrEmpty(folderPath.SelectedPath) ? null : folderPath.SelectedPath;
+            return string.IsNullOrEmpty(folderBrowser.SelectedPath) ? null : folderBrowser.SelectedPath;
         }
 
         /// <summary>

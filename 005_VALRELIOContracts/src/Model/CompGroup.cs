@@ -403,7 +403,7 @@ namespace VALRELIO.Contracts.Model
                 && groupVal >= 0
                 && groupSD != null
                 && groupSD > 0)
-                return (double?)(((decimal?)patientVal - groupVal) / groupSD);
+                return (double?)((patientVal - groupVal) / groupSD);
             else
                 return null;
         }

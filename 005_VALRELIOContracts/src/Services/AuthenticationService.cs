@@ -72,11 +72,11 @@ namespace VALRELIO.Contracts.Services
             }
 
             // Calculate password hash             
-            string password = CalculateHash(clearTextPassword, username);
+            string passwordHash = CalculateHash(clearTextPassword, username);
 
             // Authenticate user credentials
             User authenticatedUser = context.Users.FirstOrDefault(u => u.Username.Equals(username));
-            if (authenticatedUser == null || authenticatedUser.PasswordHash != password)
+            if (authenticatedUser == null || authenticatedUser.PasswordHash != passwordHash)
             {
                 throw new UnauthorizedAccessException("Incorrect Password.  Please try again.");
             }

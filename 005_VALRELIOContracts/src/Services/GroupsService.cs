@@ -144,14 +144,14 @@ namespace VALRELIO.Contracts.Services
         /// <returns></returns>
         private List<CompGroup> GetFirstGroupsWithZScores(WmtResult result, IEnumerable<CompGroup> groups)
         {
-            var firstThree = groups.Take(GroupsService.MaxGroupsPerBlock);
+            var firstGroups = groups.Take(GroupsService.MaxGroupsPerBlock);
 
-            foreach (var g in firstThree)
+            foreach (var g in firstGroups)
             {
                 g.SetZScores(result);
             }
 
-            return firstThree.ToList();
+            return firstGroups.ToList();
         }
 
         private List<CompGroup> FilterGroupsByAgeRange(AgeRanges ageRange)
@@ -211,9 +211,9 @@ namespace VALRELIO.Contracts.Services
         {
             var groups = GetAllGroups().Where(g => g.IsStd == true).OrderBy(g => g.Name).ToList();
 
-            foreach (var opg in groups)
+            foreach (var group in groups)
             {
-                opg.SetZScores(result);
+                group.SetZScores(result);
             }
 
             return groups;

@@ -23,8 +23,7 @@ namespace VALRELIO.Contracts.ViewModel
 
         public ValrelioViewModelBase()
         {
-            string holdName = this.GetType().Name;
-            Name = holdName.Replace("ViewModel", string.Empty);
+            Name = this.GetType().Name.Replace("ViewModel", string.Empty);
         }
     }
 }

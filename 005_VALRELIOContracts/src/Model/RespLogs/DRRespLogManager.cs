@@ -12,7 +12,7 @@ namespace VALRELIO.Contracts.Model.RespLogs
 		public static string CSV_PATH = System.IO.Path.Combine(VALRELIO.Contracts.Resources.StringConstants.CsvRespFolder, "DR.csv");
 
 		public DRRespLogManager()
-			: base(40, CSV_PATH) { }
+			: base(WmtResult.PairedSubtestCount, CSV_PATH) { }
 
         /// <summary>
         /// Computes scores on demand when no DR ratio has been stored yet, then returns the count.

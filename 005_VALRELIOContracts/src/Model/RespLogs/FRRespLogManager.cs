@@ -9,7 +9,7 @@ namespace VALRELIO.Contracts.Model.RespLogs
         public static string CSV_PATH = System.IO.Path.Combine(VALRELIO.Contracts.Resources.StringConstants.CsvRespFolder, "FR.csv");
 
         public FRRespLogManager()
-            : base(40, CSV_PATH) { }
+            : base(WmtResult.PairedSubtestCount, CSV_PATH) { }
 
         /// <summary>
         /// Calls CalculateScore first when the FR ratio is still unset, so the count reflects the

@@ -9,7 +9,7 @@ namespace VALRELIO.Contracts.Model.RespLogs
 		public static string CSV_PATH = System.IO.Path.Combine(VALRELIO.Contracts.Resources.StringConstants.CsvRespFolder, "IR.csv");
 
 		public IRRespLogManager()
-			: base(40, CSV_PATH) { }
+			: base(WmtResult.PairedSubtestCount, CSV_PATH) { }
 
         /// <summary>
         /// Scores are computed on demand when no IR ratio is stored yet.

@@ -14,7 +14,7 @@ namespace VALRELIO.Contracts.Model.RespLogs
         /// LDFR skips the count check when verifying, so 40 is never compared against.
         /// </summary>
         public LDFRRespLogManager()
-            : base(40, CSV_PATH)
+            : base(WmtResult.PairedSubtestCount, CSV_PATH)
         {
         }
 

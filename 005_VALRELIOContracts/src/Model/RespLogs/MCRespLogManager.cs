@@ -14,7 +14,7 @@ namespace VALRELIO.Contracts.Model.RespLogs
         /// Verification reports an error unless exactly 20 MC rows are read back.
         /// </summary>
         public MCRespLogManager()
-            : base(20, CSV_PATH)
+            : base(WmtResult.SingleSubtestCount, CSV_PATH)
         {
         }
 

@@ -14,7 +14,7 @@ namespace VALRELIO.Contracts.Model.RespLogs
         /// After duplicate trimming, exactly 20 PA rows are expected.
         /// </summary>
         public PARespLogManager()
-            : base(20, CSV_PATH)
+            : base(WmtResult.SingleSubtestCount, CSV_PATH)
         {
         }
 

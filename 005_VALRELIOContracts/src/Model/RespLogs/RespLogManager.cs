@@ -284,11 +284,11 @@ namespace VALRELIO.Contracts.Model.RespLogs
                 }
                 else
                 {
-                    var dRespLog = respLogBase as RecallRespLog;
-                    if (dRespLog != null)
+                    var recallRespLog = respLogBase as RecallRespLog;
+                    if (recallRespLog != null)
                     {
                         // Rows that are none of the three types score 0 with no error.
-                        if (dRespLog.NewCount > 0)
+                        if (recallRespLog.NewCount > 0)
                         {
                             result = 1;
                         }

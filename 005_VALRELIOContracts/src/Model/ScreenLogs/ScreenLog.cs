@@ -237,8 +237,8 @@ namespace VALRELIO.Contracts.Model.ScreenLogs
             {
                 // note: generic type T is only used to set the proper mappings file.
                 // The csv file may have different objects written to it.
-                T retVal = new T();
-                string csvPath = GetCsvPath(retVal);
+                T sampleLog = new T();
+                string csvPath = GetCsvPath(sampleLog);
 
                 var fInfo = new FileInfo(csvPath);
                 // Creates the folder if needed; Create does nothing when it already exists.
@@ -260,7 +260,7 @@ namespace VALRELIO.Contracts.Model.ScreenLogs
                     {
                         using (var csvWriter = new CsvWriter(csvFile))
                         {
-                            ConfigureCsvWriter(retVal, csvWriter);
+                            ConfigureCsvWriter(sampleLog, csvWriter);
 
                             // write header!
                             csvWriter.WriteHeader<T>();

@@ -52,7 +52,7 @@ namespace WMT.Controls
 
             // Quick mode takes its delay from resources; otherwise the examiner must wait 1500 ms
             // before a click counts.
-            timer.Interval = isQuick ? new TimeSpan(0, 0, 0, 0,WMTResources.QuickClickDelayMS) : new TimeSpan( 0, 0, 0, 0, 1500 );
+            timer.Interval = isQuick ? new TimeSpan(0, 0, 0, 0,WMTResources.QuickClickDelayMS) : new TimeSpan( 0, 0, 0, 0, WMTResources.CLICK_DELAY_MS );
             timer.Tick += Timer_Tick;
 
             Log.Debug( "END" );

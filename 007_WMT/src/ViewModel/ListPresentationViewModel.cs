@@ -198,8 +198,7 @@ namespace WMT.ViewModel
                 // 1. Display each Q
                 if (PausedPresentation)
                 {
-                    var logString = "PausedPresentation = true, so did not set SelectedQ";
-                    Log.Debug(logString);
+                    Log.Debug("PausedPresentation = true, so did not set SelectedQ");
                     return;  // do not set SelectedQ if PausedPresentation
                 }
                 // The assignment is skipped when no pair is selected yet or the same QNum is

@@ -71,8 +71,7 @@ namespace VALRELIO.Model
 
         /// <summary>
         /// Any failure here is logged and swallowed, so a report can still be built with a null
-        /// Patient or an unset page style; the cast needs TestResult to be a TestResult at run
-        /// time.
+        /// Patient or an unset page style.
         /// </summary>
         public Report(WmtResult TestResult)
         {
@@ -80,7 +79,7 @@ namespace VALRELIO.Model
 
             try
             {
-                Patient = ((TestResult)TestResult).Patient;
+                Patient = TestResult.Patient;
                 _selectedTestResult = TestResult;
 
                 Licensing.Services.ICheckRegistration check = new Licensing.Services.CheckRegistration(Licensing.Model.LicenseVersion.V3);

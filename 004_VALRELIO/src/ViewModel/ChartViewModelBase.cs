@@ -225,7 +225,7 @@ namespace VALRELIO.ViewModel
             // view model is unregistered, so every live chart view model rebuilds on each message.
             Messenger.Default.Register<UpdateChartMessage>(this, (message) =>
             {
-                PlotModel = PlotFactory.ShowPlot(bShowEmptyPlotModel: true);
+                PlotModel = PlotFactory.ShowPlot(isPreview: true);
             });
         }
 
@@ -234,7 +234,7 @@ namespace VALRELIO.ViewModel
         /// </summary>
         public void ShowPlot(ChartType chartType, List<CompGroup> groups)
         {
-            PlotModel = PlotFactory.ShowPlot(bShowEmptyPlotModel: true);
+            PlotModel = PlotFactory.ShowPlot(isPreview: true);
         }
 
         public IPlotFactory PlotFactory { get; set; }

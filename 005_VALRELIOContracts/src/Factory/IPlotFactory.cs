@@ -4,6 +4,6 @@ namespace VALRELIO.Contracts.Factory
 {
     public interface IPlotFactory
     {
-        PlotModelEx ShowPlot(bool bShowEmptyPlotModel);
+        PlotModelEx ShowPlot(bool isPreview);
     }
 }

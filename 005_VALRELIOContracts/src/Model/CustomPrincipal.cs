@@ -19,7 +19,7 @@ namespace VALRELIO.Contracts.Model
 
         public bool IsInRole(string role)
         {
-            if (Enum.IsDefined(typeof(RoleName), role))
+            if (Enum.IsDefined(typeof(RoleName), role) && Identity.Roles.Exists(r => r.Name.ToString() == role))
                 return true;
             return false;
         }

@@ -512,8 +512,10 @@ namespace AI
             // The file is opened read-only and returned to the caller, which must close the stream
             // before it deletes the file. An open handle would make the delete fail.
             var stream = new FileStream(Shared.Util.AIDefaultDirectory + "\\WmtPrintPage.jpg", FileMode.Open, FileAccess.Read);
-            // The page handler is added to the supplied document on every call.
-            pDoc.PrintPage += printPageEventMethod.Invoke;
+            // The page handler is taken off the supplied document before it is added, so the
+            // document holds it once however often this runs.
+            pDoc.PrintPage -= printPageEventMethod;
+            pDoc.PrintPage += printPageEventMethod;
             // The handler takes its image from this field, not from a parameter, so it always
             // prints the most recently prepared snapshot.
             _streamToPrint = stream;
@@ -615,6 +617,7 @@ namespace AI
             memoryGraphics.CopyFromScreen(pnlMsvtTab.Parent.PointToScreen(pnlMsvtTab.Location), Point.Empty, memBmp.Size);
             memBmp.Save(Path.Combine(Shared.Util.AIDefaultDirectory, "MsvtPrintPage.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
             var stream = new FileStream(Shared.Util.AIDefaultDirectory + "\\MsvtPrintPage.jpg", FileMode.Open, FileAccess.Read);
+            printDoc.PrintPage -= printDoc_PrintPage;
             printDoc.PrintPage += printDoc_PrintPage;
             _streamToPrint = stream;
             Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - " + stream.Name);
@@ -714,6 +717,7 @@ namespace AI
             memoryGraphics.CopyFromScreen(pnlNvMsvtTab.Parent.PointToScreen(pnlNvMsvtTab.Location), Point.Empty, memBmp.Size);
             memBmp.Save(Path.Combine(Shared.Util.AIDefaultDirectory, "NvMsvtPrintPage.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
             var stream = new FileStream(Shared.Util.AIDefaultDirectory + "\\NvMsvtPrintPage.jpg", FileMode.Open, FileAccess.Read);
+            printDoc.PrintPage -= printDoc_PrintPage;
             printDoc.PrintPage += printDoc_PrintPage;
             _streamToPrint = stream;
             Log.Info(MethodBase.GetCurrentMethod().Name.ToString() + " DONE - " + stream.Name);

@@ -389,6 +389,14 @@ namespace Tests.AI.InterpretationWindow
                     Assert.True(highlighted.R > 200 && highlighted.G < 60 && highlighted.B < 60, highlighted.ToString());
                 }
 
+                // Each print or preview prepares the image again; the form's document still draws
+                // each page once.
+                var printDoc = Field<PrintDocument>(form, "printDoc");
+                var printPage = (PrintPageEventHandler)Delegate.CreateDelegate(typeof(PrintPageEventHandler), form, "printDoc_PrintPage");
+                form.WmtPreparePrintImage(printDoc, printPage).Close();
+                form.WmtPreparePrintImage(printDoc, printPage).Close();
+                Assert.Single(Field<PrintPageEventHandler>(printDoc, "PrintPage").GetInvocationList());
+
                 // GMIP text: pages until the text has been drawn.
                 var gmip = Field<RichTextBox>(form, "rchTextGmip");
                 gmip.Text = string.Join("\n", Enumerable.Repeat("GMIP line", 300));
@@ -400,6 +408,17 @@ namespace Tests.AI.InterpretationWindow
                     Call(form, "printDocGmip_BeginPrint", form, new PrintEventArgs());
                     do { Call(form, "printDocGmip_PrintPage", form, args); pages++; } while (args.HasMorePages && pages < 100);
                     Assert.InRange(pages, 2, 99);
+                }
+
+                // The same for the MSVT and NV-MSVT flowcharts.
+                _mdi.Dispose();
+                form = Open(null, Msvt(95, 95, 95, 80, 70), NvMsvt(95, 95, 95, 95, 95, 80, 70), null);
+                printDoc = Field<PrintDocument>(form, "printDoc");
+                foreach (string prepare in new[] { "MsvtPreparePrintImage", "NvMsvtPreparePrintImage" })
+                {
+                    ((Stream)Call(form, prepare)).Close();
+                    ((Stream)Call(form, prepare)).Close();
+                    Assert.Single(Field<PrintPageEventHandler>(printDoc, "PrintPage").GetInvocationList());
                 }
                 Assert.Empty(closer.Texts);
             }

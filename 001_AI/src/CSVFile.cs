@@ -267,8 +267,8 @@ namespace AI
                     Console.Write("\"");
                     if (!Convert.IsDBNull(dr[i]))
                     {
-                        sw.Write(dr[i].ToString());
-                        Console.Write(dr[i].ToString());
+                        sw.Write(dr[i].ToString().Replace("\"", "\"\""));
+                        Console.Write(dr[i].ToString().Replace("\"", "\"\""));
                     }
                     if (i < iColCount - 1)
                     {

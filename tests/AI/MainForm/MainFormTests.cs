@@ -444,6 +444,13 @@ namespace Tests.AI
             Assert.Equal(5, lines.Length);
             Assert.StartsWith("\"Jane Doe\",\"100\",\"97.5\"", lines[1]);
             Assert.Contains("\"Rick Roe\",\"\",\"\",\"\",\"\",\"\",\"\",\"\",\"90\"", lines[4]);
+
+            // A quote inside a value is doubled, so the field stays whole.
+            var table = new DataTable();
+            table.Columns.Add("name");
+            table.Rows.Add("Jane \"JJ\" Doe");
+            CSVFile.CreateCSVFile(table, file);
+            Assert.Equal("\"Jane \"\"JJ\"\" Doe\"", File.ReadAllLines(file)[1]);
         }
 
         [Fact]

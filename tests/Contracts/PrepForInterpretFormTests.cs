@@ -59,6 +59,16 @@ namespace Tests.Contracts
                 Assert.Null(form.dgv_msvt);
                 Assert.Equal(new[] { "Warning" }, closer.Texts);
             }
+
+            // An incomplete WMT, whose table cannot be made, still leaves a complete MSVT's row.
+            using (var closer = new DialogCloser())
+            using (var form = new PrepForInterpretForm(NewWmtResult(null), NewMsvtResult("Standard"), null, null))
+            {
+                Assert.True(form.HasAValidTestResult);
+                Assert.Null(form.dgv_wmt);
+                Assert.Equal("100", form.dgv_msvt[0].Cells["IR"].Value.ToString());
+                Assert.Equal(new[] { "Warning" }, closer.Texts);
+            }
         }
 
         [Fact]

@@ -82,9 +82,9 @@ namespace VALRELIO.Contracts.Helpers
         #endregion "constructor"
 
         /// <summary>
-        /// Loads each non-null result into a fresh table and rebinds its grid. Because the loads
-        /// run in order inside one try, an exception in one loader leaves the later grids unfilled,
-        /// and the error is swallowed.
+        /// Loads each non-null result into a fresh table and rebinds its grid. Each load has its
+        /// own try, so an exception in one loader (an incomplete result) is logged and leaves only
+        /// its own grid unfilled.
         /// </summary>
         private void LoadResultTables()
         {
@@ -96,18 +96,39 @@ namespace VALRELIO.Contracts.Helpers
                     bindSrc_WMT.DataSource = wmtCurrTable;
                     dgvPatientWMT.DataSource = bindSrc_WMT;
                 }
+            }
+            catch (Exception ex)
+            {
+                Log.Error("Error loading a result table", ex);
+            }
+            try
+            {
                 if (MsvtResult != null)
                 {
                     msvtCurrTable = InitForInterpretation.GetMSVT_PatientInfo(MsvtResult);
                     bindSrc_MSVT.DataSource = msvtCurrTable;
                     dgvPatientMSVT.DataSource = bindSrc_MSVT;
                 }
+            }
+            catch (Exception ex)
+            {
+                Log.Error("Error loading a result table", ex);
+            }
+            try
+            {
                 if (NvResult != null)
                 {
                     nvCurrTable = InitForInterpretation.GetNV_PatientInfo(NvResult);
                     bindSrc_NV.DataSource = nvCurrTable;                    
                     dgvPatientNV.DataSource = bindSrc_NV;
                 }
+            }
+            catch (Exception ex)
+            {
+                Log.Error("Error loading a result table", ex);
+            }
+            try
+            {
                 if (MciResult != null)
                 {
                     mciCurrTable = InitForInterpretation.GetMCI_PatientInfo(MciResult);
@@ -115,9 +136,9 @@ namespace VALRELIO.Contracts.Helpers
                     dgvPatientMCI.DataSource = bindSrc_MCI;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // some edge cases will throw an exception
+                Log.Error("Error loading a result table", ex);
             }
         }
         /// <summary>

@@ -178,7 +178,7 @@ namespace VALRELIO.Design
         /// </summary>
         private static void CreateImage(DummyName dummyName)
         {
-            const string source = "F:\\Neuro Office\\VALRELIO-MVVM-Plugins\\wmt\\wmt\\Images\\DummyNames\\DummyNamesTransparentBase.png";
+            const string source = "pack://application:,,,/VALRELIO.Contracts;component/Images/DummyNamesTransparentBase.png";
 
             // This is set before the write, so it stays true even if the write throws.
             dummyName.IsUserCreated = true;
@@ -207,7 +207,7 @@ namespace VALRELIO.Design
                 // so these must be valid in a path.
                 VALRELIO.Contracts.Helpers.CreateImage.WriteTextToImage(
                     source,
-                    Path.Combine("F:\\Neuro Office\\VALRELIO-MVVM-Plugins\\Tests\\Images\\", dummyName.Language.Name, dummyName.Name + ".png"),
+                    Path.Combine(VALRELIO.Contracts.Resources.StringConstants.WmtCommonImagesPath, dummyName.Language.Name, "DummyNames", dummyName.Name + ".png"),
                     text,
                     HorizontalAlignment.Center,
                     VerticalAlignment.Center);
